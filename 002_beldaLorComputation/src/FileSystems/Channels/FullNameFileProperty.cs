@@ -1,0 +1,34 @@
+using qualelia.Computations;
+using qualelia.Computations.Utils;
+using beldaLor.Computation.Attributes;
+using beldaLor.Computation.DataDescriptors;
+using System.Runtime.ExceptionServices;
+
+namespace beldaLor.Computation.FileSystems.Channels
+{
+    /// <summary>
+    /// Declared over string, while its iterator yields string?, so null names reach consumers.
+    /// </summary>
+    public sealed class FullNameFileProperty : FileProperty<string>
+    {
+        public override IDataIterator<string?> CreateIterator(IDataRange xRange)
+        {
+            // Returns a new iterator per call, bound to this property and the x range.
+            return new FullNameFilePropertyIterator(this, xRange);
+        }
+    }
+
+    /// <summary>
+    /// All value reading comes from the FilePropertyIterator base.
+    /// </summary>
+    public sealed class FullNameFilePropertyIterator
+        : FilePropertyIterator<FullNameFileProperty, string>
+    {
+        /// <summary>
+        /// Only forwards the property and range to the base.
+        /// </summary>
+        public FullNameFilePropertyIterator(FullNameFileProperty fullNameFileProperty, IDataRange xRange) 
+            : base(fullNameFileProperty, xRange)
+        { }
+    }
+}

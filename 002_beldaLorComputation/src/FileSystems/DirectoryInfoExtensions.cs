@@ -1,0 +1,11 @@
+using qualelia.Data.DomainEvents;
+using beldaLor.Domain.FileSystemPaths;
+
+namespace beldaLor.Computation.FileSystems;
+
+/// <summary>
+/// Holds no members; extension methods for DirectoryInfo belong here.
+/// </summary>
+public static class DirectoryInfoExtensions
+{
+}

@@ -1,0 +1,10 @@
+using beldaLor.Domain.FileSystemPaths;
+
+namespace beldaLor.Computation.FileSystems;
+
+/// <summary>
+/// Holds no members; string extension methods for paths belong here.
+/// </summary>
+public static class StringExtensions
+{
+}

@@ -1,0 +1,27 @@
+using qualelia.Computations;
+using beldaLor.Computation.Attributes;
+using beldaLor.Computation.DataDescriptors;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Serialization;
+
+namespace beldaLor.Computation.FilterFunctions
+{
+    /// <summary>
+    /// Unlike the Filters variant, this one has a real iterator and can be evaluated directly.
+    /// </summary>
+    [DataContract(Name = "BoolEqFilterFunction")]
+    public sealed class BoolEqFilterFunction : ArrayFunction<bool>
+    {
+        public override ISampleIterator<bool> CreateIterator(IDataRange xRange)
+        {
+            return new BoolEqFilterFunctionIterator(
+                this, xRange);
+        }
+    }
+
+    /// <summary>
+    /// Empty body; the generic base may rewrite this filter before iteration.
+    /// </summary>
+    public sealed class BoolEqFilterFunctionOptimizer : FunctionOptimizer<BoolEqFilterFunction, bool>
+    { }
+}

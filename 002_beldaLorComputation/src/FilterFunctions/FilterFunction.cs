@@ -1,0 +1,24 @@
+using qualelia.Computations;
+using beldaLor.Computation.Attributes;
+using beldaLor.Computation.DataDescriptors;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Serialization;
+
+namespace beldaLor.Computation.FilterFunctions
+{
+    /// <summary>
+    /// One contract name serves every TData, so stored definitions do not record the type argument.
+    /// </summary>
+    [DataContract(Name = "FilterFunction")]
+    public sealed class FilterFunction<TData> : ArrayFunction<TData>
+    {
+        /// <summary>
+        /// Returns a new iterator per call; nothing is shared between iterators.
+        /// </summary>
+        public override ISampleIterator<TData> CreateIterator(IDataRange xRange)
+        {
+            return new FilterFunctionIterator<TData>(
+                this, xRange);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using qualelia.Computations;
+using beldaLor.Computation.Attributes;
+using beldaLor.Computation.DataDescriptors;
+using beldaLor.Computation.Structures;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Serialization;
+
+namespace beldaLor.Computation.Functions
+{
+    /// <summary>
+    /// Serialized under the contract name "ColorRangeFunction"; renaming the class keeps that
+    /// stored name, but changing this string breaks reading stored definitions.
+    /// </summary>
+    [DataContract(Name = "ColorRangeFunction")]
+    public sealed class ColorRangeFunction : Function<ColorRange>
+    {
+        /// <summary>
+        /// Each call returns a new iterator bound to this function and the given x range.
+        /// </summary>
+        public override IDataIterator<ColorRange> CreateIterator(IDataRange xRange)
+        {
+            return new ColorRangeFunctionIterator(this, xRange);
+        }
+    }
+
+    /// <summary>
+    /// Empty body; all optimization comes from the generic base for this function and ColorRange.
+    /// </summary>
+    public sealed class ColorRangeFunctionOptimizer : FunctionOptimizer<ColorRangeFunction, ColorRange>
+    { }
+}

@@ -1,0 +1,25 @@
+using qualelia.Computations;
+using qualelia.Computations.Structures;
+using beldaLor.Computation.Attributes;
+using beldaLor.Computation.DataDescriptors;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Serialization;
+
+namespace beldaLor.Computation.Functions
+{
+    /// <summary>
+    /// Produces DoubleInterval values; the contract name is what serialized definitions refer to.
+    /// </summary>
+    [DataContract(Name = "IdentIntervalFunction")]
+    public sealed class IdentIntervalFunction : Function<DoubleInterval>
+    {
+        /// <summary>
+        /// Returns a new iterator per call, bound to this function and the x range.
+        /// </summary>
+        public override IDataIterator<DoubleInterval> CreateIterator(IDataRange xRange)
+        {
+            return new IdentIntervalFunctionIterator(
+                this, xRange);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using beldaLor.Domain.DavisResult;
+
+namespace beldaLor.Computation.Results;
+
+/// <summary>
+/// Longs lines up with Xs; a null marks a missing value.
+/// </summary>
+public sealed class LongComputationResult : ComputationResult
+{
+    public IReadOnlyList<long?> Longs { get; }
+    public int Length { get; }
+    public IReadOnlyList<long> Xs { get; }
+}

@@ -1,0 +1,8 @@
+using static beldaLor.Computation.Structures.ReducingConstants;
+
+namespace beldaLor.Computation.Structures;
+
+/// <summary>
+/// Colour used for values between Low and High.
+/// </summary>
+public readonly record struct ColorRange(string Color, double High, double Low);

@@ -1,0 +1,5 @@
+using static beldaLor.Computation.Structures.ReducingConstants;
+
+namespace beldaLor.Computation.Structures;
+
+public readonly record struct ColorValue(string Value, string Color);

@@ -1,0 +1,4 @@
+public sealed partial class TextElement : Element
+{
+    public string Text { get => _text; }
+}

@@ -1,0 +1,1632 @@
+namespace beldaLor.Infrastructure.Migrations
+{
+    using System;
+    using Microsoft.EntityFrameworkCore;
+    using Microsoft.EntityFrameworkCore.Infrastructure;
+    using Microsoft.EntityFrameworkCore.Migrations;
+
+    /// <summary>
+    /// Binds this migration to OldBeldaLorDbContext, so it is listed and applied only for that
+    /// context; migrations for another context in the same assembly never pick it up.
+    /// </summary>
+    [DbContext(typeof(OldBeldaLorDbContext))]
+    [Migration("20200810083644_AddTableTilePropCheckboxPos")]
+    public class AddTableTilePropCheckboxPos : Migration
+    {
+        /// <summary>
+        /// Adds CheckboxPosition as a nullable text column, so existing TableTiles rows keep
+        /// working and read back null until a value is written.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Nullable is required here: adding a non-null column without a default to a table
+            // that already has rows would either fail or force a default value onto every existing
+            // tile.
+            migrationBuilder.AddColumn<string>(
+                name: "CheckboxPosition",
+                table: "TableTiles",
+                nullable: true);
+        }
+
+        /// <summary>
+        /// Rollback removes the column, and with it every stored checkbox position; running Up
+        /// again afterwards restores the column with all values null.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // SQLite has limited ALTER TABLE support, so the provider may have to rebuild
+            // TableTiles to drop a column; this touches the whole table, not only the one column.
+            migrationBuilder.DropColumn(
+                name: "CheckboxPosition",
+                table: "TableTiles");
+        }
+
+        /// <summary>
+        /// Snapshot of the complete model as it stands after Up. EF compares the next migration
+        /// against this model, so it has to match what Up leaves in the database; editing it by
+        /// hand changes what later migrations generate.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            // Records the EF Core version that produced this snapshot; it has no effect on the
+            // schema.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            // Claim tables share one table per hierarchy. The required Discriminator column tells
+            // base claim rows apart from the RoleClaim and UserClaim rows mapped further down, so
+            // every inserted row needs a discriminator value.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    // Required because table-per-hierarchy mapping reads this column to decide
+                    // which CLR type to build for each row.
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetRoleClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetUserClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+                });
+
+            // External logins are keyed on provider plus provider key, so one external account can
+            // be linked to at most one user; UserId is only indexed, so one user may hold several
+            // logins.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("ProviderKey");
+
+                    b.Property<string>("ProviderDisplayName");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("LoginProvider", "ProviderKey");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("AspNetUserLogins");
+                });
+
+            // Token rows are keyed on user, provider and token name, so each user holds at most
+            // one value per provider and name pair; writing again replaces that value instead of
+            // adding a row.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Value");
+
+                    b.HasKey("UserId", "LoginProvider", "Name");
+
+                    b.ToTable("AspNetUserTokens");
+                });
+
+            // An axis belongs to at most one chart tile through one of four nullable foreign keys;
+            // the model itself does not require exactly one of them to be set.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    // ScaleFrom and ScaleTo are nullable next to the ScaleAuto flag, so a row may
+                    // have automatic scaling with no bounds stored.
+                    b.Property<double?>("ScaleFrom");
+
+                    b.Property<double?>("ScaleTo");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<string>("Type");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.ToTable("Axis");
+                });
+
+            // The unique index on TileId allows at most one bar chart settings row per tile;
+            // inserting a second one for the same tile fails with a constraint error.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BarchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<int>("DisplayMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    // Unique, which turns the tile relation into one-to-one. The same pattern
+                    // repeats for every chart and table tile below.
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BarchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BulletchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double?>("Max");
+
+                    b.Property<double?>("Min");
+
+                    b.Property<bool>("MostRecentValue");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BulletchartTiles");
+                });
+
+            // Dashboards sit inside folders through ParentId; a null ParentId gives a dashboard
+            // with no folder.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Dashboard", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("WorkShiftId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("WorkShiftId");
+
+                    b.ToTable("Dashboards");
+                });
+
+            // One row per dashboard and user pair is what is expected, but only plain indexes
+            // exist, so the schema does not stop duplicate settings for the same pair.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    // Nullable, so AutoRefresh can be on with no interval stored; whoever reads it
+                    // has to handle null.
+                    b.Property<int?>("AutoRefreshSeconds");
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DashboardSettings");
+                });
+
+            // The Type column is required; the model does not show whether it acts as a
+            // discriminator.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Datasource", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ChannelHeader");
+
+                    b.Property<int>("ConnectionId");
+
+                    b.Property<string>("DatPathFrom");
+
+                    b.Property<bool>("DatPathReplace");
+
+                    b.Property<string>("DatPathTo");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdfPathFrom");
+
+                    b.Property<bool>("PdfPathReplace");
+
+                    b.Property<string>("PdfPathTo");
+
+                    b.Property<bool>("SegmentDataAvailable");
+
+                    b.Property<string>("Segments");
+
+                    // The property is StoredDatPassword but the column is DatPassword; renaming
+                    // either side changes the mapping and can make later migrations drop data.
+                    b.Property<string>("StoredDatPassword")
+                        .HasColumnName("DatPassword");
+
+                    b.Property<string>("TableOrStoreName");
+
+                    b.Property<string>("TimestampColumnName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ConnectionId");
+
+                    b.ToTable("Datasources");
+                });
+
+            // Columns belong to a single datasource and are deleted with it through the cascade
+            // defined below.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceColumn", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<bool>("Hidden");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Unit");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("DatasourceColumns");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceConnection", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Host");
+
+                    b.Property<bool>("IntegratedSecurity");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("Port");
+
+                    b.Property<string>("Realm");
+
+                    // The property StoredPassword maps to the column Password; keep both names
+                    // when renaming, or EF will treat it as dropping one column and adding
+                    // another.
+                    b.Property<string>("StoredPassword")
+                        .HasColumnName("Password");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("User");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DatasourceConnections");
+                });
+
+            // Link table between datasources and configurations with its own Id key. Nothing makes
+            // the pair unique, so the same link can be stored more than once.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourcePdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("PdcConfigurationId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("PdcConfigurationId");
+
+                    b.ToTable("DatasourcePdcConfiguration");
+                });
+
+            // Permission rows carry a required Access value. A datasource, role or user may appear
+            // in any number of rows, because there is no unique index on a pair.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("DatasourceRolePermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DatasourceUserPermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventDef", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("SeriesKey");
+
+                    b.Property<string>("SeriesName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("EventDefs");
+                });
+
+            // A filter can hang off a dashboard, a tile, a datasource or a parent filter, since
+            // all of these keys are nullable. Which fields count depends on Operator and the type
+            // of value being filtered.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Filter", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int?>("EndEventId");
+
+                    b.Property<int?>("FileCount");
+
+                    b.Property<bool>("IsRelative");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double?>("NumEnd");
+
+                    // Multi-value bounds are stored as strings while the single bounds are
+                    // doubles, so any parsing happens outside the database.
+                    b.Property<string>("NumMultiEnd");
+
+                    b.Property<double?>("NumMultiRangeEnd");
+
+                    b.Property<string>("NumMultiStart");
+
+                    b.Property<double?>("NumStart");
+
+                    b.Property<string>("Operator")
+                        .IsRequired();
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("RelativeDate");
+
+                    b.Property<int?>("StartEventId");
+
+                    b.Property<string>("StrPrefix");
+
+                    b.Property<string>("StrValues");
+
+                    b.Property<string>("Text");
+
+                    b.Property<int?>("TileId");
+
+                    // Timestamps are stored as long integers; the unit is not fixed by this model.
+                    b.Property<long?>("TimestampEnd");
+
+                    b.Property<long?>("TimestampStart");
+
+                    b.Property<string>("WorkShiftEnd");
+
+                    b.Property<string>("WorkShiftStart");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("EndEventId");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("StartEventId");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("Filters");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Folder", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Folders");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("FolderRolePermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("FolderUserPermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GaugeTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double>("Max");
+
+                    b.Property<double>("Min");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GaugeTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    // QdrTimeMode is a nullable bool, so null is a third state, separate from
+                    // false.
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GridTile");
+                });
+
+            // Grid items have their own layout cells, X, Y, W and H, inside a grid tile. GridId is
+            // nullable, so an item can exist without a grid.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTileItem", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("Align");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int>("H");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("GridId");
+
+                    b.ToTable("GridTileItem");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HeatmapTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HeatmapTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HistogramTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CategoryMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("RangeAuto");
+
+                    b.Property<int?>("RangeCount");
+
+                    b.Property<double?>("RangeEnd");
+
+                    b.Property<double?>("RangeStart");
+
+                    b.Property<double?>("RangeStep");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HistogramTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.LinechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("HideRepeatedTexts");
+
+                    b.Property<bool>("LastFileSignals");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("LinechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("LstPath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdoPath");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("PdcConfigurations");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PiechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("PiechartTiles");
+                });
+
+            // Role maps onto the Identity AspNetRoles table and adds Description, DisplayName,
+            // Domain and Sid.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Role", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Concurrency token: an update whose stored stamp has changed since it was
+                    // read fails instead of overwriting the newer row.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("Sid");
+
+                    b.HasKey("Id");
+
+                    // Unique on NormalizedName, so two roles whose names normalize to the same
+                    // value cannot both exist. SQLite allows more than one null in a unique index.
+                    b.HasIndex("NormalizedName")
+                        .IsUnique()
+                        .HasName("RoleNameIndex");
+
+                    b.ToTable("AspNetRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.ScatterchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteTime");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<string>("XAxisKey");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("ScatterchartTiles");
+                });
+
+            // One Series table serves every chart type through a nullable foreign key per role.
+            // The unique indexes mark the one-to-one roles, such as a gauge or bullet chart
+            // aggregate, while bar, line, scatter, grid and table tiles may own many series.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Series", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<int?>("BulletchartId");
+
+                    b.Property<int?>("CategorizedBarchartId");
+
+                    b.Property<int?>("CategorizedHistogramId");
+
+                    b.Property<int?>("CategorizedPiechartId");
+
+                    b.Property<string>("Color");
+
+                    b.Property<int?>("GaugeId");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<int?>("HistogramId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LegendedHeatmapId");
+
+                    b.Property<int?>("LegendedLinechartId");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("Ordinal");
+
+                    b.Property<int?>("PiechartId");
+
+                    b.Property<int?>("Precision");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<int?>("TableId");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("Unit");
+
+                    b.Property<string>("XBaseType");
+
+                    b.Property<string>("XBaseTypes");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    // Unique because a bullet chart holds exactly one aggregated series; a second
+                    // series pointing at the same bullet chart is rejected.
+                    b.HasIndex("BulletchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedBarchartId")
+                        .IsUnique();
+
+                    // Not unique, and the relation below sets no delete behaviour, so a series
+                    // pointing at a histogram is handled differently from the other chart links
+                    // when that histogram is deleted.
+                    b.HasIndex("CategorizedHistogramId");
+
+                    b.HasIndex("CategorizedPiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("GaugeId")
+                        .IsUnique();
+
+                    b.HasIndex("GridId");
+
+                    b.HasIndex("HeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("HistogramId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedHeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedLinechartId")
+                        .IsUnique();
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("PiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.HasIndex("TableId");
+
+                    b.ToTable("Series");
+                });
+
+            // Configuration for table tiles. CheckboxPosition here matches the column that Up
+            // adds; the Series rows pointing at a table tile form its Columns collection.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.TableTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    // Added by this migration. It is nullable text and the model places no limit
+                    // on which values it may hold.
+                    b.Property<string>("CheckboxPosition");
+
+                    b.Property<bool>("DownloadableDat");
+
+                    b.Property<bool>("DownloadablePdf");
+
+                    b.Property<string>("OrderByKey");
+
+                    b.Property<int>("OrderDirection");
+
+                    b.Property<int>("RowLimit");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("TableTiles");
+                });
+
+            // Base tile holding grid position X, Y, W and H plus Level. Each chart type's settings
+            // sit in a separate table keyed one-to-one on TileId.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Tile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int>("H");
+
+                    b.Property<int>("Level");
+
+                    b.Property<string>("Name");
+
+                    // ReadingMode is required, so creating a tile without it fails with a NOT NULL
+                    // constraint error.
+                    b.Property<string>("ReadingMode")
+                        .IsRequired();
+
+                    b.Property<string>("Type");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("Tiles");
+                });
+
+            // User extends the Identity AspNetUsers table. Language and UnitSystem are required,
+            // so code that creates users must set both.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.User", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("AccessFailedCount");
+
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("DataEncoderOptions");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(256);
+
+                    b.Property<bool>("EmailConfirmed");
+
+                    b.Property<string>("Language")
+                        .IsRequired();
+
+                    b.Property<bool>("LockoutEnabled");
+
+                    b.Property<DateTimeOffset?>("LockoutEnd");
+
+                    b.Property<string>("NormalizedEmail")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedUserName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("PasswordHash");
+
+                    b.Property<string>("PhoneNumber");
+
+                    b.Property<bool>("PhoneNumberConfirmed");
+
+                    b.Property<string>("SecurityStamp");
+
+                    b.Property<string>("Sid");
+
+                    b.Property<string>("Timezone");
+
+                    b.Property<bool>("TwoFactorEnabled");
+
+                    b.Property<string>("UnitSystem")
+                        .IsRequired();
+
+                    b.Property<string>("UserName")
+                        .HasMaxLength(256);
+
+                    b.HasKey("Id");
+
+                    // The email index is not unique, so several accounts can share one email
+                    // address; only the normalized user name has to be unique.
+                    b.HasIndex("NormalizedEmail")
+                        .HasName("EmailIndex");
+
+                    b.HasIndex("NormalizedUserName")
+                        .IsUnique()
+                        .HasName("UserNameIndex");
+
+                    b.ToTable("AspNetUsers");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserRole", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<int>("RoleId");
+
+                    // Composite key, so a user can hold a given role only once.
+                    b.HasKey("UserId", "RoleId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("AspNetUserRoles");
+                });
+
+            // StartTime and Duration are longs with no stated unit. NumberShifts is a plain
+            // integer with no range constraint.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.WorkShift", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<long>("Duration");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("NumberShifts");
+
+                    b.Property<long>("StartTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("WorkShifts");
+                });
+
+            // RoleClaim and UserClaim are stored in the base claim tables; the discriminator
+            // values set here must match the rows already stored, or EF will not load those rows
+            // as these types.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.RoleClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+                    b.HasIndex("RoleId");
+
+                    b.HasDiscriminator().HasValue("RoleClaim");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+                    b.HasIndex("UserId");
+
+                    b.HasDiscriminator().HasValue("UserClaim");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")
+                        .WithMany("Axes")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BarchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Barchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.BarchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BulletchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Bulletchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.BulletchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a folder deletes the dashboards in it, and through those their tiles,
+            // filters and settings. Deleting a work shift only clears WorkShiftId.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Dashboard", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder", "Parent")
+                        .WithMany("Dashboards")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // SetNull keeps a dashboard alive when its shift is removed. This depends on
+                    // WorkShiftId being nullable.
+                    b.HasOne("beldaLor.Domain.OldEntities.WorkShift", "WorkShift")
+                        .WithMany()
+                        .HasForeignKey("WorkShiftId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardSetting", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User", "User")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Datasource", b =>
+                {
+                    // Deleting a connection deletes every datasource that uses it, which in turn
+                    // removes their columns, events, permissions and filters.
+                    b.HasOne("beldaLor.Domain.OldEntities.DatasourceConnection", "DatasourceConnection")
+                        .WithMany("Datasources")
+                        .HasForeignKey("ConnectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceColumn", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("Columns")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourcePdcConfiguration", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("DatasourcePdcConfigurations")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PdcConfiguration", "PdcConfiguration")
+                        .WithMany()
+                        .HasForeignKey("PdcConfigurationId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventDef", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("EventDefs")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Filter", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Unlike Tile.DatasourceId, which becomes null when its datasource goes, a
+                    // filter is deleted together with its datasource.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Start and end events are set to null when the event definition is deleted,
+                    // so the filter stays but loses its event bounds.
+                    b.HasOne("beldaLor.Domain.OldEntities.EventDef", "EndEvent")
+                        .WithMany()
+                        .HasForeignKey("EndEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // Subfilters cascade from their parent filter, so deleting a root filter
+                    // removes its whole subtree.
+                    b.HasOne("beldaLor.Domain.OldEntities.Filter")
+                        .WithMany("SubFilters")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.EventDef", "StartEvent")
+                        .WithMany()
+                        .HasForeignKey("StartEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithMany("LocalFilters")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Folder", b =>
+                {
+                    // The self-reference cascades, so deleting a folder removes every nested
+                    // folder and the dashboards inside them.
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder", "Parent")
+                        .WithMany("Children")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GaugeTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Gauge")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.GaugeTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Grid")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.GridTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTileItem", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.GridTile", "Grid")
+                        .WithMany("Items")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HeatmapTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Heatmap")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.HeatmapTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HistogramTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Histogram")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.HistogramTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.LinechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Linechart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.LinechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PiechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Piechart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.PiechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.ScatterchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Scatterchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.ScatterchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Series", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
+                        .WithMany("AggregatedSeries")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.BulletchartTile", "Bulletchart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "BulletchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "CategorizedBarchart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "CategorizedBarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // No OnDelete is set, so EF applies its default for an optional relation,
+                    // unlike every sibling relation here, which sets Cascade explicitly.
+                    b.HasOne("beldaLor.Domain.OldEntities.HistogramTile", "CategorizedHistogram")
+                        .WithMany()
+                        .HasForeignKey("CategorizedHistogramId");
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PiechartTile", "CategorizedPiechart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "CategorizedPiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.GaugeTile", "Gauge")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "GaugeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.GridTile", "Grid")
+                        .WithMany("Series")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithOne("Series")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HistogramTile", "Histogram")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "HistogramId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "LegendedHeatmap")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "LegendedHeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "LegendedLinechart")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "LegendedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")
+                        .WithMany("Series")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PiechartTile", "Piechart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "PiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Series")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Table columns are Series rows; deleting a table tile deletes its column
+                    // definitions along with it.
+                    b.HasOne("beldaLor.Domain.OldEntities.TableTile", "Table")
+                        .WithMany("Columns")
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.TableTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Table")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.TableTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Tile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("Tiles")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // SetNull keeps tiles when their datasource is deleted, leaving DatasourceId
+                    // null; tile code has to cope with a tile that has no source.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserRole", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Role", "Role")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User", "User")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.RoleClaim", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany("Claims")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserClaim", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany("Claims")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,1781 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace beldaLor.Infrastructure.Migrations
+{
+    /// <summary>
+    /// This is the model snapshot for the old context. Later migrations compute their differences
+    /// against BuildTargetModel, so edits to it change what the next added migration will contain.
+    /// </summary>
+    [DbContext(typeof(OldBeldaLorDbContext))]
+    [Migration("20210210140027_AddedDatasourceTimezone")]
+    public class AddedDatasourceTimezone : Migration
+    {
+        /// <summary>
+        /// This adds a nullable column only. Existing data source rows get null, so readers must
+        /// treat a null Timezone as "not set". No default value is written to existing rows.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Because the column is nullable, this can run on a table that already holds rows
+            // without needing a default value.
+            migrationBuilder.AddColumn<string>(
+                name: "Timezone",
+                table: "Datasources",
+                nullable: true);
+        }
+
+        /// <summary>
+        /// Rolling back drops the column together with every value stored in it. Re-applying Up
+        /// afterwards brings the column back as null for all rows.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "Timezone",
+                table: "Datasources");
+        }
+
+        /// <summary>
+        /// This describes the full model as it stands after Up has run. It has to agree with the
+        /// Datasource entity, including the new Timezone property, or the tooling will report
+        /// pending model changes.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            // This annotation records the tooling version that wrote the snapshot. It has no
+            // effect on the database.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetRoleClaims");
+
+                    // Discriminator is required because both the base claim type and the derived
+                    // RoleClaim map to this one table. Raw inserts that leave it empty fail or
+                    // produce rows that Entity Framework Core cannot materialize.
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetUserClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("ProviderKey");
+
+                    b.Property<string>("ProviderDisplayName");
+
+                    b.Property<int>("UserId");
+
+                    // External logins are keyed by provider and provider key, so one external
+                    // account can link to only a single user.
+                    b.HasKey("LoginProvider", "ProviderKey");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("AspNetUserLogins");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Value");
+
+                    // The token key is composite. A user can hold one token per login provider and
+                    // name.
+                    b.HasKey("UserId", "LoginProvider", "Name");
+
+                    b.ToTable("AspNetUserTokens");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<double?>("ScaleFrom");
+
+                    b.Property<double?>("ScaleTo");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<string>("Type");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.ToTable("Axis");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BarchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<int>("DisplayMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    // The unique index on TileId makes this a one-to-one link: each Tile has at
+                    // most one BarchartTile row. The same pattern holds for every *Tile table with
+                    // a unique TileId index.
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BarchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BulletchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double?>("Max");
+
+                    b.Property<double?>("Min");
+
+                    b.Property<bool>("MostRecentValue");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BulletchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Color", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<bool>("DefaultColor");
+
+                    b.Property<bool>("Deletable");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int>("Position");
+
+                    b.Property<int>("PositionedId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Colors");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Dashboard", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("WorkShiftId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("WorkShiftId");
+
+                    b.ToTable("Dashboards");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("AutoRefreshSeconds");
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DashboardSettings");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardState", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // CreatedAt is a non-nullable DateTime, so every saved state has to carry a
+                    // value.
+                    b.Property<DateTime>("CreatedAt");
+
+                    b.Property<int>("DashboardId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.ToTable("DashboardStates");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Datasource", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ChannelHeader");
+
+                    b.Property<int>("ConnectionId");
+
+                    b.Property<string>("DatPathFrom");
+
+                    b.Property<bool>("DatPathReplace");
+
+                    b.Property<string>("DatPathTo");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdfPathFrom");
+
+                    b.Property<bool>("PdfPathReplace");
+
+                    b.Property<string>("PdfPathTo");
+
+                    b.Property<int?>("ReferenceDatasourceId");
+
+                    b.Property<string>("ReferenceIdentColumnKey");
+
+                    b.Property<int?>("ReferenceLevel");
+
+                    b.Property<string>("ReferenceReadingMode");
+
+                    b.Property<bool>("SegmentDataAvailable");
+
+                    b.Property<string>("Segments");
+
+                    // The property StoredDatPassword is mapped to a column named DatPassword.
+                    // Renaming the property without keeping HasColumnName would make the tooling
+                    // produce a column rename or a drop and add.
+                    b.Property<string>("StoredDatPassword")
+                        .HasColumnName("DatPassword");
+
+                    b.Property<string>("TableOrStoreName");
+
+                    b.Property<string>("TimestampColumnName");
+
+                    // This is the property that Up adds. It is nullable, matching the AddColumn
+                    // call.
+                    b.Property<string>("Timezone");
+
+                    // Type is required, so every data source row needs a non-null value.
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ConnectionId");
+
+                    b.HasIndex("ReferenceDatasourceId");
+
+                    b.ToTable("Datasources");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceColumn", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<bool>("Hidden");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Unit");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("DatasourceColumns");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceConnection", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ConnectionString");
+
+                    b.Property<string>("Host");
+
+                    b.Property<bool>("IntegratedSecurity");
+
+                    // Method and Type are required strings on connections, so inserts without them
+                    // are rejected.
+                    b.Property<string>("Method")
+                        .IsRequired();
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("Port");
+
+                    b.Property<string>("Realm");
+
+                    // StoredPassword maps to the Password column, so the property name and the
+                    // column name differ on purpose in this mapping.
+                    b.Property<string>("StoredPassword")
+                        .HasColumnName("Password");
+
+                    b.Property<string>("TlsCertificate");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("User");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DatasourceConnections");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourcePdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("PdcConfigurationId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("PdcConfigurationId");
+
+                    b.ToTable("DatasourcePdcConfiguration");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("DatasourceRolePermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DatasourceUserPermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventDef", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("SeriesKey");
+
+                    b.Property<string>("SeriesName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("EventDefs");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventType", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("EventTypes");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Filter", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool?>("BoolValue");
+
+                    b.Property<int?>("DashboardId");
+
+                    b.Property<int?>("DashboardStateId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int?>("EndEventId");
+
+                    b.Property<int?>("FileCount");
+
+                    b.Property<bool>("IsRelative");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double?>("NumEnd");
+
+                    b.Property<string>("NumMultiEnd");
+
+                    b.Property<double?>("NumMultiRangeEnd");
+
+                    b.Property<string>("NumMultiStart");
+
+                    b.Property<double?>("NumStart");
+
+                    b.Property<string>("Operator")
+                        .IsRequired();
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("ReferenceData");
+
+                    b.Property<string>("RelativeDate");
+
+                    b.Property<int?>("StartEventId");
+
+                    b.Property<string>("StrPrefix");
+
+                    b.Property<string>("StrValues");
+
+                    b.Property<string>("Text");
+
+                    b.Property<int?>("TileId");
+
+                    // The time range is stored as long values rather than DateTime, so its unit is
+                    // set by the code that writes it, not by the column type.
+                    b.Property<long?>("TimestampEnd");
+
+                    b.Property<long?>("TimestampStart");
+
+                    b.Property<string>("WorkShiftEnd");
+
+                    b.Property<string>("WorkShiftStart");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DashboardStateId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("EndEventId");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("StartEventId");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("Filters");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Folder", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Folders");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("FolderRolePermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("FolderUserPermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GaugeTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double>("Max");
+
+                    b.Property<double>("Min");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GaugeTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GridTile");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTileItem", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("Align");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int>("H");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("GridId");
+
+                    b.ToTable("GridTileItem");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HeatmapTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HeatmapTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HistogramTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CategoryMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("RangeAuto");
+
+                    b.Property<int?>("RangeCount");
+
+                    b.Property<double?>("RangeEnd");
+
+                    b.Property<double?>("RangeStart");
+
+                    b.Property<double?>("RangeStep");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HistogramTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.LinechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("HideRepeatedTexts");
+
+                    b.Property<bool>("LastFileSignals");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.Property<bool>("UseReferenceSignals");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("LinechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("LstPath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdoPath");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("PdcConfigurations");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PiechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("PiechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Role", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // The concurrency stamp makes updates fail when the stored stamp has changed
+                    // since the row was read.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("Sid");
+
+                    b.HasKey("Id");
+
+                    // NormalizedName is unique, so two roles whose names normalize to the same
+                    // value cannot coexist.
+                    b.HasIndex("NormalizedName")
+                        .IsUnique()
+                        .HasName("RoleNameIndex");
+
+                    b.ToTable("AspNetRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.ScatterchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteTime");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<string>("XAxisKey");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("ScatterchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Series", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("AxisKey");
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<int?>("BulletchartId");
+
+                    b.Property<int?>("CategorizedBarchartId");
+
+                    b.Property<int?>("CategorizedHistogramId");
+
+                    b.Property<int?>("CategorizedPiechartId");
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<int?>("GaugeId");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<int?>("HistogramId");
+
+                    b.Property<int?>("InitialColorId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LegendedHeatmapId");
+
+                    b.Property<int?>("LegendedLinechartId");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("Ordinal");
+
+                    b.Property<int?>("PiechartId");
+
+                    b.Property<int?>("Precision");
+
+                    b.Property<int?>("ReferencedLinechartId");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<int?>("TableId");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("Unit");
+
+                    b.Property<bool>("UserDefinedColor");
+
+                    b.Property<string>("XType");
+
+                    b.Property<string>("XTypes");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("BulletchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedBarchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedHistogramId");
+
+                    b.HasIndex("CategorizedPiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("GaugeId")
+                        .IsUnique();
+
+                    // GridId is not unique. A grid tile can hold many series and also many
+                    // GridTileItem rows through separate links.
+                    b.HasIndex("GridId");
+
+                    b.HasIndex("HeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("HistogramId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedHeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedLinechartId")
+                        .IsUnique();
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("PiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("ReferencedLinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.HasIndex("TableId");
+
+                    b.ToTable("Series");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.TableTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CheckboxPosition");
+
+                    b.Property<bool>("DirectPrint");
+
+                    b.Property<bool>("DownloadableDat");
+
+                    b.Property<bool>("DownloadableHdq");
+
+                    b.Property<bool>("DownloadablePdf");
+
+                    b.Property<string>("OrderByKey");
+
+                    b.Property<int>("OrderDirection");
+
+                    b.Property<int>("RowLimit");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("TableTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Tile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int>("H");
+
+                    b.Property<int>("Level");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("ReadingMode")
+                        .IsRequired();
+
+                    b.Property<string>("Type");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("Tiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.User", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("AccessFailedCount");
+
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("DataEncoderOptions");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(256);
+
+                    b.Property<bool>("EmailConfirmed");
+
+                    // Language and UnitSystem are required, so creating a user without them fails
+                    // on insert.
+                    b.Property<string>("Language")
+                        .IsRequired();
+
+                    b.Property<bool>("LockoutEnabled");
+
+                    // LockoutEnd is a DateTimeOffset, so it keeps its offset. Null means the user
+                    // is not locked out.
+                    b.Property<DateTimeOffset?>("LockoutEnd");
+
+                    b.Property<string>("NormalizedEmail")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedUserName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("PasswordHash");
+
+                    b.Property<string>("PhoneNumber");
+
+                    b.Property<bool>("PhoneNumberConfirmed");
+
+                    b.Property<string>("SecurityStamp");
+
+                    b.Property<string>("Sid");
+
+                    // User already has its own Timezone column. This migration adds the matching
+                    // column only for data sources.
+                    b.Property<string>("Timezone");
+
+                    b.Property<bool>("TwoFactorEnabled");
+
+                    b.Property<string>("UnitSystem")
+                        .IsRequired();
+
+                    b.Property<string>("UserName")
+                        .HasMaxLength(256);
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("NormalizedEmail")
+                        .HasName("EmailIndex");
+
+                    // The unique index on normalized user name rejects duplicate user names at the
+                    // database level. The email index is not unique, so emails may repeat.
+                    b.HasIndex("NormalizedUserName")
+                        .IsUnique()
+                        .HasName("UserNameIndex");
+
+                    b.ToTable("AspNetUsers");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserRole", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("UserId", "RoleId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("AspNetUserRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.WorkShift", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // StartTime and Duration are longs and are not required to share any unit in
+                    // this model. Any conversion belongs to the code that reads them.
+                    b.Property<long>("Duration");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("NumberShifts");
+
+                    b.Property<long>("StartTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("WorkShifts");
+                });
+
+            // RoleClaim shares the AspNetRoleClaims table with its Identity base type. Rows are
+            // told apart by the Discriminator column, and Entity Framework Core reads only rows
+            // whose value is "RoleClaim" as this type.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.RoleClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+                    b.HasIndex("RoleId");
+
+                    b.HasDiscriminator().HasValue("RoleClaim");
+                });
+
+            // UserClaim is stored in AspNetUserClaims with the discriminator value "UserClaim".
+            // Rows inserted with any other discriminator value are not loaded as UserClaim.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+                    b.HasIndex("UserId");
+
+                    b.HasDiscriminator().HasValue("UserClaim");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
+                {
+                    // An Axis belongs to a bar, heat, line or scatter chart through four separate
+                    // nullable columns, and each of them cascades. Nothing in this model limits an
+                    // axis to setting exactly one of them.
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")
+                        .WithMany("Axes")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BarchartTile", b =>
+                {
+                    // Deleting a Tile cascades to its chart-specific row. Through the Series and
+                    // Axis links, that delete then removes the chart's series and axes as well.
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Barchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.BarchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BulletchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Bulletchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.BulletchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Color", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Color")
+                        .WithMany("Shades")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Dashboard", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder", "Parent")
+                        .WithMany("Dashboards")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Deleting a work shift clears the reference on dashboards rather than
+                    // deleting them. WorkShiftId being null therefore means either that no shift
+                    // was ever set or that the shift was deleted.
+                    b.HasOne("beldaLor.Domain.OldEntities.WorkShift", "WorkShift")
+                        .WithMany()
+                        .HasForeignKey("WorkShiftId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardSetting", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Settings are stored per user and dashboard pair. Deleting either side
+                    // removes the setting. No unique index on that pair is declared, so duplicate
+                    // pairs are not prevented here.
+                    b.HasOne("beldaLor.Domain.OldEntities.User", "User")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardState", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany()
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Datasource", b =>
+                {
+                    // Deleting a connection cascades to all of its data sources. From there it
+                    // reaches their columns, permissions, event definitions, PDC links and the
+                    // filters that refer to them.
+                    b.HasOne("beldaLor.Domain.OldEntities.DatasourceConnection", "DatasourceConnection")
+                        .WithMany("Datasources")
+                        .HasForeignKey("ConnectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // This is a self-reference. Deleting the referenced data source sets
+                    // ReferenceDatasourceId to null on the rows that point at it instead of
+                    // deleting them. A chain such as A -> B -> C therefore breaks into A -> B and
+                    // C when B is removed, and no row is lost.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "ReferenceDatasource")
+                        .WithMany()
+                        .HasForeignKey("ReferenceDatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceColumn", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("Columns")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourcePdcConfiguration", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("DatasourcePdcConfigurations")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // The PdcConfiguration link also cascades. Deleting a configuration removes
+                    // its join rows, but it does not remove the data sources themselves.
+                    b.HasOne("beldaLor.Domain.OldEntities.PdcConfiguration", "PdcConfiguration")
+                        .WithMany()
+                        .HasForeignKey("PdcConfigurationId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Permission rows cascade from both sides. Deleting a role removes its grants
+                    // on every data source.
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventDef", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("EventDefs")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventType", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithMany("EventTypes")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Filter", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.DashboardState", "DashboardState")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardStateId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Start and end events use SetNull, so deleting an EventDef leaves the filter
+                    // in place with its event bound cleared. However, deleting the data source
+                    // that owns the EventDef cascades through EventDefs and also through
+                    // Filter.DatasourceId. Which rule a given filter meets depends on the path the
+                    // delete takes.
+                    b.HasOne("beldaLor.Domain.OldEntities.EventDef", "EndEvent")
+                        .WithMany()
+                        .HasForeignKey("EndEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // Filters nest through ParentId with cascade delete, so removing a parent
+                    // filter removes its whole subtree. Some databases reject self-referencing
+                    // cascades combined with other cascade paths into the same table, so changing
+                    // delete rules here can make the migration fail to apply.
+                    b.HasOne("beldaLor.Domain.OldEntities.Filter")
+                        .WithMany("SubFilters")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.EventDef", "StartEvent")
+                        .WithMany()
+                        .HasForeignKey("StartEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithMany("LocalFilters")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Folder", b =>
+                {
+                    // Folders form a tree through ParentId. Deleting a folder cascades to its
+                    // child folders, their dashboards, and from there to tiles, filters and
+                    // settings. One delete at the root can therefore remove a large part of the
+                    // data.
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder", "Parent")
+                        .WithMany("Children")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Deleting a role removes its folder grants as well.
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GaugeTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Gauge")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.GaugeTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Grid")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.GridTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTileItem", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.GridTile", "Grid")
+                        .WithMany("Items")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HeatmapTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Heatmap")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.HeatmapTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HistogramTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Histogram")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.HistogramTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.LinechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Linechart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.LinechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PiechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Piechart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.PiechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.ScatterchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Scatterchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.ScatterchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Series", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
+                        .WithMany("AggregatedSeries")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // This is one-to-one from the tile's side. The unique index on BulletchartId
+                    // allows at most one Series row per bullet chart through this link, so
+                    // inserting a second row for the same tile fails at the database.
+                    b.HasOne("beldaLor.Domain.OldEntities.BulletchartTile", "Bulletchart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "BulletchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // CategorizedBarchartId is unique while BarchartId is not. A bar chart can
+                    // therefore own many aggregated series but only one category series, and the
+                    // category series has to live in its own foreign key column.
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "CategorizedBarchart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "CategorizedBarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // This relationship sets no delete behavior, unlike the other Series links.
+                    // Because CategorizedHistogramId is nullable, Entity Framework Core treats it
+                    // as an optional relationship and applies its default delete behavior for
+                    // optional relationships. Do not assume it cascades the way the sibling
+                    // Histogram link does.
+                    b.HasOne("beldaLor.Domain.OldEntities.HistogramTile", "CategorizedHistogram")
+                        .WithMany()
+                        .HasForeignKey("CategorizedHistogramId");
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PiechartTile", "CategorizedPiechart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "CategorizedPiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.GaugeTile", "Gauge")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "GaugeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.GridTile", "Grid")
+                        .WithMany("Series")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithOne("Series")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HistogramTile", "Histogram")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "HistogramId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "LegendedHeatmap")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "LegendedHeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "LegendedLinechart")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "LegendedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")
+                        .WithMany("Series")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PiechartTile", "Piechart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "PiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // A Series row can point to one line chart as a plotted series, as a legend
+                    // series and as a reference series. Each role has its own column, so the same
+                    // tile id can appear in up to three columns of one row without conflict.
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "ReferencedLinechart")
+                        .WithMany("ReferenceSeries")
+                        .HasForeignKey("ReferencedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Series")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Series rows linked through TableId serve as the table's columns. Deleting
+                    // the table tile removes them.
+                    b.HasOne("beldaLor.Domain.OldEntities.TableTile", "Table")
+                        .WithMany("Columns")
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.TableTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Table")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.TableTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Tile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("Tiles")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // A tile keeps existing when its data source is deleted. DatasourceId becomes
+                    // null, so code that reads tiles must handle a tile with no data source.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserRole", b =>
+                {
+                    // UserRole uses the composite key (UserId, RoleId), so the same user cannot
+                    // hold the same role twice.
+                    b.HasOne("beldaLor.Domain.OldEntities.Role", "Role")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User", "User")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.RoleClaim", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany("Claims")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserClaim", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany("Claims")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
+{
+    /// <inheritdoc />
+    public partial class AddDashboardFreePositioning : Migration
+    {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Both columns go on NewFolderItems because Dashboard shares that table with Folder;
+            // folder rows keep them NULL.
+            migrationBuilder.AddColumn<string>(
+                name: "BackgroundImagePath",
+                table: "NewFolderItems",
+                type: "TEXT",
+                nullable: true);
+
+            // Nullable here although the model maps FreePositioning as a non-null bool, so
+            // dashboards created before this step read NULL rather than false.
+            migrationBuilder.AddColumn<bool>(
+                name: "FreePositioning",
+                table: "NewFolderItems",
+                type: "INTEGER",
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "BackgroundImagePath",
+                table: "NewFolderItems");
+
+            migrationBuilder.DropColumn(
+                name: "FreePositioning",
+                table: "NewFolderItems");
+        }
+    }
+}

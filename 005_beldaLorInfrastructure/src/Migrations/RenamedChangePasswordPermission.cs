@@ -1,0 +1,1830 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using System;
+using beldaLor.Infrastructure;
+
+namespace beldaLor.Infrastructure.Migrations
+{
+    /// <summary>
+    /// The model is bound to OldBeldaLorDbContext. The tooling applies this migration only to
+    /// databases managed by that context, and compares later migrations of that context against the
+    /// snapshot built below.
+    /// </summary>
+    [DbContext(typeof(OldBeldaLorDbContext))]
+    [Migration("20210429115805_RenamedChangePasswordPermission")]
+    public class RenamedChangePasswordPermission : Migration
+    {
+        /// <summary>
+        /// User claims and role claims are both rewritten because a permission can reach a user
+        /// directly or through a role. If one table kept the old name, that path would no longer
+        /// match the renamed permission. Running Up on data that holds no 'ChangePassword' rows
+        /// changes nothing, and running it twice does no harm.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Both updates go in one Sql call, so they run as one batch. ClaimType is matched
+            // exactly, so only rows holding exactly 'ChangePassword' are renamed. Values that
+            // differ in case or have extra spaces match only if the database collation treats them
+            // as equal. The backtick-quoted column names are MySQL syntax, so this script needs a
+            // provider that accepts backticks.
+            migrationBuilder.Sql(@"
+                update AspNetUserClaims set `ClaimType` = 'ChangeOwnPassword' where `ClaimType` = 'ChangePassword';
+                update AspNetRoleClaims set `ClaimType` = 'ChangeOwnPassword' where `ClaimType` = 'ChangePassword';
+            ");
+        }
+
+        /// <summary>
+        /// Down is the exact inverse of Up for rows Up touched. It cannot tell them apart from rows
+        /// that held 'ChangeOwnPassword' before the migration, so those are reverted too.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Down renames every 'ChangeOwnPassword' row back, including rows created after Up
+            // ran. The two tables are handled the same way, so user and role claims stay in step.
+            // ClaimValue is left alone in both directions, so only the permission name changes.
+            migrationBuilder.Sql(@"
+                update AspNetUserClaims set `ClaimType` = 'ChangePassword' where `ClaimType` = 'ChangeOwnPassword';
+                update AspNetRoleClaims set `ClaimType` = 'ChangePassword' where `ClaimType` = 'ChangeOwnPassword';
+            ");
+        }
+
+        /// <summary>
+        /// BuildTargetModel records the whole model as it stands after this migration. It is not
+        /// executed against the database. The tooling uses it as the baseline when it computes the
+        /// next migration's differences, so editing it changes what later migrations generate, not
+        /// the schema now.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            // Role claims use table-per-hierarchy mapping. The required Discriminator column tells
+            // a base IdentityRoleClaim row from a RoleClaim row, and the rename in Up runs over
+            // both kinds.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetRoleClaims");
+
+                    // Rows of the base type store 'IdentityRoleClaim<int>' as the discriminator.
+                    // RoleClaim rows, declared further down, store 'RoleClaim'. Rows with any
+                    // other value cannot be materialized into either type.
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+                });
+
+            // User claims follow the same table-per-hierarchy pattern as role claims. UserClaim is
+            // the derived type, so both share AspNetUserClaims and its Discriminator column.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetUserClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("ProviderKey");
+
+                    b.Property<string>("ProviderDisplayName");
+
+                    b.Property<int>("UserId");
+
+                    // External logins are keyed by provider plus provider key, so a provider
+                    // account maps to at most one local user. The separate UserId index serves
+                    // lookups of all logins for one user.
+                    b.HasKey("LoginProvider", "ProviderKey");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("AspNetUserLogins");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Value");
+
+                    // Tokens are keyed by user, provider and name together, so a user holds at
+                    // most one token per provider and name.
+                    b.HasKey("UserId", "LoginProvider", "Name");
+
+                    b.ToTable("AspNetUserTokens");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Axis holds four nullable tile links. Deleting any linked chart tile cascades
+                    // to its axes.
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<double?>("ScaleFrom");
+
+                    b.Property<double?>("ScaleTo");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<string>("Type");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.ToTable("Axis");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BarchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<int>("DisplayMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    // The unique TileId index makes this a one-to-one extension of Tile. Each
+                    // chart-type table follows this pattern, and deleting the Tile cascades to the
+                    // extension row.
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BarchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BulletchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double?>("Max");
+
+                    b.Property<double?>("Min");
+
+                    b.Property<bool>("MostRecentValue");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BulletchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Color", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<bool>("DefaultColor");
+
+                    b.Property<bool>("Deletable");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int>("Position");
+
+                    b.Property<int>("PositionedId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Colors");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Dashboard", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("WorkShiftId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("WorkShiftId");
+
+                    b.ToTable("Dashboards");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    // AutoRefreshSeconds is nullable, so a setting can enable AutoRefresh without
+                    // stating an interval.
+                    b.Property<int?>("AutoRefreshSeconds");
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DashboardSettings");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardState", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<DateTime>("CreatedAt");
+
+                    b.Property<int>("DashboardId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.ToTable("DashboardStates");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Datasource", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ChannelHeader");
+
+                    b.Property<int>("ConnectionId");
+
+                    b.Property<string>("DatPathFrom");
+
+                    b.Property<bool>("DatPathReplace");
+
+                    b.Property<string>("DatPathTo");
+
+                    b.Property<bool>("DisplayOnlyFileNames");
+
+                    b.Property<bool>("DownloadableCsvPaths");
+
+                    b.Property<bool>("DownloadableParquetPaths");
+
+                    b.Property<bool>("DownloadablePdfPaths");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdfPathFrom");
+
+                    b.Property<bool>("PdfPathReplace");
+
+                    b.Property<string>("PdfPathTo");
+
+                    b.Property<int?>("ReferenceDatasourceId");
+
+                    b.Property<string>("ReferenceIdentColumnKey");
+
+                    b.Property<int?>("ReferenceLevel");
+
+                    b.Property<string>("ReferenceReadingMode");
+
+                    b.Property<bool>("SegmentDataAvailable");
+
+                    b.Property<string>("Segments");
+
+                    // The property StoredDatPassword maps to the column DatPassword. Renaming the
+                    // property leaves the column as it is, but renaming the column requires a
+                    // migration.
+                    b.Property<string>("StoredDatPassword")
+                        .HasColumnName("DatPassword");
+
+                    b.Property<string>("TableOrStoreName");
+
+                    b.Property<string>("TimestampColumnName");
+
+                    b.Property<string>("Timezone");
+
+                    // Type is required, so every datasource row must record its kind.
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ConnectionId");
+
+                    b.HasIndex("ReferenceDatasourceId");
+
+                    b.ToTable("Datasources");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceColumn", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<bool>("Hidden");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Unit");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("DatasourceColumns");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceConnection", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("CommonPort");
+
+                    b.Property<string>("ConnectionString");
+
+                    b.Property<string>("Host");
+
+                    b.Property<bool>("IntegratedSecurity");
+
+                    // Method and Type are required, while every credential and address field may
+                    // be null.
+                    b.Property<string>("Method")
+                        .IsRequired();
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("Port");
+
+                    b.Property<string>("Realm");
+
+                    // StoredPassword maps to the column Password. Code uses the property name and
+                    // SQL uses the column name.
+                    b.Property<string>("StoredPassword")
+                        .HasColumnName("Password");
+
+                    b.Property<string>("TlsCertificate");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("User");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DatasourceConnections");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourcePdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("PdcConfigurationId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("PdcConfigurationId");
+
+                    b.ToTable("DatasourcePdcConfiguration");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("DatasourceRolePermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DatasourceUserPermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventDef", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("SeriesKey");
+
+                    b.Property<string>("SeriesName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("EventDefs");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventType", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("EventTypes");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Filter", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool?>("BoolValue");
+
+                    b.Property<int?>("DashboardId");
+
+                    b.Property<int?>("DashboardStateId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int?>("EndEventId");
+
+                    b.Property<int?>("FileCount");
+
+                    b.Property<bool>("IsRelative");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double?>("NumEnd");
+
+                    b.Property<string>("NumMultiEnd");
+
+                    b.Property<double?>("NumMultiRangeEnd");
+
+                    b.Property<string>("NumMultiStart");
+
+                    b.Property<double?>("NumStart");
+
+                    b.Property<string>("Operator")
+                        .IsRequired();
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("ReferenceData");
+
+                    b.Property<string>("RelativeDate");
+
+                    b.Property<int?>("StartEventId");
+
+                    b.Property<string>("StrValues");
+
+                    b.Property<string>("Text");
+
+                    b.Property<int?>("TileId");
+
+                    // Timestamps here are stored as long values, not as DateTime. The same applies
+                    // to WorkShift StartTime and Duration.
+                    b.Property<long?>("TimestampEnd");
+
+                    b.Property<long?>("TimestampStart");
+
+                    b.Property<string>("WorkShiftEnd");
+
+                    b.Property<string>("WorkShiftStart");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DashboardStateId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("EndEventId");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("StartEventId");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("Filters");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Folder", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Folders");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("FolderRolePermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("FolderUserPermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GaugeTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteRanges");
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    // Unlike BulletchartTile, whose Min and Max are nullable, a gauge always
+                    // stores both bounds.
+                    b.Property<double>("Max");
+
+                    b.Property<double>("Min");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<string>("StopLimits");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GaugeTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GridTile");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTileItem", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("Align");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int>("H");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("GridId");
+
+                    b.ToTable("GridTileItem");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HeatmapTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HeatmapTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HistogramTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CategoryMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("RangeAuto");
+
+                    b.Property<int?>("RangeCount");
+
+                    b.Property<double?>("RangeEnd");
+
+                    b.Property<double?>("RangeStart");
+
+                    b.Property<double?>("RangeStep");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HistogramTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.LinechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("HideRepeatedTexts");
+
+                    b.Property<bool>("LastFileSignals");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.Property<bool>("UseReferenceSignals");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("LinechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("LstPath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdoPath");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("PdcConfigurations");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PiechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("PiechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Role", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // ConcurrencyStamp is checked on update. A save carrying a stale stamp fails
+                    // instead of overwriting a newer change to the role.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    // Name and NormalizedName are limited to 256 characters, matching the usual
+                    // Identity role table.
+                    b.Property<string>("Name")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("Sid");
+
+                    b.HasKey("Id");
+
+                    // NormalizedName is unique across roles. Names are normalized first, so two
+                    // roles whose names differ only in normalization would collide. A null
+                    // NormalizedName is allowed by the column.
+                    b.HasIndex("NormalizedName")
+                        .IsUnique()
+                        .HasName("RoleNameIndex");
+
+                    b.ToTable("AspNetRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.ScatterchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteTime");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<string>("XAxisKey");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("ScatterchartTiles");
+                });
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Series", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("AxisKey");
+
+                    // Every tile link on Series is nullable. A series row normally belongs through
+                    // one of them, but the schema does not enforce exactly one.
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<int?>("BulletchartId");
+
+                    b.Property<int?>("CategorizedBarchartId");
+
+                    b.Property<int?>("CategorizedHistogramId");
+
+                    b.Property<int?>("CategorizedPiechartId");
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<int?>("GaugeId");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<int?>("HistogramId");
+
+                    b.Property<int?>("InitialColorId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LegendedHeatmapId");
+
+                    b.Property<int?>("LegendedLinechartId");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("Ordinal");
+
+                    b.Property<int?>("PiechartId");
+
+                    b.Property<int?>("Precision");
+
+                    b.Property<int?>("ReferencedLinechartId");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<int?>("TableId");
+
+                    // Series.Type is required. Every series row must state its type, even though
+                    // all of its tile links are nullable.
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("Unit");
+
+                    b.Property<bool>("UserDefinedColor");
+
+                    b.Property<string>("XType");
+
+                    b.Property<string>("XTypes");
+
+                    b.HasKey("Id");
+
+                    // BarchartId is not unique because a bar chart holds many aggregated series.
+                    // CategorizedBarchartId is unique because a bar chart has only one category
+                    // series.
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("BulletchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedBarchartId")
+                        .IsUnique();
+
+                    // CategorizedHistogramId is not unique, so several series may reference the
+                    // same histogram as a category.
+                    b.HasIndex("CategorizedHistogramId");
+
+                    b.HasIndex("CategorizedPiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("GaugeId")
+                        .IsUnique();
+
+                    b.HasIndex("GridId");
+
+                    b.HasIndex("HeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("HistogramId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedHeatmapId");
+
+                    b.HasIndex("LegendedLinechartId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("PiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("ReferencedLinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.HasIndex("TableId");
+
+                    b.ToTable("Series");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.TableTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CheckboxPosition");
+
+                    b.Property<bool>("DirectPrint");
+
+                    b.Property<bool>("DownloadableDat");
+
+                    b.Property<bool>("DownloadableHdq");
+
+                    b.Property<bool>("DownloadablePdf");
+
+                    b.Property<string>("OrderByKey");
+
+                    b.Property<int>("OrderDirection");
+
+                    b.Property<int>("RowLimit");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UniformFont");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("TableTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Tile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int>("H");
+
+                    b.Property<int>("Level");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("ReadingMode")
+                        .IsRequired();
+
+                    b.Property<string>("SelectedXType");
+
+                    b.Property<string>("Type");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("Tiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.User", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("AccessFailedCount");
+
+                    // As with roles, a stale ConcurrencyStamp makes a user update fail rather than
+                    // overwrite.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("DataEncoderOptions");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    // Email, user name and their normalized forms are each limited to 256
+                    // characters.
+                    b.Property<string>("Email")
+                        .HasMaxLength(256);
+
+                    b.Property<bool>("EmailConfirmed");
+
+                    // Language and UnitSystem are required, so every user row must carry both
+                    // values before it can be inserted.
+                    b.Property<string>("Language")
+                        .IsRequired();
+
+                    b.Property<bool>("LockoutEnabled");
+
+                    b.Property<DateTimeOffset?>("LockoutEnd");
+
+                    b.Property<string>("NormalizedEmail")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedUserName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("PasswordHash");
+
+                    b.Property<string>("PhoneNumber");
+
+                    b.Property<bool>("PhoneNumberConfirmed");
+
+                    b.Property<string>("SecurityStamp");
+
+                    b.Property<string>("Sid");
+
+                    b.Property<string>("Timezone");
+
+                    b.Property<bool>("TwoFactorEnabled");
+
+                    b.Property<string>("UnitSystem")
+                        .IsRequired();
+
+                    b.Property<string>("UserName")
+                        .HasMaxLength(256);
+
+                    b.HasKey("Id");
+
+                    // The email index is not unique, so several users may share one normalized
+                    // email.
+                    b.HasIndex("NormalizedEmail")
+                        .HasName("EmailIndex");
+
+                    // The normalized user name must be unique, which enforces one account per
+                    // normalized login name.
+                    b.HasIndex("NormalizedUserName")
+                        .IsUnique()
+                        .HasName("UserNameIndex");
+
+                    b.ToTable("AspNetUsers");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserRole", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<int>("RoleId");
+
+                    // The composite key allows a user to hold a given role only once. The extra
+                    // index on RoleId serves lookups from the role side, which the key's leading
+                    // UserId column cannot.
+                    b.HasKey("UserId", "RoleId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("AspNetUserRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.WorkShift", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Duration and StartTime are longs. Their unit is set by the code that writes
+                    // them, not by this model.
+                    b.Property<long>("Duration");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("NumberShifts");
+
+                    b.Property<long>("StartTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("WorkShifts");
+                });
+
+            // RoleClaim adds no columns of its own. Only its index on RoleId and its relationship
+            // to Role are declared here, and those apply to the shared AspNetRoleClaims table.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.RoleClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+
+                    b.HasIndex("RoleId");
+
+                    b.HasDiscriminator().HasValue("RoleClaim");
+                });
+
+            // UserClaim likewise adds only the UserId index and the relationship to User, on the
+            // shared AspNetUserClaims table.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+
+                    b.HasIndex("UserId");
+
+                    b.HasDiscriminator().HasValue("UserClaim");
+                });
+
+            // Deleting a user removes that user's external logins.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a user removes that user's stored tokens.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")
+                        .WithMany("Axes")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BarchartTile", b =>
+                {
+                    // The foreign key sits on the chart-type entity, so Tile is the principal.
+                    // Dropping a tile drops its bar chart, which in turn cascades to that chart's
+                    // axes and series.
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Barchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.BarchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.BulletchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Bulletchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.BulletchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Color", b =>
+                {
+                    // Colors nest through ParentId. Deleting a parent color cascades through every
+                    // level of its shades.
+                    b.HasOne("beldaLor.Domain.OldEntities.Color")
+                        .WithMany("Shades")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Dashboard", b =>
+                {
+                    // Dashboards belong to a folder via ParentId. Deleting a folder cascades to
+                    // its dashboards, and through the Folder-to-Folder cascade, to all nested
+                    // folders and their dashboards.
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder", "Parent")
+                        .WithMany("Dashboards")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Restrict on WorkShift means a work shift still used by a dashboard cannot be
+                    // deleted. Dashboards must be moved off it first.
+                    b.HasOne("beldaLor.Domain.OldEntities.WorkShift", "WorkShift")
+                        .WithMany()
+                        .HasForeignKey("WorkShiftId")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            // Dashboard settings are per user and per dashboard. Deleting either side removes the
+            // setting.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardSetting", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User", "User")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DashboardState", b =>
+                {
+                    // Dashboard states cascade from their dashboard, and the states' filters
+                    // cascade from the states.
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany()
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Datasource", b =>
+                {
+                    // Deleting a connection cascades to its datasources, and from there to their
+                    // columns, event definitions, permissions and PDC links.
+                    b.HasOne("beldaLor.Domain.OldEntities.DatasourceConnection", "DatasourceConnection")
+                        .WithMany("Datasources")
+                        .HasForeignKey("ConnectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // A datasource may point at another datasource as its reference. Restrict
+                    // blocks deleting a datasource that others still reference, and it also keeps
+                    // a self-referencing cascade path out of the schema.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "ReferenceDatasource")
+                        .WithMany()
+                        .HasForeignKey("ReferenceDatasourceId")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceColumn", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("Columns")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourcePdcConfiguration", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("DatasourcePdcConfigurations")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Removing a PdcConfiguration also removes every datasource link to it.
+                    b.HasOne("beldaLor.Domain.OldEntities.PdcConfiguration", "PdcConfiguration")
+                        .WithMany()
+                        .HasForeignKey("PdcConfigurationId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Datasource permissions cascade from both sides. Deleting either the datasource or
+            // the role removes the permission row.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // As with role permissions, deleting the datasource or the user removes the user
+            // permission row.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.DatasourceUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventDef", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany("EventDefs")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.EventType", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithMany("EventTypes")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Filter", b =>
+                {
+                    // A filter may hang off a dashboard, a dashboard state, a tile, a datasource
+                    // or a parent filter. All these links are nullable, and deleting any cascading
+                    // owner removes the filter.
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.DashboardState", "DashboardState")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardStateId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Deleting a datasource cascades to filters that reference it, while tiles
+                    // referencing it block the delete through Restrict.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Start and end events use Restrict. An EventDef referenced by a filter blocks
+                    // deletion, both directly and through the cascade from its datasource. This
+                    // avoids multiple cascade paths into Filters.
+                    b.HasOne("beldaLor.Domain.OldEntities.EventDef", "EndEvent")
+                        .WithMany()
+                        .HasForeignKey("EndEventId")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    // Sub-filters cascade from their parent filter, so removing a top-level filter
+                    // removes the whole filter tree below it.
+                    b.HasOne("beldaLor.Domain.OldEntities.Filter")
+                        .WithMany("SubFilters")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.EventDef", "StartEvent")
+                        .WithMany()
+                        .HasForeignKey("StartEventId")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithMany("LocalFilters")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Folder", b =>
+                {
+                    // Deleting a folder removes its child folders recursively, together with their
+                    // permissions and dashboards.
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder", "Parent")
+                        .WithMany("Children")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Folder permissions follow the same rule: deleting the folder or the role removes the
+            // row.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting the folder or the user removes the folder's user permission rows.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.FolderUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Folder")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GaugeTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Gauge")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.GaugeTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Grid")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.GridTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // GridId is nullable, so grid items may exist without a grid. Deleting a grid removes
+            // the items attached to it.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.GridTileItem", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.GridTile", "Grid")
+                        .WithMany("Items")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HeatmapTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Heatmap")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.HeatmapTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.HistogramTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Histogram")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.HistogramTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.LinechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Linechart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.LinechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.PiechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Piechart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.PiechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.ScatterchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Scatterchart")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.ScatterchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Series", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
+                        .WithMany("AggregatedSeries")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // These WithOne relationships are backed by unique indexes on the foreign key
+                    // columns. Each such tile owns at most one Series through that role, while
+                    // null values stay unrestricted.
+                    b.HasOne("beldaLor.Domain.OldEntities.BulletchartTile", "Bulletchart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "BulletchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "CategorizedBarchart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "CategorizedBarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // This relationship sets no OnDelete, so the provider's default for an
+                    // optional foreign key applies. Unlike the other Series relationships, it is
+                    // not declared as Cascade here.
+                    b.HasOne("beldaLor.Domain.OldEntities.HistogramTile", "CategorizedHistogram")
+                        .WithMany()
+                        .HasForeignKey("CategorizedHistogramId");
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PiechartTile", "CategorizedPiechart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "CategorizedPiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.GaugeTile", "Gauge")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "GaugeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.GridTile", "Grid")
+                        .WithMany("Series")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithOne("Series")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HistogramTile", "Histogram")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "HistogramId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "LegendedHeatmap")
+                        .WithMany("LegendSeries")
+                        .HasForeignKey("LegendedHeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "LegendedLinechart")
+                        .WithMany("LegendSeries")
+                        .HasForeignKey("LegendedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")
+                        .WithMany("Series")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.PiechartTile", "Piechart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.Series", "PiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "ReferencedLinechart")
+                        .WithMany("ReferenceSeries")
+                        .HasForeignKey("ReferencedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Series")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // The Table navigation's collection is named Columns, yet it holds Series
+                    // rows. Deleting a table tile removes them.
+                    b.HasOne("beldaLor.Domain.OldEntities.TableTile", "Table")
+                        .WithMany("Columns")
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.TableTile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Tile", "Tile")
+                        .WithOne("Table")
+                        .HasForeignKey("beldaLor.Domain.OldEntities.TableTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a dashboard cascades to its tiles, and from each tile to its chart
+            // extension, event types and local filters.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.Tile", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Dashboard", "Dashboard")
+                        .WithMany("Tiles")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Restrict on Tile.DatasourceId means a datasource used by a tile cannot be
+                    // deleted until the tile is removed or repointed. Deleting the datasource does
+                    // not remove tiles.
+                    b.HasOne("beldaLor.Domain.OldEntities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            // Deleting a role or a user removes the membership rows linking them.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserRole", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Role", "Role")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.User", "User")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a role cascades to its claims, including any permission claim renamed
+            // above.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.RoleClaim", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.Role")
+                        .WithMany("Claims")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a user cascades to that user's claims, so a renamed permission disappears
+            // along with its user.
+            modelBuilder.Entity("beldaLor.Domain.OldEntities.UserClaim", b =>
+                {
+                    b.HasOne("beldaLor.Domain.OldEntities.User")
+                        .WithMany("Claims")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

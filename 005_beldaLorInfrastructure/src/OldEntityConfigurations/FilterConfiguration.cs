@@ -1,0 +1,9 @@
+using beldaLor.Domain.OldEntities;
+using Microsoft.EntityFrameworkCore;
+
+namespace beldaLor.Infrastructure.OldEntityConfigurations;
+
+// ReSharper disable once CheckNamespace
+internal partial class FilterConfiguration : IEntityTypeConfiguration<Filter>
+{
+}

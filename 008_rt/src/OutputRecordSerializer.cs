@@ -1,0 +1,4 @@
+public sealed class OutputRecordSerializer : RecordSerializerBase<OutputRecord, RecordOutput> {
+    public OutputRecordSerializer() {
+    }
+}

@@ -1,0 +1,4 @@
+public sealed class PageRecordSerializer : RecordSerializerBase<PageRecord, RecordResult> {
+    public PageRecordSerializer() {
+    }
+}

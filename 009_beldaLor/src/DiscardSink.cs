@@ -1,0 +1,29 @@
+#nullable disable
+/// <summary>
+/// Ignores all emitted values; Current2 reports count, not a value.
+/// </summary>
+public class DiscardSink : ValueSink
+{
+  private int count;
+
+  public override void Emit(double first, double middle, double last)
+  {
+  }
+
+  public DiscardSink()
+    : base()
+  {
+  }
+
+  public override void Emit(double value)
+  {
+  }
+
+  public override double Current2
+  {
+    get
+    {
+      return count;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+using beldaLor.Domain.OldEntities;
+using Newtonsoft.Json.Linq;
+using Serenity.Data;
+
+/// <summary>
+/// Static helper class with no members here.
+/// </summary>
+public static class FilterHelpers
+{
+}

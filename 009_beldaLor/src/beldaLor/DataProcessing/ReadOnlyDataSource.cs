@@ -1,0 +1,8 @@
+namespace beldaLor.DataProcessing;
+
+/// <summary>
+/// Adds nothing to the base adapter.
+/// </summary>
+public class ReadOnlyDataSource : DatasourceAdapter
+{
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace com.teldevel.cps.rt;
+
+public static class PlatformInfo
+{
+	public static bool IsLinux()
+	{
+		return RuntimeInformation.IsOSPlatform(OSPlatform.Linux);
+	}
+
+	public static bool IsWindows()
+	{
+		return RuntimeInformation.IsOSPlatform(OSPlatform.Windows);
+	}
+
+	public static bool IsArm64()
+	{
+		return RuntimeInformation.ProcessArchitecture == Architecture.Arm64;
+	}
+
+	public static bool IsArm32()
+	{
+		return RuntimeInformation.ProcessArchitecture == Architecture.Arm;
+	}
+
+	public static bool Is64BitProcess()
+	{
+		// Pointer size decides bitness. 8 bytes means a 64-bit process.
+		return IntPtr.Size == 8;
+	}
+
+	public static bool IsMacOS()
+	{
+		return RuntimeInformation.IsOSPlatform(OSPlatform.OSX);
+	}
+}

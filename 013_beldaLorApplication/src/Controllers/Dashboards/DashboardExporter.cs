@@ -1,0 +1,17 @@
+using beldaLor.Application.Controllers.Colors;
+using beldaLor.Infrastructure;
+using Microsoft.EntityFrameworkCore;
+
+namespace beldaLor.Application.Controllers.Dashboards
+{
+    /// <summary>
+    /// Holds both the old and the new database contexts, so one export can read from either store.
+    /// </summary>
+    public class DashboardExporter
+    {
+        private readonly OldBeldaLorDbContext _db;
+        private readonly BeldaLorDbContext _newDb;
+        private readonly DashboardService _dashService;
+        private readonly ColorsExchanger _colorsExchanger;
+    }
+}

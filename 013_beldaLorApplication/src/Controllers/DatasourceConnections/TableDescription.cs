@@ -1,0 +1,14 @@
+using beldaLor.DataProcessing.Data;
+using beldaLor.DataProcessing.DataAccess.DBTable;
+
+namespace beldaLor.Application.Controllers.DatasourceConnections
+{
+    /// <summary>
+    /// Column definitions and sample rows of a database table.
+    /// </summary>
+    public class TableDescription
+    {
+        public KeyDefinition[] Columns;
+        public string[][] SampleRows;
+    }
+}

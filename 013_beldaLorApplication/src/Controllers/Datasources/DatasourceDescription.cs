@@ -1,0 +1,13 @@
+using beldaLor.DataProcessing.Data;
+using beldaLor.DataProcessing.DataAccess.HDQ;
+
+namespace beldaLor.Application.Controllers.Datasources
+{
+    /// <summary>
+    /// Metadata plus sample rows shown before saving.
+    /// </summary>
+    public class DatasourceDescription : DatasourceMetadata
+    {
+        public List<string[]> SampleData;
+    }
+}

@@ -1,0 +1,23 @@
+using beldaLor.Domain.UserManagement;
+using beldaLor.Shared;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+using AutoMapper;
+using beldaLor.Application.Auth;
+using beldaLor.Domain.UserManagement.Identity;
+using Microsoft.AspNetCore.Identity;
+
+namespace beldaLor.Application.Controllers.UserManagement
+{
+    /// <summary>
+    /// Every action requires an authenticated user, but not the ManageUsers policy.
+    /// </summary>
+    [NonReferenceSerialization]
+    [Authorize]
+    [Route("api/profile")]
+    public class ProfileController : Controller
+    {
+        private readonly IMapper _mapper;
+        private readonly UserManagementService _userService;
+    }
+}

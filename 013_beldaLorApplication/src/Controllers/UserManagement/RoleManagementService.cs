@@ -1,0 +1,70 @@
+using beldaLor.Infrastructure;
+using System.DirectoryServices.AccountManagement;
+using System.Security.Claims;
+using System.Net.Http;
+using System.Runtime;
+using beldaLor.Domain.OldEntities;
+using AutoMapper;
+using beldaLor.Domain.Models;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
+using beldaLor.Application.Controllers.AppSettings;
+using beldaLor.Application.Controllers.Downloads;
+using beldaLor.Application.Controllers.UserManagement.Helpers;
+using System.Security.Principal;
+
+
+namespace beldaLor.Application.Controllers.UserManagement;
+
+public partial class RoleManagementService
+{
+    private readonly IMapper _mapper;
+    private readonly OldBeldaLorDbContext _db;
+    private readonly DashboardService _dashService;
+    private readonly DatasourceService _datasourceService;
+    private readonly ILogger<RoleManagementService> _logger;
+
+    /// <summary>
+    /// ToViewModel always passes false to RoleToModel, so every call site gets that one variant of
+    /// the mapping.
+    /// </summary>
+    private RoleViewModel ToViewModel(Role role) => RoleToModel(role, false);
+}
+
+/// <summary>
+/// Role shape exchanged with the client: global access levels plus per-item access lists, member
+/// user ids and claims.
+/// </summary>
+public class RoleViewModel
+{
+    public AccessLevel GlobalDatasourceAccess { get; set; }
+    public IList<Datasource> DatasourceAccess { get; set; }
+    public IList<string> Claims { get; set; }
+    public string Name { get; set; }
+    /// <summary>
+    /// Nullable so a role not yet saved can be sent without an id.
+    /// </summary>
+    public int? Id { get; set; }
+    public AccessLevel GlobalFolderAccess { get; set; }
+    /// <summary>
+    /// Members are referenced by id only, not by full user objects.
+    /// </summary>
+    public IList<int> UserIds { get; set; }
+    public IList<Folder> FolderAccess { get; set; }
+    public IList<DatasourceConnection> DatasourceConnectionAccess { get; set; }
+    public IList<Dashboard> DashboardAccess { get; set; }
+    public string Domain { get; set; }
+    public string Description { get; set; }
+}
+
+/// <summary>
+/// Carries just the global and per-item access for data sources and folders, without the rest of a
+/// role.
+/// </summary>
+public class AccessModel
+{
+    public AccessLevel GlobalDatasourceAccess { get; set; }
+    public IList<Datasource> DatasourceAccess { get; set; }
+    public AccessLevel GlobalFolderAccess { get; set; }
+    public IList<Folder> FolderAccess { get; set; }
+}

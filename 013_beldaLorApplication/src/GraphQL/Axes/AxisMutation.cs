@@ -1,0 +1,15 @@
+using AutoMapper;
+using beldaLor.Domain.Entities;
+using beldaLor.Domain.Entities.AxisSignalGroupItems;
+using beldaLor.Domain.Entities.Axes;
+using beldaLor.Domain.Entities.SignalGroupItems;
+using beldaLor.Domain.Repositories;
+using beldaLor.Domain.Services;
+using beldaLor.Infrastructure.Authentication.Authentication;
+
+namespace beldaLor.Application.GraphQL.Axes;
+
+/// <summary>
+/// Holds the axis mutations; the GraphQL fields are attached by AxisMutationObjectType.
+/// </summary>
+public sealed class AxisMutation;

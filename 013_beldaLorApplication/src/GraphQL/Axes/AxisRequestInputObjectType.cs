@@ -1,0 +1,13 @@
+using beldaLor.Domain.Entities.Axes;
+using beldaLor.Domain.Repositories;
+using beldaLor.Domain.Services;
+using beldaLor.Infrastructure.Authentication.Authentication;
+
+namespace beldaLor.Application.GraphQL.Axes;
+
+/// <summary>
+/// Generic base for the per-axis input types, restricted to AxisRequest subtypes.
+/// </summary>
+public abstract class AxisRequestInputObjectType<TAxisRequest>
+	: EntityRequestInputObjectType<TAxisRequest>
+	where TAxisRequest : AxisRequest;

@@ -1,0 +1,16 @@
+using HotChocolate;
+using beldaLor.Domain.Entities;
+using beldaLor.Infrastructure;
+
+namespace beldaLor.Application.GraphQL.ColorSchemes;
+
+public sealed class ColorSchemeQuery
+{
+    /// <summary>
+    /// Returns the query without running it, so filters and sorting become database queries.
+    /// </summary>
+    public IQueryable<ColorScheme> GetColorSchemes([Service] BeldaLorDbContext beldaLorDbContext)
+    {
+        return beldaLorDbContext.ColorSchemes;
+    }
+}

@@ -1,0 +1,12 @@
+using HotChocolate.Data.Sorting;
+using beldaLor.Domain.Entities;
+using beldaLor.Domain.Repositories;
+using beldaLor.Domain.Services;
+using beldaLor.Infrastructure.Authentication.Authentication;
+
+namespace beldaLor.Application.GraphQL.ColorSchemes;
+
+/// <summary>
+/// Exposes sorting on colour schemes through HotChocolate's default sort conventions.
+/// </summary>
+public sealed class ColorSchemeSortType : SortInputType<ColorScheme>;

@@ -1,0 +1,8 @@
+namespace beldaLor.Application.GraphQL.ColorZones;
+
+/// <summary>
+/// Root mutation class for color zones.
+/// </summary>
+public sealed class ColorZoneMutation
+{
+}

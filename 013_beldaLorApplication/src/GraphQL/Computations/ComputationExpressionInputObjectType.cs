@@ -1,0 +1,15 @@
+using HotChocolate.Types;
+using beldaLor.Application;
+using beldaLor.Computation;
+using beldaLor.Computation.Results;
+using beldaLor.Domain.Entities;
+using Microsoft.Extensions.Options;
+
+namespace beldaLor.Application.GraphQL.Computations;
+
+/// <summary>
+/// Input type for computation expressions, with fields inferred from the class.
+/// </summary>
+public sealed class ComputationExpressionInputObjectType : InputObjectType<ComputationExpression>
+{
+}

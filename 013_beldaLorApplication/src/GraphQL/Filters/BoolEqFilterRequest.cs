@@ -1,0 +1,11 @@
+using beldaLor.Domain.Entities.Filters;
+
+namespace beldaLor.Application.GraphQL.Filters;
+
+/// <summary>
+/// Request payload for a filter that compares against one boolean value.
+/// </summary>
+public class BoolEqFilterRequest : FilterRequest
+{
+    public bool BoolValue { get; }
+}

@@ -1,0 +1,6 @@
+using beldaLor.Domain.Entities.FolderItems;
+
+namespace beldaLor.Application.GraphQL.FolderItems;
+public sealed class FolderObjectType : FolderItemObjectType<Folder>
+{
+}

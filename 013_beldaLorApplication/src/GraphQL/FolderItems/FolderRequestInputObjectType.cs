@@ -1,0 +1,4 @@
+namespace beldaLor.Application.GraphQL.FolderItems;
+public class FolderRequestInputObjectType : FolderItemRequestInputObjectType<FolderRequest>
+{
+}

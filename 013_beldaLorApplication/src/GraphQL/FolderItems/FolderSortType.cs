@@ -1,0 +1,7 @@
+using HotChocolate.Data.Sorting;
+using beldaLor.Domain.Entities.FolderItems;
+
+namespace beldaLor.Application.GraphQL.FolderItems;
+public sealed class FolderSortType : SortInputType<Folder>
+{
+}

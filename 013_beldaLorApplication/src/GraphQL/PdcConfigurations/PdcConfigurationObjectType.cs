@@ -1,0 +1,6 @@
+using beldaLor.Domain.Entities;
+
+namespace beldaLor.Application.GraphQL.PdcConfigurations;
+public sealed class PdcConfigurationObjectType : EntityObjectType<PdcConfiguration>
+{
+}

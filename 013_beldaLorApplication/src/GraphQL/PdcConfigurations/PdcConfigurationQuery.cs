@@ -1,0 +1,12 @@
+using HotChocolate;
+using HotChocolate.Types;
+using beldaLor.Domain.Entities;
+using beldaLor.Infrastructure;
+using System.Linq;
+
+namespace beldaLor.Application.GraphQL.PdcConfigurations;
+public sealed class PdcConfigurationQuery
+{
+    public IQueryable<PdcConfiguration> GetPdcConfigurations([Service] BeldaLorDbContext beldaLorDbContext) => 
+        beldaLorDbContext.PdcConfigurations;
+}

@@ -1,0 +1,4 @@
+namespace beldaLor.Application.GraphQL.PdcConfigurations;
+public sealed class PdcConfigurationRequestInputObjectType : EntityRequestInputObjectType<PdcConfigurationRequest>
+{
+}

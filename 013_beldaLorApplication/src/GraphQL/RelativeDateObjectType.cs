@@ -1,0 +1,8 @@
+namespace beldaLor.Application.GraphQL;
+
+/// <summary>
+/// Exposes RelativeDate with fields inferred from its properties.
+/// </summary>
+public sealed class RelativeDateObjectType : ObjectType<RelativeDate>
+{
+}

@@ -1,0 +1,4 @@
+namespace beldaLor.Application.GraphQL.Settings;
+public class DashboardSettingRequestInputObjectType : SettingRequestInputObjectType<DashboardSettingRequest>
+{
+}

@@ -1,0 +1,10 @@
+namespace beldaLor.Application.GraphQL.SignalGroupItems;
+
+/// <summary>
+/// Input for a signal placed in a signal group, keyed by both identifiers.
+/// </summary>
+public abstract class SignalGroupSignalRequest : SignalGroupItemRequest
+{
+    public Guid SignalId { get; }
+    public Guid SignalGroupId { get; }
+}

@@ -1,0 +1,20 @@
+using HotChocolate;
+using HotChocolate.Language;
+using HotChocolate.Types;
+using beldaLor.Application;
+using beldaLor.Application.GraphQL.SignalGroupItems;
+using beldaLor.Computation.Parser;
+using beldaLor.Domain.Entities.SignalGroupItems;
+using beldaLor.Infrastructure;
+using qualelia.Computations.Descriptors;
+
+namespace beldaLor.Application.GraphQL.SignalGroupItems;
+
+/// <summary>
+/// Virtual signal request; its value comes from Expression, and Advanced is sent along with it.
+/// </summary>
+public class VirtualSignalRequest : SignalGroupSignalRequest
+{
+    public string Expression { get; }
+    public bool Advanced { get; }
+}

@@ -1,0 +1,6 @@
+using beldaLor.Domain.Entities;
+
+namespace beldaLor.Application.GraphQL.SignalGroupSignalGroupItems;
+public sealed class SignalGroupSignalGroupItemObjectType : EntityObjectType<SignalGroupSignalGroupItem>
+{
+}

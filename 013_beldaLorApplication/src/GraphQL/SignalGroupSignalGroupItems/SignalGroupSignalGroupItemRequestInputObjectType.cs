@@ -1,0 +1,4 @@
+namespace beldaLor.Application.GraphQL.SignalGroupSignalGroupItems;
+public class SignalGroupSignalGroupItemRequestInputObjectType : EntityRequestInputObjectType<SignalGroupSignalGroupItemRequest>
+{
+}

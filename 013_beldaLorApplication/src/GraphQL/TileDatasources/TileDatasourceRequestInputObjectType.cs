@@ -1,0 +1,8 @@
+namespace beldaLor.Application.GraphQL.TileDatasources;
+
+/// <summary>
+/// Input type for tile datasource requests.
+/// </summary>
+public class TileDatasourceRequestInputObjectType : EntityRequestInputObjectType<TileDatasourceRequest>
+{
+}

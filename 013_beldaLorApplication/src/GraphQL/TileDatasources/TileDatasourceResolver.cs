@@ -1,0 +1,8 @@
+namespace beldaLor.Application.GraphQL.TileDatasources;
+
+/// <summary>
+/// Holds field resolvers for tile datasources.
+/// </summary>
+public sealed class TileDatasourceResolver
+{
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace beldaLor.Application.GraphQL.TileSignalGroupItems;
+
+/// <summary>
+/// Fields shared by all item requests; Position sets the item's order within the tile.
+/// </summary>
+public abstract class TileSignalGroupItemRequest : EntityRequest
+{
+    public Guid TileId { get; }
+        
+    public bool Deprecated { get; }
+        
+    public Guid SignalGroupItemId { get; }
+        
+    public int Position { get; }
+}

@@ -1,0 +1,11 @@
+using beldaLor.Domain.Entities.Tiles;
+
+namespace beldaLor.Application.GraphQL.Tiles
+{
+    public sealed class GridTileResolver
+    {
+        public GridTileResolver()
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using beldaLor.Domain.Entities;
+
+namespace beldaLor.Application.GraphQL.Tiles;
+
+/// <summary>
+/// Radar tile input. It takes an array of aggregation types rather than a single one.
+/// </summary>
+public class RadarTileRequest : TileRequest
+{
+    public AggregationType[] AggregationTypes { get; }
+}
+
+public sealed class RadarTileRequestInputObjectType : TileRequestInputObjectType<RadarTileRequest>
+{
+    public RadarTileRequestInputObjectType()
+    {
+    }
+}

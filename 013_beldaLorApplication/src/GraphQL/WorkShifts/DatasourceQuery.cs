@@ -1,0 +1,11 @@
+using HotChocolate;
+using beldaLor.Domain.Entities.SignalGroupItems;
+using beldaLor.Infrastructure;
+using System.Linq;
+
+namespace beldaLor.Application.GraphQL.WorkShifts;
+public sealed class DatasourceQuery
+{
+    public IQueryable<Datasource> GetDatasources([Service] BeldaLorDbContext beldaLorDbContext) =>
+        beldaLorDbContext.Datasources;
+}

@@ -1,0 +1,7 @@
+using HotChocolate.Data.Filters;
+using beldaLor.Domain.Entities;
+
+namespace beldaLor.Application.GraphQL.WorkShifts;
+public sealed class WorkShiftFilterType : FilterInputType<WorkShift>
+{
+}

@@ -1,0 +1,4 @@
+namespace beldaLor.Application.GraphQL.WorkShifts;
+public sealed class WorkShiftRequestInputObjectType : EntityRequestInputObjectType<WorkShiftRequest>
+{
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace beldaLor.Application.Licensing;
+
+[Serializable]
+public class InvalidLicenseException : Exception
+{
+    /// <summary>
+    /// Tells callers whether the failure must stop the service at once.
+    /// </summary>
+    public bool TerminateImmediately { get; private set; }
+}

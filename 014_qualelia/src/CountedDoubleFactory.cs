@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// A counted double producer.
+/// </summary>
+public sealed class CountedDoubleFactory : 
+  AbstractResolver<CountedDoubleSeries, double>
+{
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Threading.Tasks;
+
+/// <summary>
+/// Holds a value factory and an async factory, each wrapped in Lazy, guarded by syncRoot.
+/// </summary>
+public class DeferredValue<T>
+{
+    readonly Object syncRoot;
+    /// <summary>
+    /// Callback for a value once it is created.
+    /// </summary>
+    readonly Action<T> onCreated;
+    /// <summary>
+    /// Started and the replaceable factories are changed under SyncRoot.
+    /// </summary>
+    Boolean started;
+    Func<Task<T>> asyncFactory;
+    Lazy<Task<T>> lazyTask;
+    Func<T> valueFactory;
+    Lazy<T> lazyValue;
+    Lazy<T> LazyValue { get => this.lazyValue; set => this.lazyValue = value; }
+    Lazy<Task<T>> LazyTask { get => this.lazyTask; set => this.lazyTask = value; }
+    Func<T> ValueFactory { get => this.valueFactory; set => this.valueFactory = value; }
+
+    /// <summary>
+    /// IsValueCreated and AsyncValue are get-only here.
+    /// </summary>
+    public Boolean IsValueCreated { get; }
+    Boolean Started { get => this.started; set => this.started = value; }
+    public Task<T> AsyncValue { get; }
+    Object SyncRoot => this.syncRoot;
+    public T Value { get; }
+    Action<T> OnCreated => onCreated;
+    Func<Task<T>> AsyncFactory { get => this.asyncFactory; set => this.asyncFactory = value; }
+}

@@ -1,0 +1,9 @@
+using System.Diagnostics.CodeAnalysis;
+
+/// <summary>
+/// An enumerable function producer.
+/// </summary>
+public sealed class DoubleStatisticsFactory : 
+  AbstractResolver<DoubleStatistics, double>
+{
+}

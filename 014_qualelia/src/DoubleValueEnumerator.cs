@@ -1,0 +1,13 @@
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// A double value iterator.
+/// </summary>
+public sealed partial class DoubleValueEnumerator :
+  EnumeratorBase<DoubleValueSeries, double>
+{
+  /// <summary>
+  /// Enumerator bound to the Name values.
+  /// </summary>
+  private ITypedEnumerator<double> Values => ica;
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using NodaTime;
+
+/// <summary>
+/// Uses ordinary Fingerprint equality.
+/// </summary>
+public sealed class FingerprintComparer :
+  IEqualityComparer<Fingerprint>
+{
+    public Boolean
+      Equals(Fingerprint x, Fingerprint y) =>
+      x
+      .Equals(y);
+}

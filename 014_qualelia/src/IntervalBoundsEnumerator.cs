@@ -1,0 +1,13 @@
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// Interval container iterator.
+/// </summary>
+public sealed partial class IntervalBoundsEnumerator :
+  StreamBase<IntervalBoundsSeries, DoubleInterval>
+{
+  /// <summary>
+  /// Enumerator bound to the source's Name values.
+  /// </summary>
+  private ITypedEnumerator<double> Bounds => ica;
+}

@@ -1,0 +1,13 @@
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// Interval container iterator.
+/// </summary>
+public sealed partial class IntervalCenterEnumerator :
+  StreamBase<IntervalCenterSeries, DoubleInterval>
+{
+  /// <summary>
+  /// Enumerator over the center values.
+  /// </summary>
+  private ITypedEnumerator<double> Centers => ica;
+}

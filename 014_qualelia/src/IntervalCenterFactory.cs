@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// Interval container producer.
+/// </summary>
+public sealed class IntervalCenterFactory : 
+  AbstractResolver<IntervalCenterSeries, DoubleInterval>
+{
+}

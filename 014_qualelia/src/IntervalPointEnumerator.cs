@@ -1,0 +1,13 @@
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// Interval point container iterator.
+/// </summary>
+public sealed partial class IntervalPointEnumerator :
+  StreamBase<IntervalPointSeries, DoubleInterval>
+{
+  /// <summary>
+  /// Enumerator over the point values.
+  /// </summary>
+  private ITypedEnumerator<double> Points => ica;
+}

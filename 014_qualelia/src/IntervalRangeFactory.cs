@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// Interval range producer.
+/// </summary>
+public sealed class IntervalRangeFactory : 
+  AbstractResolver<IntervalRangeStatistics, DoubleInterval>
+{
+}

@@ -1,0 +1,14 @@
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// An interval container.
+/// </summary>
+public sealed class IntervalSeries :
+  ItemSeries<DoubleInterval>
+{
+  /// <summary>
+  /// Makes the iterator.
+  /// </summary>
+  /// <param name="key">The key.</param>
+  public override ITypedBoundEnumerator<DoubleInterval> CreateStream(ComputationKey key) => new icfd(this, key);
+}

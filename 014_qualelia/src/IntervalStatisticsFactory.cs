@@ -1,0 +1,9 @@
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// An enumerable interval producer.
+/// </summary>
+public sealed class IntervalStatisticsFactory :
+  AbstractResolver<IntervalStatistics, DoubleInterval>
+{
+}

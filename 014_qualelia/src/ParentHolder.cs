@@ -1,0 +1,10 @@
+/// <summary>
+/// Holds one inner expression that members are resolved against.
+/// </summary>
+public abstract class ParentHolder :
+  ServiceHost,
+  IMemberSource
+{
+    readonly IExpression inner;
+    public IExpression Inner => this.inner;
+}

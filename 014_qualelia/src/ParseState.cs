@@ -1,0 +1,11 @@
+using Antlr4.Runtime.Atn;
+
+public readonly partial struct ParseState
+{
+    /// <summary>
+    /// A value pair of an ATN state and a transition number, exposed read-only.
+    /// </summary>
+    public ATNState State => _state;
+
+    public int Transition => _transition;
+}

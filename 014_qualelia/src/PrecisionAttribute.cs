@@ -1,0 +1,15 @@
+using System;
+using qualelia.Computations.Structures;
+
+[AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+public sealed partial class PrecisionAttribute : Attribute {
+    /// <summary>
+    /// Precision for a model class.
+    /// </summary>
+    public int Value {
+        get {
+            return this.ica;
+        }
+    }
+
+}

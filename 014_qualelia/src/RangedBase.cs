@@ -1,0 +1,13 @@
+using System;
+using NodaTime;
+
+/// <summary>
+/// Adds a fixed offset and limit to a computation; both are read-only.
+/// </summary>
+public abstract class RangedBase<T> : ComputationBase<T>, IRangeExpression
+{
+    readonly Int64 limit;
+    readonly Int64 offset;
+    public Int64 Limit => this.limit;
+    public Int64 Offset => this.offset;
+}

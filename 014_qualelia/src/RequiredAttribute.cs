@@ -1,0 +1,14 @@
+using System;
+
+[AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+public partial class RequiredAttribute: Attribute {
+    /// <summary>
+    /// Read-only here; ForceAttribute passes false for it.
+    /// </summary>
+    public bool Value {
+        get {
+            return this.ica;
+        }
+    }
+
+}

@@ -1,0 +1,11 @@
+using qualelia.Computations;
+
+public abstract class ServiceHost : IServiceHost
+{
+    /// <summary>
+    /// Each host keeps one container; DefaultContainer is a mutable static shared by every host.
+    /// </summary>
+    readonly ServiceContainer container;
+    public ServiceContainer Container => this.container;
+    public static ServiceContainer DefaultContainer = ServiceContainer.Default;
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Uses StrictEquals, which can split fingerprints that the ordinary comparer treats as equal.
+/// </summary>
+public sealed class StrictFingerprintComparer :
+  IEqualityComparer<Fingerprint>
+{
+    public Boolean
+      Equals(Fingerprint x, Fingerprint y) =>
+      x
+      .StrictEquals(y);
+}

@@ -1,0 +1,12 @@
+using Antlr4.Runtime;
+using Antlr4.Runtime.Tree;
+
+/// <summary>
+/// Parse item whose value is an object node.
+/// </summary>
+public sealed class TreeContextItem : ValueParseItem<IObjectNode>
+{
+	public TreeContextItem(Antlr4.Runtime.Tree.IParseTree tree, string label, IObjectNode value) : base(tree, label, value)
+	{
+	}
+}

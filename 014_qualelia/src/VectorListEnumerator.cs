@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using qualelia.Computations.Structures;
+
+/// <summary>
+/// A composite iterator.
+/// </summary>
+public sealed partial class VectorListEnumerator :
+  EnumeratorBase<VectorListSeries, Vector>
+{
+  /// <summary>
+  /// One enumerator per component expression, in the order of the source list.
+  /// </summary>
+  private IReadOnlyList<ITypedEnumerator<double>> Components => ica;
+}

@@ -1,0 +1,6 @@
+namespace com.teldevel.cps.rt
+{
+	internal partial class NativeApiHost
+	{
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Evaluation exception naming a member by both name and index within the target collection it
+    /// refers to.
+    /// </summary>
+    public class ExpressionReference : ComputeException
+    {
+        readonly INamedMembers target;
+        readonly string name;
+        readonly int index;
+
+        public int Index
+        {
+            get
+            {
+                return index;
+            }
+        }
+
+        public string Name
+        {
+            get
+            {
+                return name;
+            }
+        }
+
+        public INamedMembers Target
+        {
+            get
+            {
+                return target;
+            }
+        }
+    }
+}

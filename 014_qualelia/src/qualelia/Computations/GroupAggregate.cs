@@ -1,0 +1,13 @@
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Resolver for typed scoped nodes; the class adds only a parameterless constructor to its
+    /// base.
+    /// </summary>
+    public sealed class GroupAggregate<TNode, T> : AbstractResolver<TNode, T> where TNode : ITypedScoped<T>
+    {
+        public GroupAggregate()
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Evaluation exception that reports only the offending key.
+    /// </summary>
+    public sealed class KeyedValue : ComputeException
+    {
+        readonly string key;
+
+        public string Key
+        {
+            get
+            {
+                return key;
+            }
+        }
+    }
+}

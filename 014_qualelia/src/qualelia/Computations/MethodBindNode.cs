@@ -1,0 +1,20 @@
+using System.Reflection;
+
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Resolver holding a reflected method; the field is readonly, so it is fixed per instance.
+    /// </summary>
+    public sealed class MethodBindNode<TNode, T> : AbstractResolver<TNode, T> where TNode : ITypedScoped<T>
+    {
+        readonly MethodInfo method;
+
+        MethodInfo Method
+        {
+            get
+            {
+                return method;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Evaluation exception carrying a name and the member collections involved; the sequence is
+    /// stored, not copied.
+    /// </summary>
+    public class NamedSequence2 : ComputeException
+    {
+        readonly string name;
+        readonly IEnumerable<INamedMembers> items;
+
+        public string Name
+        {
+            get
+            {
+                return name;
+            }
+        }
+
+        public IEnumerable<INamedMembers> Items
+        {
+            get
+            {
+                return items;
+            }
+        }
+    }
+}

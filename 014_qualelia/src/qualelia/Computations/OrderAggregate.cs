@@ -1,0 +1,15 @@
+using qualelia.Computations;
+
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Resolver for typed scoped nodes; the class adds only a parameterless constructor to its
+    /// base.
+    /// </summary>
+    public sealed class OrderAggregate<TNode, T> : AbstractResolver<TNode, T> where TNode : ITypedScoped<T>
+    {
+        public OrderAggregate()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Google.Protobuf;
+using Google.Protobuf.WellKnownTypes;
+
+namespace qualelia.Computations.HdApi
+{
+    /// <summary>
+    /// Expression giving an event's name as a string.
+    /// </summary>
+    public sealed class EventNameProperty : EventProperty<string>
+    {
+        /// <summary>
+        /// Each call builds a new converter bound to this expression and context.
+        /// </summary>
+        public override IConverter<string> OnApply(IImplContext context)
+        {
+            return new EventNamePropertyConverter(this, context);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+using Google.Protobuf;
+using Google.Protobuf.WellKnownTypes;
+
+namespace qualelia.Computations.HdApi
+{
+    /// <summary>
+    /// Expression giving an event's start time as a DateTime that is never null, unlike the end
+    /// time.
+    /// </summary>
+    public sealed class EventStartTimeProperty : EventProperty<DateTime>
+    {
+        /// <summary>
+        /// Each call builds a new converter bound to this expression and context.
+        /// </summary>
+        public override IConverter<DateTime> OnApply(IImplContext context)
+        {
+            return new EventStartTimePropertyConverter(this, context);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Google.Protobuf;
+using Google.Protobuf.WellKnownTypes;
+
+using qualelia.Computations.Structures;
+
+namespace qualelia.Computations.HdApi
+{
+    [SerializedType]
+    [SerializedName("HdChannelMinFunction")]
+    public sealed partial class HdChannelMinFunction : Function<DoubleInterval>
+    {
+        /// <summary>
+        /// Each call makes a new converter for the channel minimum function, typed as
+        /// DoubleInterval.
+        /// </summary>
+        public override IFunctionConverter<DoubleInterval> CreateConverter(IImplContext context)
+        {
+            return new HdChannelMinFunctionConverter(this, context);
+        }
+        /// <summary>
+        /// Serialized as "Input"; changing this name would stop saved functions from loading.
+        /// </summary>
+        [SerializedName("Input")]
+        public IArgumentExpression Input
+        {
+            get
+            {
+                return this.input;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Google.Protobuf.WellKnownTypes;
+using selnoNix.V1;
+using Grpc.Core;
+
+namespace qualelia.Computations.HdApi
+{
+    public class HdDataReader : HdDataReaderPrototype
+    {
+    }
+}

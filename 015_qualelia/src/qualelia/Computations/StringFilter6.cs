@@ -1,0 +1,10 @@
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Holds a single string operand that is read-only after construction.
+    /// </summary>
+    public sealed class StringFilter6 : HdApiFilterElement
+    {
+        private string Value { get; }
+    }
+}

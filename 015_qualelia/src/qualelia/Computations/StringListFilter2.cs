@@ -1,0 +1,11 @@
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Holds both a single string operand and a list of strings.
+    /// </summary>
+    public sealed class StringListFilter2 : HdApiFilterElement
+    {
+        private string Value { get; }
+        private string[] Values { get; }
+    }
+}

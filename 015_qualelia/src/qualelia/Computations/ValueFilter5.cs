@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace qualelia.Computations
+{
+    /// <summary>
+    /// Holds one numeric operand that is read-only after construction.
+    /// </summary>
+    public sealed class ValueFilter5 : HdApiValueFilterElement
+    {
+        private double Value { get; }
+    }
+}

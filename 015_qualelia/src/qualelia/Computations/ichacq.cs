@@ -1,0 +1,9 @@
+namespace qualelia.Computations
+{
+    public sealed class ichacq : ichabb
+    {
+        private readonly double value;
+
+        private double Value => value;
+    }
+}

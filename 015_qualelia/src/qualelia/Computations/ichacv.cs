@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichacv : ichabb
+    {
+        /// <summary>
+        /// Single text value the criterion compares against; fixed after construction.
+        /// </summary>
+        private readonly string value;
+
+        private string Value => value;
+    }
+}

@@ -1,0 +1,14 @@
+namespace qualelia.Computations
+{
+    public sealed class ichaeg : ichaba
+    {
+        /// <summary>
+        /// Text values held as a first entry plus the remaining entries.
+        /// </summary>
+        private readonly string first;
+        private readonly string[] rest;
+
+        private string First => first;
+        private string[] Rest => rest;
+    }
+}

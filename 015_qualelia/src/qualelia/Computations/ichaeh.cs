@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichaeh : ichaba
+    {
+        /// <summary>
+        /// Optional flag, so the compared value may be true, false or absent.
+        /// </summary>
+        private readonly bool? value;
+
+        private bool? Value => value;
+    }
+}

@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichaeo : ichaba
+    {
+        /// <summary>
+        /// Value list; the array is exposed as is, not copied.
+        /// </summary>
+        private readonly double[] values;
+
+        private double[] Values => values;
+    }
+}

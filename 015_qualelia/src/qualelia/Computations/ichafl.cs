@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichafl : ichaba
+    {
+        /// <summary>
+        /// Optional whole number; the compared value may be absent.
+        /// </summary>
+        private readonly int? value;
+
+        private int? Value => value;
+    }
+}

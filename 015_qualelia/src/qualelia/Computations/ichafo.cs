@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichafo : ichaba
+    {
+        /// <summary>
+        /// Entries are optional, so the list may contain elements with no value.
+        /// </summary>
+        private readonly int?[] values;
+
+        private int?[] Values => values;
+    }
+}

@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichafu : ichaba
+    {
+        /// <summary>
+        /// Optional whole number; the compared value may be absent.
+        /// </summary>
+        private readonly long? value;
+
+        private long? Value => value;
+    }
+}

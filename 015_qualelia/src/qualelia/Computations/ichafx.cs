@@ -1,0 +1,12 @@
+namespace qualelia.Computations
+{
+    public sealed class ichafx : ichaba
+    {
+        /// <summary>
+        /// Entries are optional, so the list may contain elements with no value.
+        /// </summary>
+        private readonly long?[] values;
+
+        private long?[] Values => values;
+    }
+}

@@ -1,0 +1,13 @@
+namespace beldaLor.Domain.Entities
+{
+    /// <summary>
+    /// Implicit values from 0. Order defines the numbers.
+    /// </summary>
+    public enum ViewMode
+    {
+        Stacked,
+        Appended,
+        Envelope,
+        Sequential
+    }
+}

@@ -1,0 +1,33 @@
+namespace beldaLor.Database.Entities
+{
+    /// <summary>
+    /// At most one per tile, since TileId is unique, and deleted with its tile. An unset Min or Max
+    /// is 0.
+    /// </summary>
+    public class GaugeTile
+    {
+        #region Properties
+        public int Id { get; set; }
+
+        public int TileId { get; set; }
+
+        public string Aggregator { get; set; }
+
+        public double Min { get; set; }
+
+        public double Max { get; set; }
+
+        public string StopLimits { get; set; }
+
+        public bool ReverseColoring { get; set; }
+
+        public bool LegendInTiledMode { get; set; }
+
+        public bool AbsoluteRanges { get; set; }
+
+        public bool AutoRefresh { get; set; }
+
+        public Tile Tile { get; set; }
+        #endregion
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+
+namespace beldaLor.Database.Entities
+{
+    /// <summary>
+    /// At most one per tile. CategorySeries is a single row, because Series.CategorizedPiechartId
+    /// has a unique index.
+    /// </summary>
+    public class PiechartTile
+    {
+        #region Properties
+        public int Id { get; set; }
+
+        public int TileId { get; set; }
+
+        public string Aggregator { get; set; }
+
+        public int SortMode { get; set; }
+
+        public int? CategoryLimit { get; set; }
+
+        public bool ShowOthers { get; set; }
+
+        public bool LegendInTiledMode { get; set; }
+
+        public bool AutoRefresh { get; set; }
+
+        public Tile Tile { get; set; }
+
+        public List<Series> AggregatedSeries { get; set; }
+
+        public Series CategorySeries { get; set; }
+        #endregion
+    }
+}

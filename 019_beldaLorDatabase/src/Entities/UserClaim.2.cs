@@ -1,0 +1,10 @@
+namespace beldaLor.Database.Entities
+{
+    /// <summary>
+    /// Subclassed so user claims keep the int key and satisfy IKeyedEntity through the inherited
+    /// Id.
+    /// </summary>
+    public class UserClaim : Microsoft.AspNetCore.Identity.IdentityUserClaim<int>, IKeyedEntity
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using beldaLor.Database.Entities;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+namespace beldaLor.Database.Entity
+{
+    class FolderRolePermissionConfiguration : IEntityTypeConfiguration<FolderRolePermission>
+    {
+        public void Configure(EntityTypeBuilder<FolderRolePermission> builder)
+        {
+            // Access level kept as text; renaming enum members invalidates stored rows.
+            builder.Property(y => y.Access).HasConversion<string>();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using beldaLor.Database.Entities;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+namespace beldaLor.Database.Entity
+{
+    partial class GaugeTileConfiguration : IEntityTypeConfiguration<GaugeTile>
+    {
+    }
+}

@@ -1,0 +1,1736 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace beldaLor.Database.Migrations
+{
+    /// <summary>
+    /// This attribute ties the migration to BeldaLorDbContext. Tooling uses the Migration id below
+    /// to order it among the other migrations and to record it in the history table, so renaming
+    /// either desynchronises databases that have already applied it.
+    /// </summary>
+    [DbContext(typeof(BeldaLorDbContext))]
+    [Migration("20201124185220_AddOrderTrendModeToLineChartScatterChart")]
+    public class AddOrderTrendModeToLineChartScatterChart : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The column is NOT NULL, so SQLite needs a default to fill rows that already exist.
+            // With defaultValue false, every existing scatter chart tile starts with order-trend
+            // mode off and renders as it did before this step.
+            migrationBuilder.AddColumn<bool>(
+                name: "OrderTrendMode",
+                table: "ScatterchartTiles",
+                nullable: false,
+                defaultValue: false);
+
+            // This mirrors the scatter chart column exactly. Line chart tiles that already exist
+            // are backfilled with false, and the entity must map OrderTrendMode as a non-nullable
+            // bool to match.
+            migrationBuilder.AddColumn<bool>(
+                name: "OrderTrendMode",
+                table: "LinechartTiles",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <summary>
+        /// Down must undo Up completely. Any true values stored in either OrderTrendMode column are
+        /// lost on rollback, and reapplying Up brings every tile back as false.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // SQLite has no in-place DROP COLUMN for this provider, so EF Core may rebuild the
+            // table to drop the column, or fail if the provider cannot. Rollback against a live
+            // database should be tested before relying on it.
+            migrationBuilder.DropColumn(
+                name: "OrderTrendMode",
+                table: "ScatterchartTiles");
+
+            migrationBuilder.DropColumn(
+                name: "OrderTrendMode",
+                table: "LinechartTiles");
+        }
+
+        /// <summary>
+        /// This snapshot describes the whole model as it stands after this migration. EF Core
+        /// compares it with the next model change to work out the following migration, so it must
+        /// list OrderTrendMode on both LinechartTile and ScatterchartTile, or the next diff will
+        /// try to add the columns again.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            // This records the tooling that wrote the snapshot. It has no effect on the schema.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetRoleClaims");
+
+                    // Role claims share one table with their derived type. The Discriminator
+                    // column tells base rows from RoleClaim rows and is required, so every insert
+                    // must carry a value.
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetUserClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("ProviderKey");
+
+                    b.Property<string>("ProviderDisplayName");
+
+                    b.Property<int>("UserId");
+
+                    // The login key is the provider with the provider key, so the same external
+                    // account cannot be attached to two users.
+                    b.HasKey("LoginProvider", "ProviderKey");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("AspNetUserLogins");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Value");
+
+                    // One token per user, provider and name. Saving a token under an existing name
+                    // updates that row rather than adding another.
+                    b.HasKey("UserId", "LoginProvider", "Name");
+
+                    b.ToTable("AspNetUserTokens");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<double?>("ScaleFrom");
+
+                    b.Property<double?>("ScaleTo");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<string>("Type");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.ToTable("Axis");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<int>("DisplayMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    // The unique TileId index makes the tile relation one-to-one. Inserting a
+                    // second BarchartTile for the same tile fails.
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BarchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double?>("Max");
+
+                    b.Property<double?>("Min");
+
+                    b.Property<bool>("MostRecentValue");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BulletchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Color", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Base");
+
+                    b.Property<int>("Position");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Colors");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("WorkShiftId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("WorkShiftId");
+
+                    b.ToTable("Dashboards");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("AutoRefreshSeconds");
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DashboardSettings");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ChannelHeader");
+
+                    b.Property<int>("ConnectionId");
+
+                    b.Property<string>("DatPathFrom");
+
+                    b.Property<bool>("DatPathReplace");
+
+                    b.Property<string>("DatPathTo");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdfPathFrom");
+
+                    b.Property<bool>("PdfPathReplace");
+
+                    b.Property<string>("PdfPathTo");
+
+                    b.Property<int?>("ReferenceDatasourceId");
+
+                    b.Property<string>("ReferenceIdentColumnKey");
+
+                    b.Property<int?>("ReferenceLevel");
+
+                    b.Property<string>("ReferenceReadingMode");
+
+                    b.Property<bool>("SegmentDataAvailable");
+
+                    b.Property<string>("Segments");
+
+                    // The property StoredDatPassword maps to the column DatPassword. Renaming
+                    // either side needs a column rename in a migration, not just a code change.
+                    b.Property<string>("StoredDatPassword")
+                        .HasColumnName("DatPassword");
+
+                    b.Property<string>("TableOrStoreName");
+
+                    b.Property<string>("TimestampColumnName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ConnectionId");
+
+                    b.HasIndex("ReferenceDatasourceId");
+
+                    b.ToTable("Datasources");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<bool>("Hidden");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Unit");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("DatasourceColumns");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceConnection", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ConnectionString");
+
+                    b.Property<string>("Host");
+
+                    b.Property<bool>("IntegratedSecurity");
+
+                    b.Property<string>("Method")
+                        .IsRequired();
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("Port");
+
+                    b.Property<string>("Realm");
+
+                    // The property StoredPassword maps to the column Password, so the property
+                    // name and the stored column differ on purpose in the mapping.
+                    b.Property<string>("StoredPassword")
+                        .HasColumnName("Password");
+
+                    b.Property<string>("TlsCertificate");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("User");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DatasourceConnections");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("PdcConfigurationId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("PdcConfigurationId");
+
+                    b.ToTable("DatasourcePdcConfiguration");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("DatasourceRolePermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DatasourceUserPermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("SeriesKey");
+
+                    b.Property<string>("SeriesName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("EventDefs");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventType", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("EventTypes");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int?>("EndEventId");
+
+                    b.Property<int?>("FileCount");
+
+                    b.Property<bool>("IsRelative");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double?>("NumEnd");
+
+                    b.Property<string>("NumMultiEnd");
+
+                    b.Property<double?>("NumMultiRangeEnd");
+
+                    b.Property<string>("NumMultiStart");
+
+                    b.Property<double?>("NumStart");
+
+                    b.Property<string>("Operator")
+                        .IsRequired();
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("ReferenceData");
+
+                    b.Property<string>("RelativeDate");
+
+                    b.Property<int?>("StartEventId");
+
+                    b.Property<string>("StrPrefix");
+
+                    b.Property<string>("StrValues");
+
+                    b.Property<string>("Text");
+
+                    b.Property<int?>("TileId");
+
+                    // TimestampStart and TimestampEnd are stored as 64-bit integers, and null
+                    // leaves that side of the range open.
+                    b.Property<long?>("TimestampEnd");
+
+                    b.Property<long?>("TimestampStart");
+
+                    b.Property<string>("WorkShiftEnd");
+
+                    b.Property<string>("WorkShiftStart");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("EndEventId");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("StartEventId");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("Filters");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Folders");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("RoleId");
+
+                    // This table name is singular, unlike most others here, so queries and raw SQL
+                    // must use it as written.
+                    b.ToTable("FolderRolePermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("FolderUserPermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double>("Max");
+
+                    b.Property<double>("Min");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GaugeTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    // QdrTimeMode is a nullable bool, unlike the other flags, so null is a third
+                    // state that is stored apart from false.
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    // GridTile and GridTileItem tables also keep their singular names.
+                    b.ToTable("GridTile");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("Align");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<int?>("GridId");
+
+                    // H, W, X and Y place an item on a grid, and all four are non-nullable ints.
+                    b.Property<int>("H");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("GridId");
+
+                    b.ToTable("GridTileItem");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HeatmapTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CategoryMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("RangeAuto");
+
+                    b.Property<int?>("RangeCount");
+
+                    b.Property<double?>("RangeEnd");
+
+                    b.Property<double?>("RangeStart");
+
+                    b.Property<double?>("RangeStep");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HistogramTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("HideRepeatedTexts");
+
+                    b.Property<bool>("LastFileSignals");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    // This is the column added by Up. Keeping it in the snapshot stops the next
+                    // migration from trying to add it again.
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.Property<bool>("UseReferenceSignals");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("LinechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("LstPath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdoPath");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("PdcConfigurations");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("PiechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Role", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // ConcurrencyStamp is a concurrency token. An update whose stamp no longer
+                    // matches the stored value fails with a concurrency error instead of
+                    // overwriting.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("Sid");
+
+                    b.HasKey("Id");
+
+                    // The unique index on NormalizedName stops two roles from differing only in
+                    // case or formatting. Identity normalises names before they reach this column.
+                    b.HasIndex("NormalizedName")
+                        .IsUnique()
+                        .HasName("RoleNameIndex");
+
+                    b.ToTable("AspNetRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteTime");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    // Same column for scatter charts, backfilled with false by Up.
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<string>("XAxisKey");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("ScatterchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("AxisKey");
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<int?>("BulletchartId");
+
+                    b.Property<int?>("CategorizedBarchartId");
+
+                    b.Property<int?>("CategorizedHistogramId");
+
+                    b.Property<int?>("CategorizedPiechartId");
+
+                    b.Property<string>("Color");
+
+                    b.Property<int?>("GaugeId");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<int?>("HistogramId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LegendedHeatmapId");
+
+                    b.Property<int?>("LegendedLinechartId");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("Ordinal");
+
+                    b.Property<int?>("PiechartId");
+
+                    b.Property<int?>("Precision");
+
+                    b.Property<int?>("ReferencedLinechartId");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<int?>("TableId");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("Unit");
+
+                    b.Property<string>("XType");
+
+                    b.Property<string>("XTypes");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    // Unique indexes on nullable foreign keys still admit many rows where the key
+                    // is null. SQLite treats nulls as distinct, so only non-null values are
+                    // constrained to one row each.
+                    b.HasIndex("BulletchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedBarchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedHistogramId");
+
+                    b.HasIndex("CategorizedPiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("GaugeId")
+                        .IsUnique();
+
+                    b.HasIndex("GridId");
+
+                    b.HasIndex("HeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("HistogramId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedHeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedLinechartId")
+                        .IsUnique();
+
+                    // LinechartId, ReferencedLinechartId, ScatterchartId, GridId, TableId,
+                    // BarchartId and CategorizedHistogramId are not unique. A tile can own many
+                    // series through these roles, while the one-to-one roles above allow a single
+                    // series.
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("PiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("ReferencedLinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.HasIndex("TableId");
+
+                    b.ToTable("Series");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CheckboxPosition");
+
+                    b.Property<bool>("DirectPrint");
+
+                    b.Property<bool>("DownloadableDat");
+
+                    b.Property<bool>("DownloadableHdq");
+
+                    b.Property<bool>("DownloadablePdf");
+
+                    b.Property<string>("OrderByKey");
+
+                    // OrderDirection and RowLimit are non-nullable ints, so a missing value is
+                    // stored as 0.
+                    b.Property<int>("OrderDirection");
+
+                    b.Property<int>("RowLimit");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("TableTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    // Tile position and size use the same non-nullable H, W, X and Y fields as
+                    // grid items.
+                    b.Property<int>("H");
+
+                    b.Property<int>("Level");
+
+                    b.Property<string>("Name");
+
+                    // ReadingMode is required, so every Tile insert must supply it.
+                    b.Property<string>("ReadingMode")
+                        .IsRequired();
+
+                    b.Property<string>("Type");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("Tiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.User", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("AccessFailedCount");
+
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("DataEncoderOptions");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(256);
+
+                    b.Property<bool>("EmailConfirmed");
+
+                    // Language and UnitSystem are required, so creating a user without them fails
+                    // at save time.
+                    b.Property<string>("Language")
+                        .IsRequired();
+
+                    b.Property<bool>("LockoutEnabled");
+
+                    // A null LockoutEnd means no lockout is set.
+                    b.Property<DateTimeOffset?>("LockoutEnd");
+
+                    b.Property<string>("NormalizedEmail")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedUserName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("PasswordHash");
+
+                    b.Property<string>("PhoneNumber");
+
+                    b.Property<bool>("PhoneNumberConfirmed");
+
+                    b.Property<string>("SecurityStamp");
+
+                    b.Property<string>("Sid");
+
+                    b.Property<string>("Timezone");
+
+                    b.Property<bool>("TwoFactorEnabled");
+
+                    b.Property<string>("UnitSystem")
+                        .IsRequired();
+
+                    b.Property<string>("UserName")
+                        .HasMaxLength(256);
+
+                    b.HasKey("Id");
+
+                    // The e-mail index is not unique, so several users can share one normalized
+                    // e-mail. The user name index below is unique.
+                    b.HasIndex("NormalizedEmail")
+                        .HasName("EmailIndex");
+
+                    b.HasIndex("NormalizedUserName")
+                        .IsUnique()
+                        .HasName("UserNameIndex");
+
+                    b.ToTable("AspNetUsers");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<int>("RoleId");
+
+                    // The composite key makes the user and role pair unique. RoleId gets its own
+                    // index because the key only helps lookups that start with UserId.
+                    b.HasKey("UserId", "RoleId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("AspNetUserRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.WorkShift", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Duration and StartTime are longs, while NumberShifts is an int count.
+                    b.Property<long>("Duration");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("NumberShifts");
+
+                    b.Property<long>("StartTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("WorkShifts");
+                });
+
+            // RoleClaim and UserClaim store no columns of their own. They live in the base
+            // Identity tables and are told apart only by the discriminator values set here.
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+                    b.HasIndex("RoleId");
+
+                    // Rows written through the RoleClaim entity get "RoleClaim" in Discriminator.
+                    // A query for RoleClaim filters on that value and skips base rows.
+                    b.HasDiscriminator().HasValue("RoleClaim");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+                    b.HasIndex("UserId");
+
+                    b.HasDiscriminator().HasValue("UserClaim");
+                });
+
+            // External logins and tokens have no navigation on User, and they are removed when the
+            // user is deleted.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // An axis belongs to one of four chart types through four nullable keys. Any one being
+            // deleted cascades, and the schema itself does not require exactly one key to be set.
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                        .WithMany("Axes")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+                {
+                    // Each chart-type table holds at most one row per Tile, enforced by the unique
+                    // TileId index. Deleting the Tile removes that row and, through further
+                    // cascades, its series and axes.
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Barchart")
+                        .HasForeignKey("beldaLor.Database.Entities.BarchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Bulletchart")
+                        .HasForeignKey("beldaLor.Database.Entities.BulletchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+                {
+                    // Deleting a Folder cascades to its dashboards. Together with the
+                    // self-referencing Folder cascade, removing one folder deletes the whole
+                    // subtree of folders, dashboards, tiles and their filters.
+                    b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                        .WithMany("Dashboards")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // WorkShift uses SetNull, so deleting a shift keeps its dashboards and only
+                    // clears WorkShiftId. That requires WorkShiftId to stay nullable.
+                    b.HasOne("beldaLor.Database.Entities.WorkShift", "WorkShift")
+                        .WithMany()
+                        .HasForeignKey("WorkShiftId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            // Settings are per user and dashboard. Both parents cascade, and there is no unique
+            // index on the pair, so duplicate settings for the same user and dashboard are not
+            // rejected.
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User", "User")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.DatasourceConnection", "DatasourceConnection")
+                        .WithMany("Datasources")
+                        .HasForeignKey("ConnectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // ReferenceDatasource points back into the same table with SetNull. Deleting a
+                    // datasource leaves the datasources that referenced it in place, with the
+                    // reference cleared, instead of cascading along the chain.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "ReferenceDatasource")
+                        .WithMany()
+                        .HasForeignKey("ReferenceDatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("Columns")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // The link row cascades from both sides. Deleting a PdcConfiguration removes its links
+            // to every datasource.
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("DatasourcePdcConfigurations")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.PdcConfiguration", "PdcConfiguration")
+                        .WithMany()
+                        .HasForeignKey("PdcConfigurationId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // The Role and User permission links have no navigation property on the permission
+            // side. Deleting either the datasource or the role or user removes the permission row.
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("EventDefs")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventType", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithMany("EventTypes")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Unlike Tile, a Filter is deleted together with its Datasource.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Start and end events use SetNull. Deleting an EventDef keeps the filter and
+                    // leaves that bound open. Because EventDef itself cascades from Datasource, a
+                    // datasource delete clears these keys or deletes the filter, depending on
+                    // which path SQLite applies first.
+                    b.HasOne("beldaLor.Database.Entities.EventDef", "EndEvent")
+                        .WithMany()
+                        .HasForeignKey("EndEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // Sub-filters cascade from their parent filter, so removing a top-level filter
+                    // removes the whole tree beneath it.
+                    b.HasOne("beldaLor.Database.Entities.Filter")
+                        .WithMany("SubFilters")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.EventDef", "StartEvent")
+                        .WithMany()
+                        .HasForeignKey("StartEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // A Filter may belong to a dashboard, a tile or a parent filter. All three
+                    // keys are nullable, and each path cascades on delete.
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithMany("LocalFilters")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+                {
+                    // The self-reference cascades, so a parent delete removes all descendants
+                    // recursively. A loop in ParentId values would make this chain unsafe to
+                    // reason about, and nothing in the schema prevents one.
+                    b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                        .WithMany("Children")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Gauge")
+                        .HasForeignKey("beldaLor.Database.Entities.GaugeTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Grid")
+                        .HasForeignKey("beldaLor.Database.Entities.GridTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                        .WithMany("Items")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Heatmap")
+                        .HasForeignKey("beldaLor.Database.Entities.HeatmapTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Histogram")
+                        .HasForeignKey("beldaLor.Database.Entities.HistogramTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Linechart")
+                        .HasForeignKey("beldaLor.Database.Entities.LinechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Piechart")
+                        .HasForeignKey("beldaLor.Database.Entities.PiechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Scatterchart")
+                        .HasForeignKey("beldaLor.Database.Entities.ScatterchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                        .WithMany("AggregatedSeries")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Bulletchart, Gauge, Histogram, Heatmap, Piechart and the Legended* links are
+                    // one-to-one. Each has a unique index on its foreign key, so at most one
+                    // Series row can point at any one of those tiles through that role. A second
+                    // insert fails on the index.
+                    b.HasOne("beldaLor.Database.Entities.BulletchartTile", "Bulletchart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "BulletchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // One BarchartTile can hold many aggregated series but only one category
+                    // series. The two roles use separate foreign key columns so they never
+                    // collide.
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "CategorizedBarchart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedBarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // This is the only Series relationship with no OnDelete call, so the delete
+                    // behaviour for CategorizedHistogramId falls back to the EF Core default for
+                    // an optional key rather than the explicit Cascade used by every sibling.
+                    // Deleting a HistogramTile therefore does not remove its categorized series
+                    // the same way it removes its aggregated one.
+                    b.HasOne("beldaLor.Database.Entities.HistogramTile", "CategorizedHistogram")
+                        .WithMany()
+                        .HasForeignKey("CategorizedHistogramId");
+
+                    b.HasOne("beldaLor.Database.Entities.PiechartTile", "CategorizedPiechart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedPiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.GaugeTile", "Gauge")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "GaugeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                        .WithMany("Series")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithOne("Series")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HistogramTile", "Histogram")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "HistogramId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "LegendedHeatmap")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedHeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "LegendedLinechart")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                        .WithMany("Series")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.PiechartTile", "Piechart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "PiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "ReferencedLinechart")
+                        .WithMany("ReferenceSeries")
+                        .HasForeignKey("ReferencedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Series")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.TableTile", "Table")
+                        .WithMany("Columns")
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Table")
+                        .HasForeignKey("beldaLor.Database.Entities.TableTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Tiles cascade from their Dashboard, so deleting a dashboard removes its tiles, their
+            // chart rows, series, axes, event types and local filters.
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("Tiles")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Deleting a Datasource clears Tile.DatasourceId instead of deleting tiles.
+                    // The same delete does cascade through Filter.DatasourceId, so filters bound
+                    // to that datasource are removed while their tiles remain.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            // UserRole uses the composite key declared above, so one user holds a given role at
+            // most once. Deleting either the user or the role removes the link.
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Role", "Role")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User", "User")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany("Claims")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany("Claims")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

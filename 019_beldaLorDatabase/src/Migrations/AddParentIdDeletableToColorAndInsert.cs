@@ -1,0 +1,1759 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using System;
+
+namespace beldaLor.Database.Migrations
+{
+  [DbContext(typeof(BeldaLorDbContext))]
+  [Migration("20201228081345_AddParentIdDeletableToColorAndInsert")]
+  public class AddParentIdDeletableToColorAndInsert : Migration
+  {
+    /// <summary>
+    /// Adds three columns to Colors and links each colour to an optional parent colour. It then
+    /// empties the table and fills it with 8 base colours and 16 shades, two per base, for 24 rows
+    /// in all.
+    /// </summary>
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+      // The column is NOT NULL, so any rows already in Colors get the default value of true. The
+      // DELETE below removes those rows anyway, but the default still matters for rows inserted
+      // later without a Deletable value.
+      migrationBuilder.AddColumn<bool>(
+        name: "Deletable",
+        table: "Colors",
+        nullable: false,
+        defaultValue: true);
+
+      // Existing rows start with DefaultColor false. Every row seeded below sets it to 1
+      // explicitly.
+      migrationBuilder.AddColumn<bool>(
+        name: "DefaultColor",
+        table: "Colors",
+        nullable: false,
+        defaultValue: false);
+
+      // ParentId is nullable because base colours have no parent. Only shades point at a base
+      // colour.
+      migrationBuilder.AddColumn<int>(
+        name: "ParentId",
+        table: "Colors",
+        nullable: true);
+
+      // The index on ParentId supports the self-referencing foreign key. It makes finding all
+      // shades of one base colour a lookup instead of a table scan.
+      migrationBuilder.CreateIndex(
+                name: "IX_Colors_ParentId",
+                table: "Colors",
+                column: "ParentId");
+
+      // This is a self-reference with cascade delete: deleting a base colour also deletes every
+      // shade whose ParentId points at it. The parent must exist before a shade row can reference
+      // it. This is why the SQL below inserts the bases first.
+      migrationBuilder.AddForeignKey(
+                name: "FK_Colors_Colors_ParentId",
+                table: "Colors",
+                column: "ParentId",
+                principalTable: "Colors",
+                principalColumn: "Id",
+                onDelete: ReferentialAction.Cascade);
+
+      // The order of the three statements is required. DELETE clears the table so the string join
+      // below matches exactly one row per parent. Bases are inserted next so they receive Ids.
+      // Shades are inserted last and pick up those Ids.
+      migrationBuilder.Sql(@"
+              DELETE FROM Colors;
+            
+                WITH MainColors as (
+                     SELECT x.column1 Base, 
+	                	    x.column2 Position,
+	                	    x.column3 Deletable,
+                            x.column4 DefaultColor
+	                   FROM (values 				
+	                		    ('rgb(0,180,231)', 1, 1, 1),
+	                		    ('rgb(122,120,255)', 2, 1, 1),
+	                		    ('rgb(245,54,234)', 3, 1, 1),
+	                		    ('rgb(255,0,77)', 4, 1, 1),
+	                		    ('rgb(255,115,0)', 5, 1, 1),
+	                		    ('rgb(207,168,0)', 6, 1, 1),
+	                		    ('rgb(0,175,44)', 7, 1, 1),
+	                        ('rgb(0,0,0)', 0, 0, 1)
+	                	     ) x   
+                )
+                INSERT INTO Colors(Base, Position, Deletable, DefaultColor)
+                	 SELECT mc.Base,
+                            mc.Position,
+                			mc.Deletable,
+                            mc.DefaultColor
+                       FROM MainColors mc;
+	        
+                WITH Shades as (
+                     SELECT s.column1 Base,
+                		    s.column2 Deletable,
+                		    s.column3 Position,
+                		    s.column4 ParentColor,
+                            s.column5 DefaultColor
+                	   FROM (values 				
+                			    ('rgb(0,132,181)', 1, 0, 'rgb(0,180,231)', 1),
+                			    ('rgb(64,76,203)', 1, 0,'rgb(122,120,255)', 1),
+                			    ('rgb(190,0,183)', 1, 0, 'rgb(245,54,234)', 1),
+                			    ('rgb(196,0,38)', 1, 0, 'rgb(255,0,77)', 1),
+                			    ('rgb(196,67,0)', 1, 0, 'rgb(255,115,0)', 1),
+                			    ('rgb(153,121,0)', 1, 0, 'rgb(207,168,0)', 1),
+                			    ('rgb(0,126,0)', 1, 0, 'rgb(0,175,44)', 1),
+                		        ('rgb(105,105,105)', 0, 0, 'rgb(0,0,0)', 1),
+                			    
+                			    ('rgb(101,230,255)', 1, 1, 'rgb(0,180,231)', 1),
+                			    ('rgb(176,167,255)', 1, 1,'rgb(122,120,255)', 1),
+                			    ('rgb(255,116,255)', 1, 1, 'rgb(245,54,234)', 1),
+                			    ('rgb(255,91,121)', 1, 1, 'rgb(255,0,77)', 1),
+                			    ('rgb(255,164,65)', 1, 1, 'rgb(255,115,0)', 1),
+                			    ('rgb(255,217,72)', 1, 1, 'rgb(207,168,0)', 1),
+                			    ('rgb(89,226,93)', 1, 1, 'rgb(0,175,44)', 1),
+                		        ('#C8C8C8', 0, 1, 'rgb(0,0,0)', 1)
+                		     ) s   
+                ),
+                PreparedShades as (
+                	 SELECT c.id as ParentId,
+                		    s.Base as Base,
+                		    s.Deletable as Deletable,
+                		    s.Position as Position,
+                            s.DefaultColor as DefaultColor
+                	   FROM Colors c, Shades s
+                	  WHERE c.Base = s.ParentColor
+                )
+                INSERT INTO Colors(Base, Deletable, Position, ParentId, DefaultColor)
+                	 SELECT ps.Base,
+                			ps.Deletable,
+                			ps.Position,
+                			ps.ParentId,
+                            ps.DefaultColor
+                       FROM PreparedShades ps;
+            ");
+    }
+
+    /// <summary>
+    /// Removes the foreign key, the index, Deletable and ParentId, then clears Colors. Seeded rows
+    /// do not survive a revert.
+    /// </summary>
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+      // The foreign key is dropped before the index and the ParentId column because both depend on
+      // that column. Dropping the column first would leave the constraint referring to a missing
+      // column.
+      migrationBuilder.DropForeignKey(
+        name: "FK_Colors_Colors_ParentId",
+        table: "Colors");
+
+      migrationBuilder.DropIndex(
+        name: "IX_Colors_ParentId",
+        table: "Colors");
+
+      migrationBuilder.DropColumn(
+        name: "Deletable",
+        table: "Colors");
+
+      migrationBuilder.DropColumn(
+        name: "ParentId",
+        table: "Colors");
+
+      // This runs after ParentId and its cascade are gone, so it is a plain delete of every colour
+      // row.
+      migrationBuilder.Sql(@"                      
+                DELETE FROM Colors; 
+            ");
+    }
+
+    /// <summary>
+    /// Describes the full entity model as it stands after this migration. EF compares against this
+    /// model when the next migration is generated, so it must list Colors with the three new
+    /// columns.
+    /// </summary>
+    protected override void BuildTargetModel(ModelBuilder modelBuilder)
+    {
+      modelBuilder
+          .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+      modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ClaimType");
+
+            b.Property<string>("ClaimValue");
+
+            b.Property<string>("Discriminator")
+                     .IsRequired();
+
+            b.Property<int>("RoleId");
+
+            b.HasKey("Id");
+
+            b.ToTable("AspNetRoleClaims");
+
+            b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+          });
+
+      modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ClaimType");
+
+            b.Property<string>("ClaimValue");
+
+            b.Property<string>("Discriminator")
+                     .IsRequired();
+
+            b.Property<int>("UserId");
+
+            b.HasKey("Id");
+
+            b.ToTable("AspNetUserClaims");
+
+            b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+          });
+
+      modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+          {
+            b.Property<string>("LoginProvider");
+
+            b.Property<string>("ProviderKey");
+
+            b.Property<string>("ProviderDisplayName");
+
+            b.Property<int>("UserId");
+
+            b.HasKey("LoginProvider", "ProviderKey");
+
+            b.HasIndex("UserId");
+
+            b.ToTable("AspNetUserLogins");
+          });
+
+      modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+          {
+            b.Property<int>("UserId");
+
+            b.Property<string>("LoginProvider");
+
+            b.Property<string>("Name");
+
+            b.Property<string>("Value");
+
+            b.HasKey("UserId", "LoginProvider", "Name");
+
+            b.ToTable("AspNetUserTokens");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<int?>("BarchartId");
+
+            b.Property<bool>("ColorAuto");
+
+            b.Property<string>("ColorFrom");
+
+            b.Property<string>("ColorTo");
+
+            b.Property<int?>("HeatmapId");
+
+            b.Property<string>("Key");
+
+            b.Property<int?>("LinechartId");
+
+            b.Property<string>("Name");
+
+            b.Property<bool>("ScaleAuto");
+
+            b.Property<double?>("ScaleFrom");
+
+            b.Property<double?>("ScaleTo");
+
+            b.Property<int?>("ScatterchartId");
+
+            b.Property<string>("Type");
+
+            b.HasKey("Id");
+
+            b.HasIndex("BarchartId");
+
+            b.HasIndex("HeatmapId");
+
+            b.HasIndex("LinechartId");
+
+            b.HasIndex("ScatterchartId");
+
+            b.ToTable("Axis");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Aggregator");
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<int?>("CategoryLimit");
+
+            b.Property<int>("DisplayMode");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<bool>("PercentageMode");
+
+            b.Property<bool>("ShowOthers");
+
+            b.Property<int>("SortMode");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("BarchartTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<double?>("Max");
+
+            b.Property<double?>("Min");
+
+            b.Property<bool>("MostRecentValue");
+
+            b.Property<bool>("ScaleAuto");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("BulletchartTiles");
+          });
+
+      // Colors now has ParentId, Deletable and DefaultColor, plus an index on ParentId. These
+      // match the columns and index created in Up.
+      modelBuilder.Entity("beldaLor.Database.Entities.Color", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Base");
+
+            b.Property<bool>("Deletable");
+
+            b.Property<bool>("DefaultColor");
+
+            b.Property<int?>("ParentId");
+
+            b.Property<int>("Position");
+
+            b.HasKey("Id");
+
+            b.HasIndex("ParentId");
+
+            b.ToTable("Colors");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ImagePath");
+
+            b.Property<string>("Name");
+
+            b.Property<int?>("ParentId");
+
+            b.Property<int?>("WorkShiftId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("ParentId");
+
+            b.HasIndex("WorkShiftId");
+
+            b.ToTable("Dashboards");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<int?>("AutoRefreshSeconds");
+
+            b.Property<int>("DashboardId");
+
+            b.Property<int>("UserId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DashboardId");
+
+            b.HasIndex("UserId");
+
+            b.ToTable("DashboardSettings");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ChannelHeader");
+
+            b.Property<int>("ConnectionId");
+
+            b.Property<string>("DatPathFrom");
+
+            b.Property<bool>("DatPathReplace");
+
+            b.Property<string>("DatPathTo");
+
+            b.Property<string>("Name");
+
+            b.Property<string>("PdfPathFrom");
+
+            b.Property<bool>("PdfPathReplace");
+
+            b.Property<string>("PdfPathTo");
+
+            b.Property<int?>("ReferenceDatasourceId");
+
+            b.Property<string>("ReferenceIdentColumnKey");
+
+            b.Property<int?>("ReferenceLevel");
+
+            b.Property<string>("ReferenceReadingMode");
+
+            b.Property<bool>("SegmentDataAvailable");
+
+            b.Property<string>("Segments");
+
+            b.Property<string>("StoredDatPassword")
+                     .HasColumnName("DatPassword");
+
+            b.Property<string>("TableOrStoreName");
+
+            b.Property<string>("TimestampColumnName");
+
+            b.Property<string>("Type")
+                     .IsRequired();
+
+            b.HasKey("Id");
+
+            b.HasIndex("ConnectionId");
+
+            b.HasIndex("ReferenceDatasourceId");
+
+            b.ToTable("Datasources");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<int>("DatasourceId");
+
+            b.Property<int?>("DecimalPlaces");
+
+            b.Property<bool>("Hidden");
+
+            b.Property<string>("Key");
+
+            b.Property<string>("Name");
+
+            b.Property<string>("Unit");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DatasourceId");
+
+            b.ToTable("DatasourceColumns");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceConnection", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ConnectionString");
+
+            b.Property<string>("Host");
+
+            b.Property<bool>("IntegratedSecurity");
+
+            b.Property<string>("Method")
+                     .IsRequired();
+
+            b.Property<string>("Name");
+
+            b.Property<int>("Port");
+
+            b.Property<string>("Realm");
+
+            b.Property<string>("StoredPassword")
+                     .HasColumnName("Password");
+
+            b.Property<string>("TlsCertificate");
+
+            b.Property<string>("Type")
+                     .IsRequired();
+
+            b.Property<string>("User");
+
+            b.HasKey("Id");
+
+            b.ToTable("DatasourceConnections");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<int>("DatasourceId");
+
+            b.Property<int>("PdcConfigurationId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DatasourceId");
+
+            b.HasIndex("PdcConfigurationId");
+
+            b.ToTable("DatasourcePdcConfiguration");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Access")
+                     .IsRequired();
+
+            b.Property<int>("DatasourceId");
+
+            b.Property<int>("RoleId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DatasourceId");
+
+            b.HasIndex("RoleId");
+
+            b.ToTable("DatasourceRolePermissions");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Access")
+                     .IsRequired();
+
+            b.Property<int>("DatasourceId");
+
+            b.Property<int>("UserId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DatasourceId");
+
+            b.HasIndex("UserId");
+
+            b.ToTable("DatasourceUserPermissions");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<int>("DatasourceId");
+
+            b.Property<string>("Name");
+
+            b.Property<string>("SeriesKey");
+
+            b.Property<string>("SeriesName");
+
+            b.Property<string>("Type")
+                     .IsRequired();
+
+            b.HasKey("Id");
+
+            b.HasIndex("DatasourceId");
+
+            b.ToTable("EventDefs");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.EventType", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Key");
+
+            b.Property<string>("Name");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId");
+
+            b.ToTable("EventTypes");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool?>("BoolValue");
+
+            b.Property<int?>("DashboardId");
+
+            b.Property<int?>("DatasourceId");
+
+            b.Property<int?>("EndEventId");
+
+            b.Property<int?>("FileCount");
+
+            b.Property<bool>("IsRelative");
+
+            b.Property<string>("Key");
+
+            b.Property<string>("Name");
+
+            b.Property<double?>("NumEnd");
+
+            b.Property<string>("NumMultiEnd");
+
+            b.Property<double?>("NumMultiRangeEnd");
+
+            b.Property<string>("NumMultiStart");
+
+            b.Property<double?>("NumStart");
+
+            b.Property<string>("Operator")
+                     .IsRequired();
+
+            b.Property<int?>("ParentId");
+
+            b.Property<string>("ReferenceData");
+
+            b.Property<string>("RelativeDate");
+
+            b.Property<int?>("StartEventId");
+
+            b.Property<string>("StrPrefix");
+
+            b.Property<string>("StrValues");
+
+            b.Property<string>("Text");
+
+            b.Property<int?>("TileId");
+
+            b.Property<long?>("TimestampEnd");
+
+            b.Property<long?>("TimestampStart");
+
+            b.Property<string>("WorkShiftEnd");
+
+            b.Property<string>("WorkShiftStart");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DashboardId");
+
+            b.HasIndex("DatasourceId");
+
+            b.HasIndex("EndEventId");
+
+            b.HasIndex("ParentId");
+
+            b.HasIndex("StartEventId");
+
+            b.HasIndex("TileId");
+
+            b.ToTable("Filters");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ImagePath");
+
+            b.Property<string>("Name");
+
+            b.Property<int?>("ParentId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("ParentId");
+
+            b.ToTable("Folders");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Access")
+                     .IsRequired();
+
+            b.Property<int>("FolderId");
+
+            b.Property<int>("RoleId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("FolderId");
+
+            b.HasIndex("RoleId");
+
+            b.ToTable("FolderRolePermission");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Access")
+                     .IsRequired();
+
+            b.Property<int>("FolderId");
+
+            b.Property<int>("UserId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("FolderId");
+
+            b.HasIndex("UserId");
+
+            b.ToTable("FolderUserPermission");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Aggregator");
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<double>("Max");
+
+            b.Property<double>("Min");
+
+            b.Property<bool>("ReverseColoring");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("GaugeTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<bool?>("QdrTimeMode");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("GridTile");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Aggregator");
+
+            b.Property<string>("Align");
+
+            b.Property<int?>("DecimalPlaces");
+
+            b.Property<int?>("GridId");
+
+            b.Property<int>("H");
+
+            b.Property<string>("Key");
+
+            b.Property<string>("Name");
+
+            b.Property<int>("W");
+
+            b.Property<int>("X");
+
+            b.Property<int>("Y");
+
+            b.HasKey("Id");
+
+            b.HasIndex("GridId");
+
+            b.ToTable("GridTileItem");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<bool?>("QdrTimeMode");
+
+            b.Property<bool>("ReverseColoring");
+
+            b.Property<int>("TileId");
+
+            b.Property<bool>("UseEvents");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("HeatmapTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<string>("CategoryMode");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<bool>("PercentageMode");
+
+            b.Property<bool>("RangeAuto");
+
+            b.Property<int?>("RangeCount");
+
+            b.Property<double?>("RangeEnd");
+
+            b.Property<double?>("RangeStart");
+
+            b.Property<double?>("RangeStep");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("HistogramTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<bool>("HideRepeatedTexts");
+
+            b.Property<bool>("LastFileSignals");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<bool>("OrderTrendMode");
+
+            b.Property<int>("PartLayout");
+
+            b.Property<bool?>("QdrTimeMode");
+
+            b.Property<int>("TileId");
+
+            b.Property<bool>("UseEvents");
+
+            b.Property<bool>("UseReferenceSignals");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("LinechartTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.PdcConfiguration", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Comment");
+
+            b.Property<string>("LstPath");
+
+            b.Property<string>("Name");
+
+            b.Property<string>("PdoPath");
+
+            b.HasKey("Id");
+
+            b.ToTable("PdcConfigurations");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Aggregator");
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<int?>("CategoryLimit");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<bool>("ShowOthers");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("PiechartTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Role", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("ConcurrencyStamp")
+                     .IsConcurrencyToken();
+
+            b.Property<string>("Description");
+
+            b.Property<string>("DisplayName");
+
+            b.Property<string>("Domain");
+
+            b.Property<string>("Name")
+                     .HasMaxLength(256);
+
+            b.Property<string>("NormalizedName")
+                     .HasMaxLength(256);
+
+            b.Property<string>("Sid");
+
+            b.HasKey("Id");
+
+            b.HasIndex("NormalizedName")
+                     .IsUnique()
+                     .HasName("RoleNameIndex");
+
+            b.ToTable("AspNetRoles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AbsoluteTime");
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<bool>("LegendInTiledMode");
+
+            b.Property<bool>("OrderTrendMode");
+
+            b.Property<int>("TileId");
+
+            b.Property<string>("XAxisKey");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("ScatterchartTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<string>("Aggregator");
+
+            b.Property<string>("AxisKey");
+
+            b.Property<int?>("BarchartId");
+
+            b.Property<int?>("BulletchartId");
+
+            b.Property<int?>("CategorizedBarchartId");
+
+            b.Property<int?>("CategorizedHistogramId");
+
+            b.Property<int?>("CategorizedPiechartId");
+
+            b.Property<string>("Color");
+
+            b.Property<int?>("GaugeId");
+
+            b.Property<int?>("GridId");
+
+            b.Property<int?>("HeatmapId");
+
+            b.Property<int?>("HistogramId");
+
+            b.Property<string>("Key");
+
+            b.Property<int?>("LegendedHeatmapId");
+
+            b.Property<int?>("LegendedLinechartId");
+
+            b.Property<int?>("LinechartId");
+
+            b.Property<string>("Name");
+
+            b.Property<int?>("Ordinal");
+
+            b.Property<int?>("PiechartId");
+
+            b.Property<int?>("Precision");
+
+            b.Property<int?>("ReferencedLinechartId");
+
+            b.Property<int?>("ScatterchartId");
+
+            b.Property<int?>("TableId");
+
+            b.Property<string>("Type")
+                     .IsRequired();
+
+            b.Property<string>("Unit");
+
+            b.Property<string>("XType");
+
+            b.Property<string>("XTypes");
+
+            b.HasKey("Id");
+
+            b.HasIndex("BarchartId");
+
+            b.HasIndex("BulletchartId")
+                     .IsUnique();
+
+            b.HasIndex("CategorizedBarchartId")
+                     .IsUnique();
+
+            b.HasIndex("CategorizedHistogramId");
+
+            b.HasIndex("CategorizedPiechartId")
+                     .IsUnique();
+
+            b.HasIndex("GaugeId")
+                     .IsUnique();
+
+            b.HasIndex("GridId");
+
+            b.HasIndex("HeatmapId")
+                     .IsUnique();
+
+            b.HasIndex("HistogramId")
+                     .IsUnique();
+
+            b.HasIndex("LegendedHeatmapId")
+                     .IsUnique();
+
+            b.HasIndex("LegendedLinechartId")
+                     .IsUnique();
+
+            b.HasIndex("LinechartId");
+
+            b.HasIndex("PiechartId")
+                     .IsUnique();
+
+            b.HasIndex("ReferencedLinechartId");
+
+            b.HasIndex("ScatterchartId");
+
+            b.HasIndex("TableId");
+
+            b.ToTable("Series");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<bool>("AutoRefresh");
+
+            b.Property<string>("CheckboxPosition");
+
+            b.Property<bool>("DirectPrint");
+
+            b.Property<bool>("DownloadableDat");
+
+            b.Property<bool>("DownloadableHdq");
+
+            b.Property<bool>("DownloadablePdf");
+
+            b.Property<string>("OrderByKey");
+
+            b.Property<int>("OrderDirection");
+
+            b.Property<int>("RowLimit");
+
+            b.Property<int>("TileId");
+
+            b.HasKey("Id");
+
+            b.HasIndex("TileId")
+                     .IsUnique();
+
+            b.ToTable("TableTiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<int>("DashboardId");
+
+            b.Property<int?>("DatasourceId");
+
+            b.Property<int>("H");
+
+            b.Property<int>("Level");
+
+            b.Property<string>("Name");
+
+            b.Property<string>("ReadingMode")
+                     .IsRequired();
+
+            b.Property<string>("Type");
+
+            b.Property<int>("W");
+
+            b.Property<int>("X");
+
+            b.Property<int>("Y");
+
+            b.HasKey("Id");
+
+            b.HasIndex("DashboardId");
+
+            b.HasIndex("DatasourceId");
+
+            b.ToTable("Tiles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.User", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<int>("AccessFailedCount");
+
+            b.Property<string>("ConcurrencyStamp")
+                     .IsConcurrencyToken();
+
+            b.Property<string>("DataEncoderOptions");
+
+            b.Property<string>("DisplayName");
+
+            b.Property<string>("Domain");
+
+            b.Property<string>("Email")
+                     .HasMaxLength(256);
+
+            b.Property<bool>("EmailConfirmed");
+
+            b.Property<string>("Language")
+                     .IsRequired();
+
+            b.Property<bool>("LockoutEnabled");
+
+            b.Property<DateTimeOffset?>("LockoutEnd");
+
+            b.Property<string>("NormalizedEmail")
+                     .HasMaxLength(256);
+
+            b.Property<string>("NormalizedUserName")
+                     .HasMaxLength(256);
+
+            b.Property<string>("PasswordHash");
+
+            b.Property<string>("PhoneNumber");
+
+            b.Property<bool>("PhoneNumberConfirmed");
+
+            b.Property<string>("SecurityStamp");
+
+            b.Property<string>("Sid");
+
+            b.Property<string>("Timezone");
+
+            b.Property<bool>("TwoFactorEnabled");
+
+            b.Property<string>("UnitSystem")
+                     .IsRequired();
+
+            b.Property<string>("UserName")
+                     .HasMaxLength(256);
+
+            b.HasKey("Id");
+
+            b.HasIndex("NormalizedEmail")
+                     .HasName("EmailIndex");
+
+            b.HasIndex("NormalizedUserName")
+                     .IsUnique()
+                     .HasName("UserNameIndex");
+
+            b.ToTable("AspNetUsers");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+          {
+            b.Property<int>("UserId");
+
+            b.Property<int>("RoleId");
+
+            b.HasKey("UserId", "RoleId");
+
+            b.HasIndex("RoleId");
+
+            b.ToTable("AspNetUserRoles");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.WorkShift", b =>
+          {
+            b.Property<int>("Id")
+                     .ValueGeneratedOnAdd();
+
+            b.Property<long>("Duration");
+
+            b.Property<string>("Name");
+
+            b.Property<int>("NumberShifts");
+
+            b.Property<long>("StartTime");
+
+            b.HasKey("Id");
+
+            b.ToTable("WorkShifts");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+          {
+            b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+            b.HasIndex("RoleId");
+
+            b.HasDiscriminator().HasValue("RoleClaim");
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+          {
+            b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+            b.HasIndex("UserId");
+
+            b.HasDiscriminator().HasValue("UserClaim");
+          });
+
+      modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.User")
+                     .WithMany()
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.User")
+                     .WithMany()
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                     .WithMany("Axes")
+                     .HasForeignKey("BarchartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                     .WithMany("Axes")
+                     .HasForeignKey("HeatmapId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                     .WithMany("Axes")
+                     .HasForeignKey("LinechartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                     .WithMany("Axes")
+                     .HasForeignKey("ScatterchartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Barchart")
+                     .HasForeignKey("beldaLor.Database.Entities.BarchartTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Bulletchart")
+                     .HasForeignKey("beldaLor.Database.Entities.BulletchartTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      // This mirrors the FK_Colors_Colors_ParentId constraint: a colour owns many Shades, and
+      // deleting it cascades to them. No inverse navigation is named, so a shade reaches its
+      // parent only through ParentId.
+      modelBuilder.Entity("beldaLor.Database.Entities.Color", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Color")
+                     .WithMany("Shades")
+                     .HasForeignKey("ParentId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                     .WithMany("Dashboards")
+                     .HasForeignKey("ParentId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.WorkShift", "WorkShift")
+                     .WithMany()
+                     .HasForeignKey("WorkShiftId")
+                     .OnDelete(DeleteBehavior.SetNull);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                     .WithMany("DashboardSettings")
+                     .HasForeignKey("DashboardId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.User", "User")
+                     .WithMany("DashboardSettings")
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.DatasourceConnection", "DatasourceConnection")
+                     .WithMany("Datasources")
+                     .HasForeignKey("ConnectionId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.Datasource", "ReferenceDatasource")
+                     .WithMany()
+                     .HasForeignKey("ReferenceDatasourceId")
+                     .OnDelete(DeleteBehavior.SetNull);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                     .WithMany("Columns")
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                     .WithMany("DatasourcePdcConfigurations")
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.PdcConfiguration", "PdcConfiguration")
+                     .WithMany()
+                     .HasForeignKey("PdcConfigurationId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Datasource")
+                     .WithMany("RolePermissions")
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.Role")
+                     .WithMany()
+                     .HasForeignKey("RoleId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Datasource")
+                     .WithMany("UserPermissions")
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.User")
+                     .WithMany()
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                     .WithMany("EventDefs")
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.EventType", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithMany("EventTypes")
+                     .HasForeignKey("TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                     .WithMany("Filters")
+                     .HasForeignKey("DashboardId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                     .WithMany()
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.EventDef", "EndEvent")
+                     .WithMany()
+                     .HasForeignKey("EndEventId")
+                     .OnDelete(DeleteBehavior.SetNull);
+
+            b.HasOne("beldaLor.Database.Entities.Filter")
+                     .WithMany("SubFilters")
+                     .HasForeignKey("ParentId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.EventDef", "StartEvent")
+                     .WithMany()
+                     .HasForeignKey("StartEventId")
+                     .OnDelete(DeleteBehavior.SetNull);
+
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithMany("LocalFilters")
+                     .HasForeignKey("TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                     .WithMany("Children")
+                     .HasForeignKey("ParentId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Folder")
+                     .WithMany("RolePermissions")
+                     .HasForeignKey("FolderId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.Role")
+                     .WithMany()
+                     .HasForeignKey("RoleId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Folder")
+                     .WithMany("UserPermissions")
+                     .HasForeignKey("FolderId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.User")
+                     .WithMany()
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Gauge")
+                     .HasForeignKey("beldaLor.Database.Entities.GaugeTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Grid")
+                     .HasForeignKey("beldaLor.Database.Entities.GridTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                     .WithMany("Items")
+                     .HasForeignKey("GridId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Heatmap")
+                     .HasForeignKey("beldaLor.Database.Entities.HeatmapTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Histogram")
+                     .HasForeignKey("beldaLor.Database.Entities.HistogramTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Linechart")
+                     .HasForeignKey("beldaLor.Database.Entities.LinechartTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Piechart")
+                     .HasForeignKey("beldaLor.Database.Entities.PiechartTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Scatterchart")
+                     .HasForeignKey("beldaLor.Database.Entities.ScatterchartTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                     .WithMany("AggregatedSeries")
+                     .HasForeignKey("BarchartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.BulletchartTile", "Bulletchart")
+                     .WithOne("AggregatedSeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "BulletchartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.BarchartTile", "CategorizedBarchart")
+                     .WithOne("CategorySeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedBarchartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.HistogramTile", "CategorizedHistogram")
+                     .WithMany()
+                     .HasForeignKey("CategorizedHistogramId");
+
+            b.HasOne("beldaLor.Database.Entities.PiechartTile", "CategorizedPiechart")
+                     .WithOne("CategorySeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedPiechartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.GaugeTile", "Gauge")
+                     .WithOne("AggregatedSeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "GaugeId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                     .WithMany("Series")
+                     .HasForeignKey("GridId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                     .WithOne("Series")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "HeatmapId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.HistogramTile", "Histogram")
+                     .WithOne("AggregatedSeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "HistogramId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.HeatmapTile", "LegendedHeatmap")
+                     .WithOne("LegendSeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedHeatmapId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.LinechartTile", "LegendedLinechart")
+                     .WithOne("LegendSeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedLinechartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                     .WithMany("Series")
+                     .HasForeignKey("LinechartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.PiechartTile", "Piechart")
+                     .WithOne("AggregatedSeries")
+                     .HasForeignKey("beldaLor.Database.Entities.Series", "PiechartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.LinechartTile", "ReferencedLinechart")
+                     .WithMany("ReferenceSeries")
+                     .HasForeignKey("ReferencedLinechartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                     .WithMany("Series")
+                     .HasForeignKey("ScatterchartId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.TableTile", "Table")
+                     .WithMany("Columns")
+                     .HasForeignKey("TableId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                     .WithOne("Table")
+                     .HasForeignKey("beldaLor.Database.Entities.TableTile", "TileId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                     .WithMany("Tiles")
+                     .HasForeignKey("DashboardId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                     .WithMany()
+                     .HasForeignKey("DatasourceId")
+                     .OnDelete(DeleteBehavior.SetNull);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Role", "Role")
+                     .WithMany("UserRoles")
+                     .HasForeignKey("RoleId")
+                     .OnDelete(DeleteBehavior.Cascade);
+
+            b.HasOne("beldaLor.Database.Entities.User", "User")
+                     .WithMany("UserRoles")
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.Role")
+                     .WithMany("Claims")
+                     .HasForeignKey("RoleId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+
+      modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+          {
+            b.HasOne("beldaLor.Database.Entities.User")
+                     .WithMany("Claims")
+                     .HasForeignKey("UserId")
+                     .OnDelete(DeleteBehavior.Cascade);
+          });
+    }
+  }
+}

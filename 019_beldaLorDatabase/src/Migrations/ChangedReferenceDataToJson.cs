@@ -1,0 +1,1643 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace beldaLor.Database.Migrations
+{
+    [DbContext(typeof(BeldaLorDbContext))]
+    [Migration("20200916071459_ChangedReferenceDataToJson")]
+    public class ChangedReferenceDataToJson : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Every stored ReferenceData value is cleared rather than converted, so saved filters
+            // lose their reference selection after this runs and it must be chosen again. The
+            // where clause restricts the update to rows that actually hold a value; on an empty
+            // Filters table or one with no reference data the statement changes nothing.
+            migrationBuilder.Sql("update Filters set ReferenceData = null where ReferenceData is not null");
+        }
+
+        /// <summary>
+        /// Intentionally does nothing: the cleared values are not kept anywhere, so rolling back
+        /// cannot restore them. After a downgrade the ReferenceData column is still present and
+        /// every row holds null there.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        /// <summary>
+        /// Snapshot of the whole model as it stands after this migration. Entity Framework compares
+        /// it with the next model change to work out the following migration, so it has to match
+        /// the entity configuration exactly and should not be hand-edited independently of it.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // Records the Entity Framework Core tooling version that generated this snapshot; it
+            // is metadata and changes no schema.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            // Role claims and user claims share one table per hierarchy with a string
+            // discriminator column. The base Identity types are mapped here, and the derived
+            // RoleClaim and UserClaim further down only add their discriminator values and
+            // indexes.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetRoleClaims");
+
+                    // Rows written through the base type carry this discriminator value; rows
+                    // written through the derived RoleClaim carry "RoleClaim". Queries against the
+                    // derived type filter on that value, so changing either string strands
+                    // existing rows.
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetUserClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+                });
+
+            // Composite key of provider and provider key: one external login can belong to only
+            // one user, while a user may have many logins.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("ProviderKey");
+
+                    b.Property<string>("ProviderDisplayName");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("LoginProvider", "ProviderKey");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("AspNetUserLogins");
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Value");
+
+                    // Three-part key, so a user holds at most one token per provider and name.
+                    b.HasKey("UserId", "LoginProvider", "Name");
+
+                    b.ToTable("AspNetUserTokens");
+                });
+
+            // An axis belongs to at most one chart. Each of the four nullable chart ids is a
+            // separate optional owner, and deleting any of those charts cascades to its axes.
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<double?>("ScaleFrom");
+
+                    b.Property<double?>("ScaleTo");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<string>("Type");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.ToTable("Axis");
+                });
+
+            // Every chart tile table keys its own Id and references the generic Tile through
+            // TileId. The unique index on TileId makes the link one-to-one, so a tile can have at
+            // most one bar chart row.
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<int>("DisplayMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BarchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double?>("Max");
+
+                    b.Property<double?>("Min");
+
+                    b.Property<bool>("MostRecentValue");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BulletchartTiles");
+                });
+
+            // ParentId points to the containing folder and WorkShiftId to an optional shift
+            // definition; both may be null.
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("WorkShiftId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("WorkShiftId");
+
+                    b.ToTable("Dashboards");
+                });
+
+            // Per-user, per-dashboard settings. There is no unique index over DashboardId and
+            // UserId, so the schema itself allows duplicate settings rows for the same pair.
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    // Nullable, so an auto-refresh interval can be absent even when AutoRefresh is
+                    // true.
+                    b.Property<int?>("AutoRefreshSeconds");
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DashboardSettings");
+                });
+
+            // ReferenceDatasourceId lets a datasource refer to another datasource of the same
+            // table. It is nullable, and the relationship below sets it to null when the
+            // referenced one is deleted.
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ChannelHeader");
+
+                    b.Property<int>("ConnectionId");
+
+                    b.Property<string>("DatPathFrom");
+
+                    b.Property<bool>("DatPathReplace");
+
+                    b.Property<string>("DatPathTo");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdfPathFrom");
+
+                    b.Property<bool>("PdfPathReplace");
+
+                    b.Property<string>("PdfPathTo");
+
+                    b.Property<int?>("ReferenceDatasourceId");
+
+                    b.Property<string>("ReferenceIdentColumnKey");
+
+                    b.Property<int?>("ReferenceLevel");
+
+                    b.Property<string>("ReferenceReadingMode");
+
+                    b.Property<bool>("SegmentDataAvailable");
+
+                    b.Property<string>("Segments");
+
+                    // The property name differs from the column name: code uses StoredDatPassword
+                    // while the table column stays DatPassword. Renaming either side changes the
+                    // mapping.
+                    b.Property<string>("StoredDatPassword")
+                        .HasColumnName("DatPassword");
+
+                    b.Property<string>("TableOrStoreName");
+
+                    b.Property<string>("TimestampColumnName");
+
+                    // Required string Type. Datasources, connections, event definitions and series
+                    // all keep their kind as text, so the stored values have to match whatever the
+                    // code parses.
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ConnectionId");
+
+                    b.HasIndex("ReferenceDatasourceId");
+
+                    b.ToTable("Datasources");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<bool>("Hidden");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Unit");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("DatasourceColumns");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceConnection", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Host");
+
+                    b.Property<bool>("IntegratedSecurity");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("Port");
+
+                    b.Property<string>("Realm");
+
+                    // Mapped to the Password column under a different property name, the same
+                    // pattern as DatPassword above.
+                    b.Property<string>("StoredPassword")
+                        .HasColumnName("Password");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("User");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DatasourceConnections");
+                });
+
+            // Join table linking datasources to PDC configurations. There is no unique index on
+            // the pair, so the same link can be stored more than once.
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("PdcConfigurationId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("PdcConfigurationId");
+
+                    b.ToTable("DatasourcePdcConfiguration");
+                });
+
+            // Access is required text. Role and user permission tables for datasources and folders
+            // all follow this shape, and deleting either side removes the permission row.
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("DatasourceRolePermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DatasourceUserPermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("SeriesKey");
+
+                    b.Property<string>("SeriesName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("EventDefs");
+                });
+
+            // A saved filter can hang off a dashboard, a tile or a parent filter, and can be bound
+            // to a datasource. All of those links are optional, and the set of nullable value
+            // columns holds the operands for the different operators.
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int?>("EndEventId");
+
+                    b.Property<int?>("FileCount");
+
+                    b.Property<bool>("IsRelative");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double?>("NumEnd");
+
+                    b.Property<string>("NumMultiEnd");
+
+                    b.Property<double?>("NumMultiRangeEnd");
+
+                    b.Property<string>("NumMultiStart");
+
+                    b.Property<double?>("NumStart");
+
+                    b.Property<string>("Operator")
+                        .IsRequired();
+
+                    b.Property<int?>("ParentId");
+
+                    // Plain string column. Since this migration its content is expected to be
+                    // JSON, and Up nulls out all older values.
+                    b.Property<string>("ReferenceData");
+
+                    b.Property<string>("RelativeDate");
+
+                    b.Property<int?>("StartEventId");
+
+                    b.Property<string>("StrPrefix");
+
+                    b.Property<string>("StrValues");
+
+                    b.Property<string>("Text");
+
+                    b.Property<int?>("TileId");
+
+                    // Stored as 64-bit integers, not as date types, so any unit or epoch
+                    // conversion happens in code.
+                    b.Property<long?>("TimestampEnd");
+
+                    b.Property<long?>("TimestampStart");
+
+                    b.Property<string>("WorkShiftEnd");
+
+                    b.Property<string>("WorkShiftStart");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("EndEventId");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("StartEventId");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("Filters");
+                });
+
+            // Folders form a tree through the self-referencing ParentId. A null parent marks a
+            // root folder, and deleting a folder cascades to its subfolders and dashboards.
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Folders");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("FolderRolePermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("FolderUserPermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double>("Max");
+
+                    b.Property<double>("Min");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GaugeTiles");
+                });
+
+            // Uses the singular table name GridTile, while most tile tables are plural; the name
+            // has to stay as it is to match the existing table.
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GridTile");
+                });
+
+            // Layout cell within a grid tile, placed with X, Y, W and H. GridId is nullable, but
+            // deleting the grid still cascades to its items.
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("Align");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int>("H");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("GridId");
+
+                    b.ToTable("GridTileItem");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HeatmapTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CategoryMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("RangeAuto");
+
+                    b.Property<int?>("RangeCount");
+
+                    b.Property<double?>("RangeEnd");
+
+                    b.Property<double?>("RangeStart");
+
+                    b.Property<double?>("RangeStep");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HistogramTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("HideRepeatedTexts");
+
+                    b.Property<bool>("LastFileSignals");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<bool?>("QdrTimeMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.Property<bool>("UseReferenceSignals");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("LinechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("LstPath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdoPath");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("PdcConfigurations");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("PiechartTiles");
+                });
+
+            // Custom role entity mapped onto the standard AspNetRoles table, with extra columns
+            // for directory-style data (Domain, Sid, DisplayName, Description).
+            modelBuilder.Entity("beldaLor.Database.Entities.Role", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Optimistic concurrency: an update fails if the stored stamp has changed
+                    // since the row was read.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("Sid");
+
+                    b.HasKey("Id");
+
+                    // Unique index over the normalized role name, so two roles cannot differ only
+                    // in case or formatting once normalized. A null NormalizedName is allowed by
+                    // the column.
+                    b.HasIndex("NormalizedName")
+                        .IsUnique()
+                        .HasName("RoleNameIndex");
+
+                    b.ToTable("AspNetRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteTime");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<string>("XAxisKey");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("ScatterchartTiles");
+                });
+
+            // A series can be attached to many kinds of tile. Each tile kind has its own nullable
+            // foreign key, normally only one is set, and the role of the series (aggregated,
+            // categorized, legend, referenced) is told apart by which column holds the id.
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("AxisKey");
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<int?>("BulletchartId");
+
+                    b.Property<int?>("CategorizedBarchartId");
+
+                    b.Property<int?>("CategorizedHistogramId");
+
+                    b.Property<int?>("CategorizedPiechartId");
+
+                    b.Property<string>("Color");
+
+                    b.Property<int?>("GaugeId");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<int?>("HistogramId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LegendedHeatmapId");
+
+                    b.Property<int?>("LegendedLinechartId");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("Ordinal");
+
+                    b.Property<int?>("PiechartId");
+
+                    b.Property<int?>("Precision");
+
+                    b.Property<int?>("ReferencedLinechartId");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<int?>("TableId");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("Unit");
+
+                    b.Property<string>("XType");
+
+                    b.Property<string>("XTypes");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    // Unique index: each bullet chart owns at most one aggregated series. The same
+                    // holds for every index marked unique below, while the non-unique ones such as
+                    // BarchartId allow many series per tile.
+                    b.HasIndex("BulletchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedBarchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedHistogramId");
+
+                    b.HasIndex("CategorizedPiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("GaugeId")
+                        .IsUnique();
+
+                    b.HasIndex("GridId");
+
+                    b.HasIndex("HeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("HistogramId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedHeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedLinechartId")
+                        .IsUnique();
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("PiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("ReferencedLinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.HasIndex("TableId");
+
+                    b.ToTable("Series");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CheckboxPosition");
+
+                    b.Property<bool>("DownloadableDat");
+
+                    b.Property<bool>("DownloadablePdf");
+
+                    b.Property<string>("OrderByKey");
+
+                    b.Property<int>("OrderDirection");
+
+                    b.Property<int>("RowLimit");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("TableTiles");
+                });
+
+            // Common tile row that carries placement (X, Y, W, H) on its dashboard. The
+            // chart-specific row lives in one of the tile tables linked back by TileId.
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int>("H");
+
+                    b.Property<int>("Level");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("ReadingMode")
+                        .IsRequired();
+
+                    b.Property<string>("Type");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("Tiles");
+                });
+
+            // Custom user entity on AspNetUsers. It adds localisation and display columns;
+            // Language and UnitSystem are required and so must always be supplied when a user is
+            // created.
+            modelBuilder.Entity("beldaLor.Database.Entities.User", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("AccessFailedCount");
+
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("DataEncoderOptions");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(256);
+
+                    b.Property<bool>("EmailConfirmed");
+
+                    b.Property<string>("Language")
+                        .IsRequired();
+
+                    b.Property<bool>("LockoutEnabled");
+
+                    // Nullable DateTimeOffset: null means the user is not locked out.
+                    b.Property<DateTimeOffset?>("LockoutEnd");
+
+                    b.Property<string>("NormalizedEmail")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedUserName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("PasswordHash");
+
+                    b.Property<string>("PhoneNumber");
+
+                    b.Property<bool>("PhoneNumberConfirmed");
+
+                    b.Property<string>("SecurityStamp");
+
+                    b.Property<string>("Sid");
+
+                    b.Property<string>("Timezone");
+
+                    b.Property<bool>("TwoFactorEnabled");
+
+                    b.Property<string>("UnitSystem")
+                        .IsRequired();
+
+                    b.Property<string>("UserName")
+                        .HasMaxLength(256);
+
+                    b.HasKey("Id");
+
+                    // Not unique, unlike the user name index below, so two accounts may share the
+                    // same normalized email.
+                    b.HasIndex("NormalizedEmail")
+                        .HasName("EmailIndex");
+
+                    b.HasIndex("NormalizedUserName")
+                        .IsUnique()
+                        .HasName("UserNameIndex");
+
+                    b.ToTable("AspNetUsers");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<int>("RoleId");
+
+                    // Composite key, so the same user cannot be given the same role twice.
+                    b.HasKey("UserId", "RoleId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("AspNetUserRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.WorkShift", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Duration and StartTime are 64-bit integers; the unit is decided in code, not
+                    // in the schema.
+                    b.Property<long>("Duration");
+
+                    b.Property<string>("Name");
+
+                    // Number of shifts the day is divided into.
+                    b.Property<int>("NumberShifts");
+
+                    b.Property<long>("StartTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("WorkShifts");
+                });
+
+            // Derived entity stored in AspNetRoleClaims. It shares the base columns and adds only
+            // the RoleId index and its discriminator value.
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+                    b.HasIndex("RoleId");
+
+                    b.HasDiscriminator().HasValue("RoleClaim");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+                    b.HasIndex("UserId");
+
+                    b.HasDiscriminator().HasValue("UserClaim");
+                });
+
+            // Relationships start here, after every entity has been declared. Most of them
+            // cascade, so deleting a parent deletes dependent rows, except where SetNull or no
+            // delete behaviour is configured.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                        .WithMany("Axes")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Barchart")
+                        .HasForeignKey("beldaLor.Database.Entities.BarchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Bulletchart")
+                        .HasForeignKey("beldaLor.Database.Entities.BulletchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                        .WithMany("Dashboards")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // SetNull: deleting a work shift keeps its dashboards and only clears their
+                    // WorkShiftId.
+                    b.HasOne("beldaLor.Database.Entities.WorkShift", "WorkShift")
+                        .WithMany()
+                        .HasForeignKey("WorkShiftId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User", "User")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.DatasourceConnection", "DatasourceConnection")
+                        .WithMany("Datasources")
+                        .HasForeignKey("ConnectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // A self reference that sets the id to null on delete, so removing a
+                    // datasource never cascades into the datasources that refer to it.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "ReferenceDatasource")
+                        .WithMany()
+                        .HasForeignKey("ReferenceDatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("Columns")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("DatasourcePdcConfigurations")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.PdcConfiguration", "PdcConfiguration")
+                        .WithMany()
+                        .HasForeignKey("PdcConfigurationId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("EventDefs")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Cascade: deleting a datasource also deletes every filter bound to it,
+                    // including those on dashboards and tiles.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Start and end events are set to null on delete rather than cascading, so a
+                    // filter survives the removal of its event definition.
+                    b.HasOne("beldaLor.Database.Entities.EventDef", "EndEvent")
+                        .WithMany()
+                        .HasForeignKey("EndEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // Sub-filters cascade with their parent filter, so deleting a root filter
+                    // removes the whole filter tree.
+                    b.HasOne("beldaLor.Database.Entities.Filter")
+                        .WithMany("SubFilters")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.EventDef", "StartEvent")
+                        .WithMany()
+                        .HasForeignKey("StartEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithMany("LocalFilters")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                        .WithMany("Children")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Gauge")
+                        .HasForeignKey("beldaLor.Database.Entities.GaugeTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Grid")
+                        .HasForeignKey("beldaLor.Database.Entities.GridTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                        .WithMany("Items")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Heatmap")
+                        .HasForeignKey("beldaLor.Database.Entities.HeatmapTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Histogram")
+                        .HasForeignKey("beldaLor.Database.Entities.HistogramTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Linechart")
+                        .HasForeignKey("beldaLor.Database.Entities.LinechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Piechart")
+                        .HasForeignKey("beldaLor.Database.Entities.PiechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Scatterchart")
+                        .HasForeignKey("beldaLor.Database.Entities.ScatterchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                        .WithMany("AggregatedSeries")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.BulletchartTile", "Bulletchart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "BulletchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "CategorizedBarchart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedBarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // No delete behaviour is configured here, unlike every other series link, so
+                    // deleting a histogram relies on the default behaviour for this optional
+                    // relationship instead of an explicit cascade.
+                    b.HasOne("beldaLor.Database.Entities.HistogramTile", "CategorizedHistogram")
+                        .WithMany()
+                        .HasForeignKey("CategorizedHistogramId");
+
+                    b.HasOne("beldaLor.Database.Entities.PiechartTile", "CategorizedPiechart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedPiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.GaugeTile", "Gauge")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "GaugeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                        .WithMany("Series")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithOne("Series")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HistogramTile", "Histogram")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "HistogramId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "LegendedHeatmap")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedHeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "LegendedLinechart")
+                        .WithOne("LegendSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                        .WithMany("Series")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.PiechartTile", "Piechart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "PiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "ReferencedLinechart")
+                        .WithMany("ReferenceSeries")
+                        .HasForeignKey("ReferencedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Series")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.TableTile", "Table")
+                        .WithMany("Columns")
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Table")
+                        .HasForeignKey("beldaLor.Database.Entities.TableTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("Tiles")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // SetNull: deleting a datasource leaves its tiles in place, now unbound, while
+                    // the filters on that datasource are deleted.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            // Both sides cascade, so deleting either a role or a user removes the membership row.
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Role", "Role")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User", "User")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany("Claims")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany("Claims")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

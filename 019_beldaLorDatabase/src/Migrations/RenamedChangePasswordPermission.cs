@@ -1,0 +1,1780 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore;
+
+namespace beldaLor.Database.Migrations
+{
+    /// <summary>
+    /// The migration id sets the order in which migrations are applied. Once a database has
+    /// recorded this id in its history, the id must not change.
+    /// </summary>
+    [DbContext(typeof(BeldaLorDbContext))]
+    [Migration("20210429115805_RenamedChangePasswordPermission")]
+    public class RenamedChangePasswordPermission : Migration
+    {
+        #region Overrides of Migration
+
+        /// <summary>
+        /// Changes data only, not the schema: claims of type ChangePassword become
+        /// ChangeOwnPassword. ClaimValue and every other column are left as they are.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The statements filter only on ClaimType. They therefore reach both base rows and
+            // derived RoleClaim or UserClaim rows in the same table. A user or role holding both
+            // names ends up with two rows of the same type. No unique index covers ClaimType, so
+            // the update does not fail. SQLite accepts backtick-quoted identifiers.
+            migrationBuilder.Sql(@"
+                update AspNetUserClaims set `ClaimType` = 'ChangeOwnPassword' where `ClaimType` = 'ChangePassword';
+                update AspNetRoleClaims set `ClaimType` = 'ChangeOwnPassword' where `ClaimType` = 'ChangePassword';
+            ");
+        }
+
+        /// <summary>
+        /// Renames every ChangeOwnPassword claim back, including any that existed before Up ran.
+        /// Where such rows existed, running Up and then Down is not an exact round trip.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql(@"
+                update AspNetUserClaims set `ClaimType` = 'ChangePassword' where `ClaimType` = 'ChangeOwnPassword';
+                update AspNetRoleClaims set `ClaimType` = 'ChangePassword' where `ClaimType` = 'ChangeOwnPassword';
+            ");
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// Describes the whole model as of this migration. Nothing here issues SQL; only Up and
+        /// Down change the database.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            // Metadata only; it records the EF Core version that produced this model.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            // Table-per-hierarchy base: base rows and RoleClaim rows share AspNetRoleClaims and
+            // are told apart by Discriminator.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    // NOT NULL, so raw SQL inserts into this table must supply a discriminator
+                    // value.
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetRoleClaims");
+
+                    // Base rows carry "IdentityRoleClaim<int>"; derived rows carry "RoleClaim", as
+                    // declared further down.
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+                });
+
+            // Same layout as the role claims. Base rows and UserClaim rows share AspNetUserClaims.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ClaimType");
+
+                    b.Property<string>("ClaimValue");
+
+                    b.Property<string>("Discriminator")
+                        .IsRequired();
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("AspNetUserClaims");
+
+                    b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+                });
+
+            // The composite key LoginProvider plus ProviderKey maps one external login to at most
+            // one user.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("ProviderKey");
+
+                    b.Property<string>("ProviderDisplayName");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("LoginProvider", "ProviderKey");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("AspNetUserLogins");
+                });
+
+            // The key UserId, LoginProvider, Name allows one token value per name, per provider,
+            // per user.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<string>("LoginProvider");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Value");
+
+                    b.HasKey("UserId", "LoginProvider", "Name");
+
+                    b.ToTable("AspNetUserTokens");
+                });
+
+            // An axis belongs to a barchart, heatmap, linechart or scatterchart through one of
+            // four nullable foreign keys. Each key cascades on delete.
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<double?>("ScaleFrom");
+
+                    b.Property<double?>("ScaleTo");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<string>("Type");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.ToTable("Axis");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<int>("DisplayMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    // The unique index makes this one-to-one with Tile: a second barchart row for
+                    // the same tile is rejected.
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BarchartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double?>("Max");
+
+                    b.Property<double?>("Min");
+
+                    b.Property<bool>("MostRecentValue");
+
+                    b.Property<bool>("ScaleAuto");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("BulletchartTiles");
+                });
+
+            // ParentId points to another Color, which holds this one in its Shades. Deleting a
+            // parent color deletes its shades.
+            modelBuilder.Entity("beldaLor.Database.Entities.Color", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<bool>("DefaultColor");
+
+                    b.Property<bool>("Deletable");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int>("Position");
+
+                    b.Property<int>("PositionedId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Colors");
+                });
+
+            // ParentId points to a Folder, not a Dashboard. Deleting the folder deletes the
+            // dashboard; deleting the work shift only clears WorkShiftId.
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("WorkShiftId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("WorkShiftId");
+
+                    b.ToTable("Dashboards");
+                });
+
+            // One row per dashboard and user pair in use. Deleting either side deletes the
+            // setting.
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("AutoRefreshSeconds");
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DashboardSettings");
+                });
+
+            // Saved states of a dashboard; deleted with it, and their filters with them.
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardState", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<System.DateTime>("CreatedAt");
+
+                    b.Property<int>("DashboardId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.ToTable("DashboardStates");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ChannelHeader");
+
+                    b.Property<int>("ConnectionId");
+
+                    b.Property<string>("DatPathFrom");
+
+                    b.Property<bool>("DatPathReplace");
+
+                    b.Property<string>("DatPathTo");
+
+                    b.Property<bool>("DisplayOnlyFileNames");
+
+                    b.Property<bool>("DownloadableCsvPaths");
+
+                    b.Property<bool>("DownloadableParquetPaths");
+
+                    b.Property<bool>("DownloadablePdfPaths");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdfPathFrom");
+
+                    b.Property<bool>("PdfPathReplace");
+
+                    b.Property<string>("PdfPathTo");
+
+                    b.Property<int?>("ReferenceDatasourceId");
+
+                    b.Property<string>("ReferenceIdentColumnKey");
+
+                    b.Property<int?>("ReferenceLevel");
+
+                    b.Property<string>("ReferenceReadingMode");
+
+                    b.Property<bool>("SegmentDataAvailable");
+
+                    b.Property<string>("Segments");
+
+                    // The CLR property name differs from the column name. Both sides of
+                    // HasColumnName must match the entity's Column attribute.
+                    b.Property<string>("StoredDatPassword")
+                        .HasColumnName("DatPassword");
+
+                    b.Property<string>("TableOrStoreName");
+
+                    b.Property<string>("TimestampColumnName");
+
+                    b.Property<string>("Timezone");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ConnectionId");
+
+                    b.HasIndex("ReferenceDatasourceId");
+
+                    b.ToTable("Datasources");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<bool>("Hidden");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Unit");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("DatasourceColumns");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceConnection", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int?>("CommonPort");
+
+                    b.Property<string>("ConnectionString");
+
+                    b.Property<string>("Host");
+
+                    b.Property<bool>("IntegratedSecurity");
+
+                    // Method and Type are NOT NULL; the other connection strings may be null.
+                    b.Property<string>("Method")
+                        .IsRequired();
+
+                    b.Property<string>("Name");
+
+                    // Non-nullable int column, unlike CommonPort, which may be null.
+                    b.Property<int>("Port");
+
+                    b.Property<string>("Realm");
+
+                    // Mapped to column Password, as declared on the entity.
+                    b.Property<string>("StoredPassword")
+                        .HasColumnName("Password");
+
+                    b.Property<string>("TlsCertificate");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("User");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DatasourceConnections");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("PdcConfigurationId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("PdcConfigurationId");
+
+                    b.ToTable("DatasourcePdcConfiguration");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("DatasourceRolePermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("DatasourceUserPermissions");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DatasourceId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("SeriesKey");
+
+                    b.Property<string>("SeriesName");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("EventDefs");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventType", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("EventTypes");
+                });
+
+            // Seven indexed foreign keys. Most make the filter a child of a dashboard, state,
+            // tile, datasource or parent filter.
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool?>("BoolValue");
+
+                    b.Property<int?>("DashboardId");
+
+                    b.Property<int?>("DashboardStateId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    b.Property<int?>("EndEventId");
+
+                    b.Property<int?>("FileCount");
+
+                    b.Property<bool>("IsRelative");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double?>("NumEnd");
+
+                    b.Property<string>("NumMultiEnd");
+
+                    b.Property<double?>("NumMultiRangeEnd");
+
+                    b.Property<string>("NumMultiStart");
+
+                    b.Property<double?>("NumStart");
+
+                    // The only required text column of a filter.
+                    b.Property<string>("Operator")
+                        .IsRequired();
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("ReferenceData");
+
+                    b.Property<string>("RelativeDate");
+
+                    b.Property<int?>("StartEventId");
+
+                    b.Property<string>("StrValues");
+
+                    b.Property<string>("Text");
+
+                    b.Property<int?>("TileId");
+
+                    b.Property<long?>("TimestampEnd");
+
+                    b.Property<long?>("TimestampStart");
+
+                    b.Property<string>("WorkShiftEnd");
+
+                    b.Property<string>("WorkShiftStart");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DashboardStateId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.HasIndex("EndEventId");
+
+                    b.HasIndex("ParentId");
+
+                    b.HasIndex("StartEventId");
+
+                    b.HasIndex("TileId");
+
+                    b.ToTable("Filters");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("ImagePath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParentId");
+
+                    b.ToTable("Folders");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("RoleId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("FolderRolePermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Access")
+                        .IsRequired();
+
+                    b.Property<int>("FolderId");
+
+                    b.Property<int>("UserId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("FolderId");
+
+                    b.HasIndex("UserId");
+
+                    b.ToTable("FolderUserPermission");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteRanges");
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<double>("Max");
+
+                    b.Property<double>("Min");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<string>("StopLimits");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GaugeTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("GridTile");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("Align");
+
+                    b.Property<int?>("DecimalPlaces");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int>("H");
+
+                    b.Property<string>("Key");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("GridId");
+
+                    b.ToTable("GridTileItem");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<bool>("ReverseColoring");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HeatmapTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CategoryMode");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("PercentageMode");
+
+                    b.Property<bool>("RangeAuto");
+
+                    b.Property<int?>("RangeCount");
+
+                    b.Property<double?>("RangeEnd");
+
+                    b.Property<double?>("RangeStart");
+
+                    b.Property<double?>("RangeStep");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("HistogramTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("HideRepeatedTexts");
+
+                    b.Property<bool>("LastFileSignals");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("PartLayout");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UseEvents");
+
+                    b.Property<bool>("UseReferenceSignals");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("LinechartTiles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PdcConfiguration", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("LstPath");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("PdoPath");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("PdcConfigurations");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<int?>("CategoryLimit");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("ShowOthers");
+
+                    b.Property<int>("SortMode");
+
+                    b.Property<int>("TileId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("PiechartTiles");
+                });
+
+            // Roles of the identity model, with extra Description, DisplayName, Domain and Sid
+            // columns.
+            modelBuilder.Entity("beldaLor.Database.Entities.Role", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // A concurrency token: an update built from a stale stamp matches no row, and
+                    // EF Core raises a concurrency exception.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("Sid");
+
+                    b.HasKey("Id");
+
+                    // No two roles may share a normalized name. SQLite still allows several rows
+                    // whose NormalizedName is NULL.
+                    b.HasIndex("NormalizedName")
+                        .IsUnique()
+                        .HasName("RoleNameIndex");
+
+                    b.ToTable("AspNetRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AbsoluteTime");
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<bool>("LegendInTiledMode");
+
+                    b.Property<bool>("OrderTrendMode");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<string>("XAxisKey");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("ScatterchartTiles");
+                });
+
+            // Every series column except Type is optional. The owning tile and list are given by
+            // whichever foreign key is set.
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Aggregator");
+
+                    b.Property<string>("AxisKey");
+
+                    b.Property<int?>("BarchartId");
+
+                    b.Property<int?>("BulletchartId");
+
+                    b.Property<int?>("CategorizedBarchartId");
+
+                    b.Property<int?>("CategorizedHistogramId");
+
+                    b.Property<int?>("CategorizedPiechartId");
+
+                    b.Property<string>("ColorCode");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<int?>("GaugeId");
+
+                    b.Property<int?>("GridId");
+
+                    b.Property<int?>("HeatmapId");
+
+                    b.Property<int?>("HistogramId");
+
+                    b.Property<int?>("InitialColorId");
+
+                    b.Property<string>("Key");
+
+                    b.Property<int?>("LegendedHeatmapId");
+
+                    b.Property<int?>("LegendedLinechartId");
+
+                    b.Property<int?>("LinechartId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("Ordinal");
+
+                    b.Property<int?>("PiechartId");
+
+                    b.Property<int?>("Precision");
+
+                    b.Property<int?>("ReferencedLinechartId");
+
+                    b.Property<int?>("ScatterchartId");
+
+                    b.Property<int?>("TableId");
+
+                    b.Property<string>("Type")
+                        .IsRequired();
+
+                    b.Property<string>("Unit");
+
+                    b.Property<bool>("UserDefinedColor");
+
+                    b.Property<string>("XType");
+
+                    b.Property<string>("XTypes");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BarchartId");
+
+                    // The unique indexes on BulletchartId, CategorizedBarchartId,
+                    // CategorizedPiechartId, GaugeId, HeatmapId, HistogramId and PiechartId allow
+                    // at most one series per owner through each of those keys.
+                    b.HasIndex("BulletchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedBarchartId")
+                        .IsUnique();
+
+                    b.HasIndex("CategorizedHistogramId");
+
+                    b.HasIndex("CategorizedPiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("GaugeId")
+                        .IsUnique();
+
+                    b.HasIndex("GridId");
+
+                    b.HasIndex("HeatmapId")
+                        .IsUnique();
+
+                    b.HasIndex("HistogramId")
+                        .IsUnique();
+
+                    b.HasIndex("LegendedHeatmapId");
+
+                    b.HasIndex("LegendedLinechartId");
+
+                    b.HasIndex("LinechartId");
+
+                    b.HasIndex("PiechartId")
+                        .IsUnique();
+
+                    b.HasIndex("ReferencedLinechartId");
+
+                    b.HasIndex("ScatterchartId");
+
+                    b.HasIndex("TableId");
+
+                    b.ToTable("Series");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoRefresh");
+
+                    b.Property<string>("CheckboxPosition");
+
+                    b.Property<bool>("DirectPrint");
+
+                    b.Property<bool>("DownloadableDat");
+
+                    b.Property<bool>("DownloadableHdq");
+
+                    b.Property<bool>("DownloadablePdf");
+
+                    b.Property<string>("OrderByKey");
+
+                    b.Property<int>("OrderDirection");
+
+                    b.Property<int>("RowLimit");
+
+                    b.Property<int>("TileId");
+
+                    b.Property<bool>("UniformFont");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("TileId")
+                        .IsUnique();
+
+                    b.ToTable("TableTiles");
+                });
+
+            // DashboardId is a required foreign key; DatasourceId is optional.
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("DashboardId");
+
+                    b.Property<int?>("DatasourceId");
+
+                    // A tile's position and size are plain ints with no range constraint in the
+                    // model.
+                    b.Property<int>("H");
+
+                    b.Property<int>("Level");
+
+                    b.Property<string>("Name");
+
+                    // NOT NULL; inserting a tile without a reading mode fails.
+                    b.Property<string>("ReadingMode")
+                        .IsRequired();
+
+                    b.Property<string>("SelectedXType");
+
+                    b.Property<string>("Type");
+
+                    b.Property<int>("W");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DashboardId");
+
+                    b.HasIndex("DatasourceId");
+
+                    b.ToTable("Tiles");
+                });
+
+            // The identity base columns are all still present in AspNetUsers here.
+            modelBuilder.Entity("beldaLor.Database.Entities.User", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("AccessFailedCount");
+
+                    // A concurrency token, as for roles: an update with a stale stamp affects no
+                    // row.
+                    b.Property<string>("ConcurrencyStamp")
+                        .IsConcurrencyToken();
+
+                    b.Property<string>("DataEncoderOptions");
+
+                    b.Property<string>("DisplayName");
+
+                    b.Property<string>("Domain");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(256);
+
+                    b.Property<bool>("EmailConfirmed");
+
+                    // Language and UnitSystem are NOT NULL, so inserting a user without them
+                    // fails.
+                    b.Property<string>("Language")
+                        .IsRequired();
+
+                    b.Property<bool>("LockoutEnabled");
+
+                    b.Property<System.DateTimeOffset?>("LockoutEnd");
+
+                    b.Property<string>("NormalizedEmail")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("NormalizedUserName")
+                        .HasMaxLength(256);
+
+                    b.Property<string>("PasswordHash");
+
+                    b.Property<string>("PhoneNumber");
+
+                    b.Property<bool>("PhoneNumberConfirmed");
+
+                    b.Property<string>("SecurityStamp");
+
+                    b.Property<string>("Sid");
+
+                    b.Property<string>("Timezone");
+
+                    b.Property<bool>("TwoFactorEnabled");
+
+                    b.Property<string>("UnitSystem")
+                        .IsRequired();
+
+                    b.Property<string>("UserName")
+                        .HasMaxLength(256);
+
+                    b.HasKey("Id");
+
+                    // Not unique, so several users may share an email address.
+                    b.HasIndex("NormalizedEmail")
+                        .HasName("EmailIndex");
+
+                    // Normalized user names are unique. SQLite still allows several NULLs.
+                    b.HasIndex("NormalizedUserName")
+                        .IsUnique()
+                        .HasName("UserNameIndex");
+
+                    b.ToTable("AspNetUsers");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+                {
+                    b.Property<int>("UserId");
+
+                    b.Property<int>("RoleId");
+
+                    // The composite key lets a user hold a given role at most once.
+                    b.HasKey("UserId", "RoleId");
+
+                    b.HasIndex("RoleId");
+
+                    b.ToTable("AspNetUserRoles");
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.WorkShift", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    // Duration and StartTime are 64-bit values in seconds, per the entity's
+                    // comments.
+                    b.Property<long>("Duration");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("NumberShifts");
+
+                    b.Property<long>("StartTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("WorkShifts");
+                });
+
+            // Declares RoleClaim as the derived type stored in AspNetRoleClaims.
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+                    b.HasIndex("RoleId");
+
+                    // Rows written through RoleClaim get this discriminator; the rename in Up and
+                    // Down still reaches them.
+                    b.HasDiscriminator().HasValue("RoleClaim");
+                });
+
+            // Declares UserClaim as the derived type stored in AspNetUserClaims.
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+                {
+                    b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+                    b.HasIndex("UserId");
+
+                    b.HasDiscriminator().HasValue("UserClaim");
+                });
+
+            // External logins are deleted with their user.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Tokens are deleted with their user.
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                        .WithMany("Axes")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Axes")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Barchart")
+                        .HasForeignKey("beldaLor.Database.Entities.BarchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Bulletchart")
+                        .HasForeignKey("beldaLor.Database.Entities.BulletchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // The self-reference cascades, so deleting a color deletes its whole tree of shades.
+            modelBuilder.Entity("beldaLor.Database.Entities.Color", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Color")
+                        .WithMany("Shades")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Removing a folder cascades to its dashboards. Removing a work shift only clears the
+            // reference.
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                        .WithMany("Dashboards")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // SetNull keeps dashboards alive when their work shift is removed.
+                    b.HasOne("beldaLor.Database.Entities.WorkShift", "WorkShift")
+                        .WithMany()
+                        .HasForeignKey("WorkShiftId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User", "User")
+                        .WithMany("DashboardSettings")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardState", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany()
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a connection deletes its datasources. Through them it deletes columns,
+            // event definitions, PDC links, permissions, filters and the DatasourceId of tiles.
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.DatasourceConnection", "DatasourceConnection")
+                        .WithMany("Datasources")
+                        .HasForeignKey("ConnectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // SetNull on the self-reference: a datasource survives deletion of the
+                    // datasource it references.
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "ReferenceDatasource")
+                        .WithMany()
+                        .HasForeignKey("ReferenceDatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("Columns")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("DatasourcePdcConfigurations")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Deleting a PDC configuration removes only the link rows, not the
+                    // datasources.
+                    b.HasOne("beldaLor.Database.Entities.PdcConfiguration", "PdcConfiguration")
+                        .WithMany()
+                        .HasForeignKey("PdcConfigurationId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // The datasource side of the permission has no navigation on the permission itself; it
+            // is reached through RolePermissions.
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany("EventDefs")
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventType", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithMany("EventTypes")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // A filter cascades from five owners but only clears its event references. So deleting
+            // an event definition never deletes a filter.
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.DashboardState", "DashboardState")
+                        .WithMany("Filters")
+                        .HasForeignKey("DashboardStateId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.EventDef", "EndEvent")
+                        .WithMany()
+                        .HasForeignKey("EndEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // Deleting a filter deletes its SubFilters, and theirs in turn.
+                    b.HasOne("beldaLor.Database.Entities.Filter")
+                        .WithMany("SubFilters")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.EventDef", "StartEvent")
+                        .WithMany()
+                        .HasForeignKey("StartEventId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithMany("LocalFilters")
+                        .HasForeignKey("TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a folder deletes its child folders, recursively.
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                        .WithMany("Children")
+                        .HasForeignKey("ParentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder")
+                        .WithMany("RolePermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany()
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Folder")
+                        .WithMany("UserPermissions")
+                        .HasForeignKey("FolderId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany()
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Gauge")
+                        .HasForeignKey("beldaLor.Database.Entities.GaugeTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Grid")
+                        .HasForeignKey("beldaLor.Database.Entities.GridTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                        .WithMany("Items")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Heatmap")
+                        .HasForeignKey("beldaLor.Database.Entities.HeatmapTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Histogram")
+                        .HasForeignKey("beldaLor.Database.Entities.HistogramTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Linechart")
+                        .HasForeignKey("beldaLor.Database.Entities.LinechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Piechart")
+                        .HasForeignKey("beldaLor.Database.Entities.PiechartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Scatterchart")
+                        .HasForeignKey("beldaLor.Database.Entities.ScatterchartTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // The WithOne relations match the unique indexes above. The WithMany relations allow
+            // several series per owner.
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                        .WithMany("AggregatedSeries")
+                        .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.BulletchartTile", "Bulletchart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "BulletchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.BarchartTile", "CategorizedBarchart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedBarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HistogramTile", "CategorizedHistogram")
+                        .WithMany()
+                        .HasForeignKey("CategorizedHistogramId");
+
+                    b.HasOne("beldaLor.Database.Entities.PiechartTile", "CategorizedPiechart")
+                        .WithOne("CategorySeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedPiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.GaugeTile", "Gauge")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "GaugeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                        .WithMany("Series")
+                        .HasForeignKey("GridId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithOne("Series")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "HeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HistogramTile", "Histogram")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "HistogramId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "LegendedHeatmap")
+                        .WithMany("LegendSeries")
+                        .HasForeignKey("LegendedHeatmapId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "LegendedLinechart")
+                        .WithMany("LegendSeries")
+                        .HasForeignKey("LegendedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                        .WithMany("Series")
+                        .HasForeignKey("LinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.PiechartTile", "Piechart")
+                        .WithOne("AggregatedSeries")
+                        .HasForeignKey("beldaLor.Database.Entities.Series", "PiechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.LinechartTile", "ReferencedLinechart")
+                        .WithMany("ReferenceSeries")
+                        .HasForeignKey("ReferencedLinechartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                        .WithMany("Series")
+                        .HasForeignKey("ScatterchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.TableTile", "Table")
+                        .WithMany("Columns")
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                        .WithOne("Table")
+                        .HasForeignKey("beldaLor.Database.Entities.TableTile", "TileId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Deleting a dashboard deletes its tiles and everything hanging off them. Deleting a
+            // datasource only clears Tile.DatasourceId.
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                        .WithMany("Tiles")
+                        .HasForeignKey("DashboardId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                        .WithMany()
+                        .HasForeignKey("DatasourceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            // Deleting either a role or a user removes the membership row.
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Role", "Role")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.User", "User")
+                        .WithMany("UserRoles")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Role claims are deleted with their role.
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.Role")
+                        .WithMany("Claims")
+                        .HasForeignKey("RoleId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // User claims are deleted with their user.
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+                {
+                    b.HasOne("beldaLor.Database.Entities.User")
+                        .WithMany("Claims")
+                        .HasForeignKey("UserId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

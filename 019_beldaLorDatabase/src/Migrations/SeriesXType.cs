@@ -1,0 +1,1644 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace beldaLor.Database.Migrations
+{
+    /// <summary>
+    /// Binds this step to BeldaLorDbContext. The Migration id sets where it runs in the ordered
+    /// chain, so the timestamp prefix must stay unique and later than every earlier step.
+    /// </summary>
+    [DbContext(typeof(BeldaLorDbContext))]
+    [Migration("20200906164728_SeriesXType")]
+    public class SeriesXType : Migration
+    {
+        /// <summary>
+        /// Applies the x-axis type rename to the Series table. The argument order is column name,
+        /// then table, then new name. Reading it as table first would try to rename a column called
+        /// "Series".
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Both columns are renamed in place rather than dropped and re-added, so values
+            // already stored under the old names stay on their rows. Up and Down must stay exact
+            // mirrors, or a rollback leaves the Series table out of step with the entity model.
+            migrationBuilder.RenameColumn("XBaseType", "Series", "XType");
+            migrationBuilder.RenameColumn("XBaseTypes", "Series", "XTypes");
+        }
+
+        /// <summary>
+        /// Reverts Up. It runs only when the database is rolled back past this step.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Down restores the old names in the same pairing Up used: XType goes back to
+            // XBaseType and XTypes goes back to XBaseTypes. Swapping the pairs would silently move
+            // each value into the other column.
+            migrationBuilder.RenameColumn("XType", "Series", "XBaseType");
+            migrationBuilder.RenameColumn("XTypes", "Series", "XBaseTypes");
+        }
+
+        /// <summary>
+        /// Records the full model as it stands once this step has run. EF Core compares the next
+        /// model change against this snapshot, so it has to match the Series entity with XType and
+        /// XTypes, not the old names. Editing it by hand shifts what the next generated step thinks
+        /// is already in the database.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // The annotation records the EF Core version the snapshot was produced with. It does
+            // not affect the schema.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.6-servicing-10079");
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("ClaimType");
+
+                b.Property<string>("ClaimValue");
+
+                b.Property<string>("Discriminator")
+                    .IsRequired();
+
+                b.Property<int>("RoleId");
+
+                b.HasKey("Id");
+
+                b.ToTable("AspNetRoleClaims");
+
+                // Role claims are stored as a table-per-hierarchy. Discriminator is required and
+                // tells a base IdentityRoleClaim row apart from a RoleClaim row. Rows with any
+                // other discriminator value cannot be materialized.
+                b.HasDiscriminator<string>("Discriminator").HasValue("IdentityRoleClaim<int>");
+            });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("ClaimType");
+
+                b.Property<string>("ClaimValue");
+
+                b.Property<string>("Discriminator")
+                    .IsRequired();
+
+                b.Property<int>("UserId");
+
+                b.HasKey("Id");
+
+                b.ToTable("AspNetUserClaims");
+
+                // Works the same way as the role-claim hierarchy above. The discriminator column
+                // is mandatory on every row.
+                b.HasDiscriminator<string>("Discriminator").HasValue("IdentityUserClaim<int>");
+            });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+            {
+                b.Property<string>("LoginProvider");
+
+                b.Property<string>("ProviderKey");
+
+                b.Property<string>("ProviderDisplayName");
+
+                b.Property<int>("UserId");
+
+                // Logins use a composite key: the same provider key may appear under different
+                // providers, but each pair occurs only once.
+                b.HasKey("LoginProvider", "ProviderKey");
+
+                b.HasIndex("UserId");
+
+                b.ToTable("AspNetUserLogins");
+            });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+            {
+                b.Property<int>("UserId");
+
+                b.Property<string>("LoginProvider");
+
+                b.Property<string>("Name");
+
+                b.Property<string>("Value");
+
+                // A user holds at most one token per provider and name.
+                b.HasKey("UserId", "LoginProvider", "Name");
+
+                b.ToTable("AspNetUserTokens");
+            });
+
+            // An axis belongs to at most one of the four chart kinds. The four nullable keys are
+            // all cascaded, so deleting the chart removes its axes.
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int?>("BarchartId");
+
+                b.Property<bool>("ColorAuto");
+
+                b.Property<string>("ColorFrom");
+
+                b.Property<string>("ColorTo");
+
+                b.Property<int?>("HeatmapId");
+
+                b.Property<string>("Key");
+
+                b.Property<int?>("LinechartId");
+
+                b.Property<string>("Name");
+
+                b.Property<bool>("ScaleAuto");
+
+                b.Property<double?>("ScaleFrom");
+
+                b.Property<double?>("ScaleTo");
+
+                b.Property<int?>("ScatterchartId");
+
+                b.Property<string>("Type");
+
+                b.HasKey("Id");
+
+                b.HasIndex("BarchartId");
+
+                b.HasIndex("HeatmapId");
+
+                b.HasIndex("LinechartId");
+
+                b.HasIndex("ScatterchartId");
+
+                b.ToTable("Axis");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Aggregator");
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<int?>("CategoryLimit");
+
+                b.Property<int>("DisplayMode");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<bool>("PercentageMode");
+
+                b.Property<bool>("ShowOthers");
+
+                b.Property<int>("SortMode");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                // The index is unique, so a tile has at most one bar-chart configuration. The
+                // other *Tile tables follow the same rule.
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("BarchartTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<double?>("Max");
+
+                b.Property<double?>("Min");
+
+                b.Property<bool>("MostRecentValue");
+
+                b.Property<bool>("ScaleAuto");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("BulletchartTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("ImagePath");
+
+                b.Property<string>("Name");
+
+                b.Property<int?>("ParentId");
+
+                b.Property<int?>("WorkShiftId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("ParentId");
+
+                b.HasIndex("WorkShiftId");
+
+                b.ToTable("Dashboards");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<int?>("AutoRefreshSeconds");
+
+                b.Property<int>("DashboardId");
+
+                b.Property<int>("UserId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DashboardId");
+
+                b.HasIndex("UserId");
+
+                b.ToTable("DashboardSettings");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("ChannelHeader");
+
+                b.Property<int>("ConnectionId");
+
+                b.Property<string>("DatPathFrom");
+
+                b.Property<bool>("DatPathReplace");
+
+                b.Property<string>("DatPathTo");
+
+                b.Property<string>("Name");
+
+                b.Property<string>("PdfPathFrom");
+
+                b.Property<bool>("PdfPathReplace");
+
+                b.Property<string>("PdfPathTo");
+
+                b.Property<int?>("ReferenceDatasourceId");
+
+                b.Property<string>("ReferenceIdentColumnKey");
+
+                b.Property<int?>("ReferenceLevel");
+
+                b.Property<string>("ReferenceReadingMode");
+
+                b.Property<bool>("SegmentDataAvailable");
+
+                b.Property<string>("Segments");
+
+                // The property is named StoredDatPassword but is kept in a column named
+                // DatPassword. Renaming either side without the other breaks the mapping.
+                b.Property<string>("StoredDatPassword")
+                    .HasColumnName("DatPassword");
+
+                b.Property<string>("TableOrStoreName");
+
+                b.Property<string>("TimestampColumnName");
+
+                b.Property<string>("Type")
+                    .IsRequired();
+
+                b.HasKey("Id");
+
+                b.HasIndex("ConnectionId");
+
+                b.HasIndex("ReferenceDatasourceId");
+
+                b.ToTable("Datasources");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int>("DatasourceId");
+
+                b.Property<int?>("DecimalPlaces");
+
+                b.Property<bool>("Hidden");
+
+                b.Property<string>("Key");
+
+                b.Property<string>("Name");
+
+                b.Property<string>("Unit");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DatasourceId");
+
+                b.ToTable("DatasourceColumns");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceConnection", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Host");
+
+                b.Property<bool>("IntegratedSecurity");
+
+                b.Property<string>("Name");
+
+                b.Property<int>("Port");
+
+                b.Property<string>("Realm");
+
+                // This has the same split as DatPassword: the property StoredPassword maps to the
+                // column Password.
+                b.Property<string>("StoredPassword")
+                    .HasColumnName("Password");
+
+                b.Property<string>("Type")
+                    .IsRequired();
+
+                b.Property<string>("User");
+
+                b.HasKey("Id");
+
+                b.ToTable("DatasourceConnections");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int>("DatasourceId");
+
+                b.Property<int>("PdcConfigurationId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DatasourceId");
+
+                b.HasIndex("PdcConfigurationId");
+
+                // This is a link table between data sources and configurations. No unique index
+                // spans the pair, so the same link can be stored more than once.
+                b.ToTable("DatasourcePdcConfiguration");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                // The access level is required, so a permission row without one is rejected on
+                // insert.
+                b.Property<string>("Access")
+                    .IsRequired();
+
+                b.Property<int>("DatasourceId");
+
+                b.Property<int>("RoleId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DatasourceId");
+
+                b.HasIndex("RoleId");
+
+                b.ToTable("DatasourceRolePermissions");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Access")
+                    .IsRequired();
+
+                b.Property<int>("DatasourceId");
+
+                b.Property<int>("UserId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DatasourceId");
+
+                b.HasIndex("UserId");
+
+                b.ToTable("DatasourceUserPermissions");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int>("DatasourceId");
+
+                b.Property<string>("Name");
+
+                b.Property<string>("SeriesKey");
+
+                b.Property<string>("SeriesName");
+
+                b.Property<string>("Type")
+                    .IsRequired();
+
+                b.HasKey("Id");
+
+                b.HasIndex("DatasourceId");
+
+                b.ToTable("EventDefs");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int?>("DashboardId");
+
+                b.Property<int?>("DatasourceId");
+
+                b.Property<int?>("EndEventId");
+
+                b.Property<int?>("FileCount");
+
+                b.Property<bool>("IsRelative");
+
+                b.Property<string>("Key");
+
+                b.Property<string>("Name");
+
+                b.Property<double?>("NumEnd");
+
+                b.Property<string>("NumMultiEnd");
+
+                b.Property<double?>("NumMultiRangeEnd");
+
+                b.Property<string>("NumMultiStart");
+
+                b.Property<double?>("NumStart");
+
+                b.Property<string>("Operator")
+                    .IsRequired();
+
+                b.Property<int?>("ParentId");
+
+                b.Property<string>("ReferenceData");
+
+                b.Property<string>("RelativeDate");
+
+                b.Property<int?>("StartEventId");
+
+                b.Property<string>("StrPrefix");
+
+                b.Property<string>("StrValues");
+
+                b.Property<string>("Text");
+
+                b.Property<int?>("TileId");
+
+                // The timestamp bounds are nullable 64-bit integers. Either side can be left open.
+                b.Property<long?>("TimestampEnd");
+
+                b.Property<long?>("TimestampStart");
+
+                b.Property<string>("WorkShiftEnd");
+
+                b.Property<string>("WorkShiftStart");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DashboardId");
+
+                b.HasIndex("DatasourceId");
+
+                b.HasIndex("EndEventId");
+
+                b.HasIndex("ParentId");
+
+                b.HasIndex("StartEventId");
+
+                b.HasIndex("TileId");
+
+                b.ToTable("Filters");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("ImagePath");
+
+                b.Property<string>("Name");
+
+                b.Property<int?>("ParentId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("ParentId");
+
+                b.ToTable("Folders");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Access")
+                    .IsRequired();
+
+                b.Property<int>("FolderId");
+
+                b.Property<int>("RoleId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("FolderId");
+
+                b.HasIndex("RoleId");
+
+                b.ToTable("FolderRolePermission");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Access")
+                    .IsRequired();
+
+                b.Property<int>("FolderId");
+
+                b.Property<int>("UserId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("FolderId");
+
+                b.HasIndex("UserId");
+
+                b.ToTable("FolderUserPermission");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Aggregator");
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<double>("Max");
+
+                b.Property<double>("Min");
+
+                b.Property<bool>("ReverseColoring");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("GaugeTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<bool?>("QdrTimeMode");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("GridTile");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Aggregator");
+
+                b.Property<string>("Align");
+
+                b.Property<int?>("DecimalPlaces");
+
+                b.Property<int?>("GridId");
+
+                b.Property<int>("H");
+
+                b.Property<string>("Key");
+
+                b.Property<string>("Name");
+
+                b.Property<int>("W");
+
+                b.Property<int>("X");
+
+                b.Property<int>("Y");
+
+                b.HasKey("Id");
+
+                b.HasIndex("GridId");
+
+                b.ToTable("GridTileItem");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<bool?>("QdrTimeMode");
+
+                b.Property<bool>("ReverseColoring");
+
+                b.Property<int>("TileId");
+
+                b.Property<bool>("UseEvents");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("HeatmapTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<string>("CategoryMode");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<bool>("PercentageMode");
+
+                b.Property<bool>("RangeAuto");
+
+                b.Property<int?>("RangeCount");
+
+                b.Property<double?>("RangeEnd");
+
+                b.Property<double?>("RangeStart");
+
+                b.Property<double?>("RangeStep");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("HistogramTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<bool>("HideRepeatedTexts");
+
+                b.Property<bool>("LastFileSignals");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<int>("PartLayout");
+
+                b.Property<bool?>("QdrTimeMode");
+
+                b.Property<int>("TileId");
+
+                b.Property<bool>("UseEvents");
+
+                b.Property<bool>("UseReferenceSignals");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("LinechartTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PdcConfiguration", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Comment");
+
+                b.Property<string>("LstPath");
+
+                b.Property<string>("Name");
+
+                b.Property<string>("PdoPath");
+
+                b.HasKey("Id");
+
+                b.ToTable("PdcConfigurations");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Aggregator");
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<int?>("CategoryLimit");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<bool>("ShowOthers");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("PiechartTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Role", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                // Identity rewrites this stamp on each update. An update carrying a stale stamp
+                // fails instead of overwriting a newer change.
+                b.Property<string>("ConcurrencyStamp")
+                    .IsConcurrencyToken();
+
+                b.Property<string>("Description");
+
+                b.Property<string>("DisplayName");
+
+                b.Property<string>("Domain");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(256);
+
+                b.Property<string>("NormalizedName")
+                    .HasMaxLength(256);
+
+                b.Property<string>("Sid");
+
+                b.HasKey("Id");
+
+                // The role-name index is unique on the normalized form. Two roles differing only
+                // in what normalization removes cannot both exist.
+                b.HasIndex("NormalizedName")
+                    .IsUnique()
+                    .HasName("RoleNameIndex");
+
+                b.ToTable("AspNetRoles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AbsoluteTime");
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<bool>("LegendInTiledMode");
+
+                b.Property<int>("TileId");
+
+                b.Property<string>("XAxisKey");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("ScatterchartTiles");
+            });
+
+            // A single Series table serves every chart kind. Each foreign key column marks which
+            // tile, and which role on that tile, a row belongs to. Usually only the one that
+            // applies is filled, though the schema itself does not enforce that.
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<string>("Aggregator");
+
+                b.Property<int?>("BarchartId");
+
+                b.Property<int?>("BulletchartId");
+
+                b.Property<int?>("CategorizedBarchartId");
+
+                b.Property<int?>("CategorizedHistogramId");
+
+                b.Property<int?>("CategorizedPiechartId");
+
+                b.Property<string>("Color");
+
+                b.Property<int?>("GaugeId");
+
+                b.Property<int?>("GridId");
+
+                b.Property<int?>("HeatmapId");
+
+                b.Property<int?>("HistogramId");
+
+                b.Property<string>("Key");
+
+                b.Property<int?>("LegendedHeatmapId");
+
+                b.Property<int?>("LegendedLinechartId");
+
+                b.Property<int?>("LinechartId");
+
+                b.Property<string>("Name");
+
+                b.Property<int?>("Ordinal");
+
+                b.Property<int?>("PiechartId");
+
+                b.Property<int?>("Precision");
+
+                b.Property<int?>("ScatterchartId");
+
+                b.Property<int?>("TableId");
+
+                b.Property<string>("Type")
+                    .IsRequired();
+
+                b.Property<string>("Unit");
+
+                // This is the renamed column. It must match the name Up produces. If the two
+                // disagree, the next generated step will try to rename or re-create the column.
+                b.Property<string>("XType");
+
+                // This is the plural counterpart, renamed together with XType. Both are plain
+                // nullable strings with no length limit.
+                b.Property<string>("XTypes");
+
+                b.HasKey("Id");
+
+                // BarchartId, GridId, LinechartId, ScatterchartId and TableId are left non-unique,
+                // because each of those tiles owns many Series rows.
+                b.HasIndex("BarchartId");
+
+                // These unique indexes are what make each of the matching relationships one-to-one
+                // at the database level. A second Series pointing at the same tile through one of
+                // these keys is rejected by the index. Because the columns are nullable, Series
+                // rows that leave the key null do not collide with each other.
+                b.HasIndex("BulletchartId")
+                    .IsUnique();
+
+                b.HasIndex("CategorizedBarchartId")
+                    .IsUnique();
+
+                // This index is not unique. Several Series rows may point at the same histogram
+                // through CategorizedHistogramId, matching the WithMany relationship.
+                b.HasIndex("CategorizedHistogramId");
+
+                b.HasIndex("CategorizedPiechartId")
+                    .IsUnique();
+
+                b.HasIndex("GaugeId")
+                    .IsUnique();
+
+                b.HasIndex("GridId");
+
+                b.HasIndex("HeatmapId")
+                    .IsUnique();
+
+                b.HasIndex("HistogramId")
+                    .IsUnique();
+
+                b.HasIndex("LegendedHeatmapId")
+                    .IsUnique();
+
+                b.HasIndex("LegendedLinechartId")
+                    .IsUnique();
+
+                b.HasIndex("LinechartId");
+
+                b.HasIndex("PiechartId")
+                    .IsUnique();
+
+                b.HasIndex("ScatterchartId");
+
+                b.HasIndex("TableId");
+
+                b.ToTable("Series");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<bool>("AutoRefresh");
+
+                b.Property<string>("CheckboxPosition");
+
+                b.Property<bool>("DownloadableDat");
+
+                b.Property<bool>("DownloadablePdf");
+
+                b.Property<string>("OrderByKey");
+
+                b.Property<int>("OrderDirection");
+
+                b.Property<int>("RowLimit");
+
+                b.Property<int>("TileId");
+
+                b.HasKey("Id");
+
+                b.HasIndex("TileId")
+                    .IsUnique();
+
+                b.ToTable("TableTiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int>("DashboardId");
+
+                b.Property<int?>("DatasourceId");
+
+                b.Property<int>("H");
+
+                b.Property<int>("Level");
+
+                b.Property<string>("Name");
+
+                b.Property<string>("ReadingMode")
+                    .IsRequired();
+
+                b.Property<string>("Type");
+
+                b.Property<int>("W");
+
+                b.Property<int>("X");
+
+                b.Property<int>("Y");
+
+                b.HasKey("Id");
+
+                b.HasIndex("DashboardId");
+
+                b.HasIndex("DatasourceId");
+
+                b.ToTable("Tiles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.User", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                b.Property<int>("AccessFailedCount");
+
+                b.Property<string>("ConcurrencyStamp")
+                    .IsConcurrencyToken();
+
+                b.Property<string>("DataEncoderOptions");
+
+                b.Property<string>("DisplayName");
+
+                b.Property<string>("Domain");
+
+                b.Property<string>("Email")
+                    .HasMaxLength(256);
+
+                b.Property<bool>("EmailConfirmed");
+
+                // Language and UnitSystem are required on every user. Creating a user without them
+                // fails at the database.
+                b.Property<string>("Language")
+                    .IsRequired();
+
+                b.Property<bool>("LockoutEnabled");
+
+                // A null LockoutEnd means the user is not locked out. A past value has the same
+                // effect.
+                b.Property<DateTimeOffset?>("LockoutEnd");
+
+                b.Property<string>("NormalizedEmail")
+                    .HasMaxLength(256);
+
+                b.Property<string>("NormalizedUserName")
+                    .HasMaxLength(256);
+
+                b.Property<string>("PasswordHash");
+
+                b.Property<string>("PhoneNumber");
+
+                b.Property<bool>("PhoneNumberConfirmed");
+
+                b.Property<string>("SecurityStamp");
+
+                b.Property<string>("Sid");
+
+                b.Property<string>("Timezone");
+
+                b.Property<bool>("TwoFactorEnabled");
+
+                b.Property<string>("UnitSystem")
+                    .IsRequired();
+
+                b.Property<string>("UserName")
+                    .HasMaxLength(256);
+
+                b.HasKey("Id");
+
+                b.HasIndex("NormalizedEmail")
+                    .HasName("EmailIndex");
+
+                // Usernames are unique after normalization. Emails, indexed at 1060 without
+                // IsUnique, may repeat.
+                b.HasIndex("NormalizedUserName")
+                    .IsUnique()
+                    .HasName("UserNameIndex");
+
+                b.ToTable("AspNetUsers");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+            {
+                b.Property<int>("UserId");
+
+                b.Property<int>("RoleId");
+
+                // The composite key forbids assigning the same role to a user twice. The separate
+                // RoleId index covers lookups by role, since the key's leading column is UserId.
+                b.HasKey("UserId", "RoleId");
+
+                b.HasIndex("RoleId");
+
+                b.ToTable("AspNetUserRoles");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.WorkShift", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd();
+
+                // Duration and StartTime are stored as 64-bit integers. Their unit is not set
+                // here; it is fixed by the code that reads them.
+                b.Property<long>("Duration");
+
+                b.Property<string>("Name");
+
+                b.Property<int>("NumberShifts");
+
+                b.Property<long>("StartTime");
+
+                b.HasKey("Id");
+
+                b.ToTable("WorkShifts");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+            {
+                // RoleClaim shares the AspNetRoleClaims table with its base type and adds no
+                // columns. Its rows carry the discriminator "RoleClaim".
+                b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityRoleClaim<int>");
+
+                b.HasIndex("RoleId");
+
+                b.HasDiscriminator().HasValue("RoleClaim");
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+            {
+                // UserClaim shares AspNetUserClaims in the same way, with the discriminator
+                // "UserClaim".
+                b.HasBaseType("Microsoft.AspNetCore.Identity.IdentityUserClaim<int>");
+
+                b.HasIndex("UserId");
+
+                b.HasDiscriminator().HasValue("UserClaim");
+            });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserLogin<int>", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.User")
+                    .WithMany()
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("Microsoft.AspNetCore.Identity.IdentityUserToken<int>", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.User")
+                    .WithMany()
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Axis", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                    .WithMany("Axes")
+                    .HasForeignKey("BarchartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                    .WithMany("Axes")
+                    .HasForeignKey("HeatmapId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                    .WithMany("Axes")
+                    .HasForeignKey("LinechartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                    .WithMany("Axes")
+                    .HasForeignKey("ScatterchartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BarchartTile", b =>
+            {
+                // Each chart-specific row extends exactly one Tile. The unique TileId index at 177
+                // and the WithOne here make this one-to-one, and the row is removed with its tile.
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Barchart")
+                    .HasForeignKey("beldaLor.Database.Entities.BarchartTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.BulletchartTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Bulletchart")
+                    .HasForeignKey("beldaLor.Database.Entities.BulletchartTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Dashboard", b =>
+            {
+                // Dashboards hang off folders, and deleting a folder deletes its dashboards.
+                // Together with the folder self-reference at 1303, deleting one folder removes its
+                // whole subtree.
+                b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                    .WithMany("Dashboards")
+                    .HasForeignKey("ParentId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // Removing a work shift keeps its dashboards and only clears WorkShiftId.
+                b.HasOne("beldaLor.Database.Entities.WorkShift", "WorkShift")
+                    .WithMany()
+                    .HasForeignKey("WorkShiftId")
+                    .OnDelete(DeleteBehavior.SetNull);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DashboardSetting", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                    .WithMany("DashboardSettings")
+                    .HasForeignKey("DashboardId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.User", "User")
+                    .WithMany("DashboardSettings")
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Datasource", b =>
+            {
+                // Deleting a connection deletes every data source on it. That in turn cascades to
+                // their columns, event definitions, permissions and configuration links.
+                b.HasOne("beldaLor.Database.Entities.DatasourceConnection", "DatasourceConnection")
+                    .WithMany("Datasources")
+                    .HasForeignKey("ConnectionId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // This is a self-reference between data sources. Deleting the referenced source
+                // sets ReferenceDatasourceId to null instead of deleting the sources that point at
+                // it.
+                b.HasOne("beldaLor.Database.Entities.Datasource")
+                    .WithMany()
+                    .HasForeignKey("ReferenceDatasourceId")
+                    .OnDelete(DeleteBehavior.SetNull);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceColumn", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                    .WithMany("Columns")
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourcePdcConfiguration", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                    .WithMany("DatasourcePdcConfigurations")
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // Deleting a configuration removes only its link rows. Data sources themselves are
+                // not affected.
+                b.HasOne("beldaLor.Database.Entities.PdcConfiguration", "PdcConfiguration")
+                    .WithMany()
+                    .HasForeignKey("PdcConfigurationId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceRolePermission", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Datasource")
+                    .WithMany("RolePermissions")
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // Deleting a role or a user drops their data-source permission rows. Folder
+                // permissions at 1316 and 1329 behave the same way.
+                b.HasOne("beldaLor.Database.Entities.Role")
+                    .WithMany()
+                    .HasForeignKey("RoleId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.DatasourceUserPermission", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Datasource")
+                    .WithMany("UserPermissions")
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.User")
+                    .WithMany()
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.EventDef", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                    .WithMany("EventDefs")
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Filter", b =>
+            {
+                // A filter can belong to a dashboard, a tile or a parent filter. Each of those
+                // links cascades, so deleting any owner removes the filter.
+                b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                    .WithMany("Filters")
+                    .HasForeignKey("DashboardId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                    .WithMany()
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // Filters only lose their start or end event when an event definition is deleted.
+                // The filter itself is kept, with the event key set to null.
+                b.HasOne("beldaLor.Database.Entities.EventDef", "EndEvent")
+                    .WithMany()
+                    .HasForeignKey("EndEventId")
+                    .OnDelete(DeleteBehavior.SetNull);
+
+                // Sub-filters cascade with their parent filter, so deleting a top-level filter
+                // removes the whole tree below it.
+                b.HasOne("beldaLor.Database.Entities.Filter")
+                    .WithMany("SubFilters")
+                    .HasForeignKey("ParentId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.EventDef", "StartEvent")
+                    .WithMany()
+                    .HasForeignKey("StartEventId")
+                    .OnDelete(DeleteBehavior.SetNull);
+
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithMany("LocalFilters")
+                    .HasForeignKey("TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Folder", b =>
+            {
+                // Folders nest through ParentId. A null ParentId marks a top-level folder.
+                b.HasOne("beldaLor.Database.Entities.Folder", "Parent")
+                    .WithMany("Children")
+                    .HasForeignKey("ParentId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderRolePermission", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Folder")
+                    .WithMany("RolePermissions")
+                    .HasForeignKey("FolderId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.Role")
+                    .WithMany()
+                    .HasForeignKey("RoleId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.FolderUserPermission", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Folder")
+                    .WithMany("UserPermissions")
+                    .HasForeignKey("FolderId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.User")
+                    .WithMany()
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GaugeTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Gauge")
+                    .HasForeignKey("beldaLor.Database.Entities.GaugeTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Grid")
+                    .HasForeignKey("beldaLor.Database.Entities.GridTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.GridTileItem", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                    .WithMany("Items")
+                    .HasForeignKey("GridId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HeatmapTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Heatmap")
+                    .HasForeignKey("beldaLor.Database.Entities.HeatmapTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.HistogramTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Histogram")
+                    .HasForeignKey("beldaLor.Database.Entities.HistogramTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.LinechartTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Linechart")
+                    .HasForeignKey("beldaLor.Database.Entities.LinechartTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.PiechartTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Piechart")
+                    .HasForeignKey("beldaLor.Database.Entities.PiechartTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.ScatterchartTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Scatterchart")
+                    .HasForeignKey("beldaLor.Database.Entities.ScatterchartTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Series", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
+                    .WithMany("AggregatedSeries")
+                    .HasForeignKey("BarchartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // One-to-one relationships put the foreign key on Series by naming the dependent
+                // type explicitly. Without that, EF could not tell which side of a WithOne holds
+                // the key.
+                b.HasOne("beldaLor.Database.Entities.BulletchartTile", "Bulletchart")
+                    .WithOne("AggregatedSeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "BulletchartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // The same BarchartTile is linked twice: once as its aggregated series (many) and
+                // once as its category series (one). The separate key columns keep the two roles
+                // apart.
+                b.HasOne("beldaLor.Database.Entities.BarchartTile", "CategorizedBarchart")
+                    .WithOne("CategorySeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedBarchartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // This is the only Series relationship with no explicit delete behavior, so EF
+                // Core's default for an optional foreign key applies here rather than Cascade. It
+                // is also one-to-many: unlike CategorizedBarchart and CategorizedPiechart, its
+                // index is not unique.
+                b.HasOne("beldaLor.Database.Entities.HistogramTile", "CategorizedHistogram")
+                    .WithMany()
+                    .HasForeignKey("CategorizedHistogramId");
+
+                b.HasOne("beldaLor.Database.Entities.PiechartTile", "CategorizedPiechart")
+                    .WithOne("CategorySeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "CategorizedPiechartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.GaugeTile", "Gauge")
+                    .WithOne("AggregatedSeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "GaugeId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.GridTile", "Grid")
+                    .WithMany("Series")
+                    .HasForeignKey("GridId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                    .WithOne("Series")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "HeatmapId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.HistogramTile", "Histogram")
+                    .WithOne("AggregatedSeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "HistogramId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // The legend series for heatmaps and line charts use their own key columns. A
+                // Series row can therefore act as a tile's legend without also counting among that
+                // tile's plotted series.
+                b.HasOne("beldaLor.Database.Entities.HeatmapTile", "LegendedHeatmap")
+                    .WithOne("LegendSeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedHeatmapId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.LinechartTile", "LegendedLinechart")
+                    .WithOne("LegendSeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "LegendedLinechartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
+                    .WithMany("Series")
+                    .HasForeignKey("LinechartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.PiechartTile", "Piechart")
+                    .WithOne("AggregatedSeries")
+                    .HasForeignKey("beldaLor.Database.Entities.Series", "PiechartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.ScatterchartTile", "Scatterchart")
+                    .WithMany("Series")
+                    .HasForeignKey("ScatterchartId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.TableTile", "Table")
+                    .WithMany("Columns")
+                    .HasForeignKey("TableId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.TableTile", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Tile", "Tile")
+                    .WithOne("Table")
+                    .HasForeignKey("beldaLor.Database.Entities.TableTile", "TileId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.Tile", b =>
+            {
+                // Tiles belong to exactly one dashboard, since DashboardId is not nullable, and
+                // are deleted with it. That removes the tile's chart configuration and its series
+                // along with it.
+                b.HasOne("beldaLor.Database.Entities.Dashboard", "Dashboard")
+                    .WithMany("Tiles")
+                    .HasForeignKey("DashboardId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                // Deleting a data source only detaches the tiles that used it, leaving
+                // DatasourceId null. Filters tied to that source are deleted (see 1275).
+                b.HasOne("beldaLor.Database.Entities.Datasource", "Datasource")
+                    .WithMany()
+                    .HasForeignKey("DatasourceId")
+                    .OnDelete(DeleteBehavior.SetNull);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserRole", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Role", "Role")
+                    .WithMany("UserRoles")
+                    .HasForeignKey("RoleId")
+                    .OnDelete(DeleteBehavior.Cascade);
+
+                b.HasOne("beldaLor.Database.Entities.User", "User")
+                    .WithMany("UserRoles")
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.RoleClaim", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.Role")
+                    .WithMany("Claims")
+                    .HasForeignKey("RoleId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+
+            modelBuilder.Entity("beldaLor.Database.Entities.UserClaim", b =>
+            {
+                b.HasOne("beldaLor.Database.Entities.User")
+                    .WithMany("Claims")
+                    .HasForeignKey("UserId")
+                    .OnDelete(DeleteBehavior.Cascade);
+            });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace qualelia
+{
+    /// <summary>
+    /// delegate to receive changes of the auto restart status
+    /// </summary>
+    public delegate void AutoRestartStatusChangedHandler(string src, int serverStatus);
+}

@@ -1,0 +1,12 @@
+using System.Reflection;
+
+namespace qualelia
+{
+    [Obfuscation]
+    public enum FlexMirrorMode
+    {
+        Disabled,
+        Master,
+        Slave
+    }
+}

@@ -1,0 +1,29 @@
+namespace qualelia
+{
+  public interface IPdaServerFiles2 : IPdaServerFiles
+  {
+    void DeleteFiles(string[] files);
+
+    /// <summary>
+    /// This overload deletes by directory and filter instead of by an explicit list of file names.
+    /// </summary>
+    void DeleteFiles(string path, string filter);
+  }  // interface IPdaServerFiles2
+
+  public interface IPdaServerFiles3 : IPdaServerFiles2
+  {
+    bool TestPath(string path, string username, string password, bool bCreatePath, bool bWriteAccess, out string errorMsg);
+  }  // interface IPdaServerFiles3
+
+  /// <summary>
+  /// Which version of the pdat snapshot file to download
+  /// </summary>
+  public enum SnapshotFileLocation
+  {
+    Backup,
+    Base,
+    Failed,
+    None
+  }
+
+}  // namespace qualelia
