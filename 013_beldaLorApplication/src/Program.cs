@@ -1,18 +1,16 @@
 using System;
 using beldaLor.Domain;
-using beldaLor.Domain.Configurations;
-using beldaLor.Shared;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
-using beldaLor.Domain.UserManagement.Identity;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 using Newtonsoft.Json;
 using NLog;
 using CodeMeter;
-using beldaLor.Domain.UserManagement;
+using Microsoft.AspNetCore.Builder;
+using NLog.Web;
 
 /// <summary>
 /// Exposes the CodeMeter clock, not the system clock, so license time checks follow the dongle's
@@ -24,5 +22,40 @@ public class CodeMeterTime : CmTime
     {
         // Calls the base method directly, so an override cannot stand in for the CodeMeter time.
         return base.GetDateTime();
+    }
+}
+
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        BuildWebApplication(args).Run();
+    }
+
+    /// <summary>
+    /// Builds the web back end from config.json (see beldaLor.Configuration): NLog, the settings,
+    /// MVC controllers with Newtonsoft JSON, and Kestrel on the configured Urls.
+    /// </summary>
+    public static WebApplication BuildWebApplication(string[] args)
+    {
+        IConfigurationRoot configuration = beldaLor.Configuration.BuildConfiguration(args);
+        beldaLor.Configuration.ConfigureLogger(configuration);
+
+        WebApplicationBuilder builder = WebApplication.CreateBuilder(new WebApplicationOptions
+        {
+            Args = args,
+            ContentRootPath = beldaLor.Configuration.BuildContentRoot()
+        });
+        builder.Configuration.AddConfiguration(configuration);
+        builder.Logging.ClearProviders();
+        builder.Host.UseNLog();
+        if (!string.IsNullOrEmpty(configuration["Urls"]))
+            builder.WebHost.UseUrls(configuration["Urls"]);
+
+        builder.Services.AddControllers().AddNewtonsoftJson();
+
+        WebApplication app = builder.Build();
+        app.MapControllers();
+        return app;
     }
 }
