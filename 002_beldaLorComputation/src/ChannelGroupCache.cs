@@ -1,14 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.Extensions.Caching.Memory;
-using qualelia.Computations.ChartDataRequest;
-using qualelia.Computations.R2IF;
 using beldaLor.Domain.Entities;
-using beldaLor.Domain.Entities.Datasignals;
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Repository;
-using beldaLor.Domain.Repository.Datasignals;
-using beldaLor.Domain.Repository.SignalGroupItems;
-using beldaLor.Infrastructure.Helper;
 
 namespace beldaLor.Computation;
 
@@ -23,4 +16,29 @@ public sealed partial class ChannelGroupCache : IDisposable {
     /// Owned by this instance and released when the cache is disposed.
     /// </summary>
     private MemoryCache MemoryCache { get; }
+
+    public ChannelGroupCache(IServiceProvider serviceProvider)
+    {
+        ServiceProvider = serviceProvider;
+        MemoryCache = new MemoryCache(new MemoryCacheOptions());
+        SemaphoreSlimPool = Enumerable.Range(0, Environment.ProcessorCount)
+            .Select(_ => new SemaphoreSlim(1, 1))
+            .ToList();
+    }
+
+    /// <summary>
+    /// Removes the channel groups that have not been used within their expiration time; their
+    /// eviction callbacks release them. Entries still in use stay.
+    /// </summary>
+    public void HandleChannelGroupTimeouts()
+    {
+        MemoryCache.Compact(0.0);
+    }
+
+    public void Dispose()
+    {
+        MemoryCache.Dispose();
+        foreach (var semaphoreSlim in SemaphoreSlimPool)
+            semaphoreSlim.Dispose();
+    }
 }

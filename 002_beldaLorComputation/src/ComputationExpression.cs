@@ -10,4 +10,19 @@ public sealed partial class ComputationExpression : IEquatable<ComputationExpres
     public Guid Guid { get; }
     public string Expression { get; }
     public string Key { get; }
+
+    public ComputationExpression(Guid guid, string expression, string key)
+    {
+        Guid = guid;
+        Expression = expression;
+        Key = key;
+    }
+
+    [Pure]
+    public bool Equals([NotNullWhen(true)] ComputationExpression? other) =>
+        other is not null && Guid == other.Guid && Expression == other.Expression && Key == other.Key;
+
+    public override bool Equals(object? obj) => Equals(obj as ComputationExpression);
+
+    public override int GetHashCode() => HashCode.Combine(Guid, Expression, Key);
 }

@@ -1,8 +1,4 @@
 using qualelia.Computations;
-using qualelia.Computations.Charts;
-using qualelia.Computations.Channels;
-using qualelia.Computations.Charts.Data;
-using qualelia.Computations.Channels.Impl;
 using qualelia.Computations.Structures;
 using beldaLor.Computation.Results;
 using beldaLor.Domain.Entities;

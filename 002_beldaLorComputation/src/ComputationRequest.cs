@@ -1,4 +1,3 @@
-using qualelia.Computations.Expressions.Visitors;
 using beldaLor.Domain.Entities;
 
 namespace beldaLor.Computation;

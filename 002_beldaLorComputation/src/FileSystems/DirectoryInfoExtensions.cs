@@ -1,6 +1,3 @@
-using qualelia.Data.DomainEvents;
-using beldaLor.Domain.FileSystemPaths;
-
 namespace beldaLor.Computation.FileSystems;
 
 /// <summary>

@@ -2,7 +2,6 @@ using qualelia.Computations;
 using qualelia.Computations.Utils;
 using beldaLor.Computation.Attributes;
 using beldaLor.Computation.DataDescriptors;
-using beldaLor.Infrastructure.Utils;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.ExceptionServices;
 

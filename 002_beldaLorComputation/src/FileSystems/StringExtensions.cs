@@ -1,5 +1,3 @@
-using beldaLor.Domain.FileSystemPaths;
-
 namespace beldaLor.Computation.FileSystems;
 
 /// <summary>

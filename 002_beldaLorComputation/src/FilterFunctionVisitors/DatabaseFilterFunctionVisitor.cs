@@ -11,7 +11,7 @@ namespace beldaLor.Computation.FilterFunctionVisitors
     /// </summary>
     public sealed class DatabaseFilterFunctionVisitor : FilterFunctionVisitor<IXRangeCaster>
     {
-        public override bool TryVisit(TimeSpanBetweenFilterFunction timeSpanBetweenFilterFunction, out IXRangeCaster result, out ISampleChannel<bool> restFilter)
+        public override bool TryVisit(TimeSpanBetweenFilterFunction timeSpanBetweenFilterFunction, out IXRangeCaster result, out IChannel<bool> restFilter)
         {
             // Returning false with a null result tells the caller no range was extracted, so the
             // full filter must still be applied per sample.
@@ -23,7 +23,7 @@ namespace beldaLor.Computation.FilterFunctionVisitors
         /// <summary>
         /// The event filter is handed back whole as the remaining filter.
         /// </summary>
-        public override bool TryVisit(EventFilterFunction eventFilterFunction, out IXRangeCaster result, out ISampleChannel<bool> restFilter)
+        public override bool TryVisit(EventFilterFunction eventFilterFunction, out IXRangeCaster result, out IChannel<bool> restFilter)
         {
             result = null;
             restFilter = eventFilterFunction;
@@ -33,7 +33,7 @@ namespace beldaLor.Computation.FilterFunctionVisitors
         /// <summary>
         /// The x range filter is handed back whole as the remaining filter, never narrowed here.
         /// </summary>
-        public override bool TryVisit(XRangeFilterFunction xRangeFilterFunction, out IXRangeCaster result, out ISampleChannel<bool> restFilter)
+        public override bool TryVisit(XRangeFilterFunction xRangeFilterFunction, out IXRangeCaster result, out IChannel<bool> restFilter)
         {
             result = null;
             restFilter = xRangeFilterFunction;

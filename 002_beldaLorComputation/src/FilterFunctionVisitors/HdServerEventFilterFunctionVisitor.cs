@@ -1,5 +1,4 @@
 using beldaLor.Computation.FilterFunctions;
-using beldaLor.Infrastructure.Series.Inputs.HdServerEvents;
 using NodaTime;
 using NodaTime.Extensions;
 

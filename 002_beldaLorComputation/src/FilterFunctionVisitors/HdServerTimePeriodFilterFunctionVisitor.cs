@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using beldaLor.Computation.FilterFunctions;
-using beldaLor.Infrastructure.Series.Inputs.HdServerTimePeriods;
 using NodaTime;
 using NodaTime.Extensions;
 

@@ -23,4 +23,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class AndFilterFunctionOptimizer : FunctionOptimizer<AndFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Every argument is a bool condition; a sample passes when all of them hold.
+    /// </summary>
+    public sealed class AndFilterFunctionIterator
+        : ArrayFunctionIterator<AndFilterFunction, bool>
+    {
+        public AndFilterFunctionIterator(AndFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Enumerable.Range(0, ArgumentCount).All(position => Argument<bool?>(position) == true);
+    }
 }

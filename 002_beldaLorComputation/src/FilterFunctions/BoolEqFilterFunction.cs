@@ -24,4 +24,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class BoolEqFilterFunctionOptimizer : FunctionOptimizer<BoolEqFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the bool signal and the value it must equal. A missing sample does not pass.
+    /// </summary>
+    public sealed class BoolEqFilterFunctionIterator
+        : ArrayFunctionIterator<BoolEqFilterFunction, bool>
+    {
+        public BoolEqFilterFunctionIterator(BoolEqFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<bool?>(0) is { } value && value == Argument<bool>(1);
+    }
 }

@@ -24,4 +24,20 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class DateTimeBetweenFilterFunctionOptimizer : FunctionOptimizer<DateTimeBetweenFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the date signal, the low and high bounds (null leaves that side open) and
+    /// whether each bound is included. A missing sample does not pass.
+    /// </summary>
+    public sealed class DateTimeBetweenFilterFunctionIterator
+        : ArrayFunctionIterator<DateTimeBetweenFilterFunction, bool>
+    {
+        public DateTimeBetweenFilterFunctionIterator(DateTimeBetweenFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<DateTime?>(0) is { } value
+            && IsBetween(value, Argument<DateTime?>(1), Argument<DateTime?>(2), Argument<bool>(3), Argument<bool>(4));
+    }
 }

@@ -24,4 +24,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class DateTimeLteFilterFunctionOptimizer : FunctionOptimizer<DateTimeLteFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the date signal and the limit. A missing sample does not pass.
+    /// </summary>
+    public sealed class DateTimeLteFilterFunctionIterator
+        : ArrayFunctionIterator<DateTimeLteFilterFunction, bool>
+    {
+        public DateTimeLteFilterFunctionIterator(DateTimeLteFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<DateTime?>(0) is { } value && value <= Argument<DateTime>(1);
+    }
 }

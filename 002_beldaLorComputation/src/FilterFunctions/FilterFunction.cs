@@ -21,4 +21,20 @@ namespace beldaLor.Computation.FilterFunctions
                 this, xRange);
         }
     }
+
+    /// <summary>
+    /// Arguments: the function whose samples pass and the bool condition; only the samples where
+    /// the condition holds are yielded.
+    /// </summary>
+    public sealed class FilterFunctionIterator<TData>
+        : ArrayFunctionIterator<FilterFunction<TData>, TData>
+    {
+        public FilterFunctionIterator(FilterFunction<TData> function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Accept() => Argument<bool?>(1) == true;
+
+        protected override TData Compute() => Argument<TData>(0);
+    }
 }

@@ -24,4 +24,20 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class NumberBetweenFilterFunctionOptimizer : FunctionOptimizer<NumberBetweenFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the number signal, the low and high bounds (null leaves that side open) and
+    /// whether each bound is included. A missing sample does not pass.
+    /// </summary>
+    public sealed class NumberBetweenFilterFunctionIterator
+        : ArrayFunctionIterator<NumberBetweenFilterFunction, bool>
+    {
+        public NumberBetweenFilterFunctionIterator(NumberBetweenFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<double?>(0) is { } value
+            && IsBetween(value, Argument<double?>(1), Argument<double?>(2), Argument<bool>(3), Argument<bool>(4));
+    }
 }

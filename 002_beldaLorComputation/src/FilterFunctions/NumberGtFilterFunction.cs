@@ -24,4 +24,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class NumberGtFilterFunctionOptimizer : FunctionOptimizer<NumberGtFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the number signal and the limit. A missing sample does not pass.
+    /// </summary>
+    public sealed class NumberGtFilterFunctionIterator
+        : ArrayFunctionIterator<NumberGtFilterFunction, bool>
+    {
+        public NumberGtFilterFunctionIterator(NumberGtFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<double?>(0) is { } value && value > Argument<double>(1);
+    }
 }

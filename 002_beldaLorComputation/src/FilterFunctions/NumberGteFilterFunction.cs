@@ -24,4 +24,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class NumberGteFilterFunctionOptimizer : FunctionOptimizer<NumberGteFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the number signal and the limit. A missing sample does not pass.
+    /// </summary>
+    public sealed class NumberGteFilterFunctionIterator
+        : ArrayFunctionIterator<NumberGteFilterFunction, bool>
+    {
+        public NumberGteFilterFunctionIterator(NumberGteFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<double?>(0) is { } value && value >= Argument<double>(1);
+    }
 }

@@ -24,11 +24,17 @@ namespace beldaLor.Computation.FilterFunctions
     }
 
     /// <summary>
-    /// Empty body; comparing against each argument is left to the variadic base.
+    /// Arguments: the number signal, then the numbers it may equal. A missing sample does not pass.
     /// </summary>
     public sealed class NumberInFilterFunctionIterator
         : VariadicFunctionIterator<NumberInFilterFunction, bool>
     {
+        public NumberInFilterFunctionIterator(NumberInFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<double?>(0) is { } value && ArgumentsFrom<double>(1).Contains(value);
     }
 
     /// <summary>

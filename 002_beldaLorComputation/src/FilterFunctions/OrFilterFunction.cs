@@ -23,4 +23,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class OrFilterFunctionOptimizer : FunctionOptimizer<OrFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Every argument is a bool condition; a sample passes when one of them holds.
+    /// </summary>
+    public sealed class OrFilterFunctionIterator
+        : ArrayFunctionIterator<OrFilterFunction, bool>
+    {
+        public OrFilterFunctionIterator(OrFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Enumerable.Range(0, ArgumentCount).Any(position => Argument<bool?>(position) == true);
+    }
 }

@@ -24,4 +24,19 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class StringContainsFilterFunctionOptimizer : FunctionOptimizer<StringContainsFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the text signal and the text it must contain, compared ordinally. A missing
+    /// sample does not pass.
+    /// </summary>
+    public sealed class StringContainsFilterFunctionIterator
+        : ArrayFunctionIterator<StringContainsFilterFunction, bool>
+    {
+        public StringContainsFilterFunctionIterator(StringContainsFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            Argument<string?>(0) is { } value && value.Contains(Argument<string?>(1) ?? string.Empty, StringComparison.Ordinal);
+    }
 }

@@ -24,4 +24,18 @@ namespace beldaLor.Computation.FilterFunctions
     /// </summary>
     public sealed class StringEqFilterFunctionOptimizer : FunctionOptimizer<StringEqFilterFunction, bool>
     { }
+
+    /// <summary>
+    /// Arguments: the text signal and the text it must equal, compared ordinally.
+    /// </summary>
+    public sealed class StringEqFilterFunctionIterator
+        : ArrayFunctionIterator<StringEqFilterFunction, bool>
+    {
+        public StringEqFilterFunctionIterator(StringEqFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            string.Equals(Argument<string?>(0), Argument<string?>(1), StringComparison.Ordinal);
+    }
 }

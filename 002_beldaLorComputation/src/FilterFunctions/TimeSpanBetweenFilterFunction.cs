@@ -20,4 +20,20 @@ namespace beldaLor.Computation.FilterFunctions
                 this, xRange);
         }
     }
+
+    /// <summary>
+    /// Arguments: the signal whose samples are tested, the low and high time of day in TimeSpan
+    /// ticks and whether each bound is included. X is a timestamp in microseconds since 1970 (UTC).
+    /// </summary>
+    public sealed class TimeSpanBetweenFilterFunctionIterator
+        : ArrayFunctionIterator<TimeSpanBetweenFilterFunction, bool>
+    {
+        public TimeSpanBetweenFilterFunctionIterator(TimeSpanBetweenFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            IsBetween(DateTime.UnixEpoch.AddTicks(X * TimeSpan.TicksPerMicrosecond).TimeOfDay.Ticks,
+                Argument<long?>(1), Argument<long?>(2), Argument<bool>(3), Argument<bool>(4));
+    }
 }

@@ -19,4 +19,19 @@ namespace beldaLor.Computation.FilterFunctions
                 this, xRange);
         }
     }
+
+    /// <summary>
+    /// Arguments: the signal whose samples are tested, and the low and high x; a sample passes when
+    /// its x lies between them, both included.
+    /// </summary>
+    public sealed class XRangeFilterFunctionIterator
+        : ArrayFunctionIterator<XRangeFilterFunction, bool>
+    {
+        public XRangeFilterFunctionIterator(XRangeFilterFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override bool Compute() =>
+            X >= Argument<long>(1) && X <= Argument<long>(2);
+    }
 }

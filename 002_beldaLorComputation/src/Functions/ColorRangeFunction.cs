@@ -28,4 +28,18 @@ namespace beldaLor.Computation.Functions
     /// </summary>
     public sealed class ColorRangeFunctionOptimizer : FunctionOptimizer<ColorRangeFunction, ColorRange>
     { }
+
+    /// <summary>
+    /// Arguments: the colour, the high and the low bound of the range it stands for.
+    /// </summary>
+    public sealed class ColorRangeFunctionIterator
+        : FunctionIterator<ColorRangeFunction, ColorRange>
+    {
+        public ColorRangeFunctionIterator(ColorRangeFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override ColorRange Compute() =>
+            new(Argument<string>(0), Argument<double>(1), Argument<double>(2));
+    }
 }

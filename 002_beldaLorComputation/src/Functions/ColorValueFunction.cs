@@ -28,4 +28,18 @@ namespace beldaLor.Computation.Functions
     /// </summary>
     public sealed class ColorValueFunctionOptimizer : FunctionOptimizer<ColorValueFunction, ColorValue>
     { }
+
+    /// <summary>
+    /// Arguments: the value and the colour it is shown in.
+    /// </summary>
+    public sealed class ColorValueFunctionIterator
+        : FunctionIterator<ColorValueFunction, ColorValue>
+    {
+        public ColorValueFunctionIterator(ColorValueFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override ColorValue Compute() =>
+            new(Argument<string>(0), Argument<string>(1));
+    }
 }

@@ -21,4 +21,17 @@ namespace beldaLor.Computation.Functions
                 this, xRange);
         }
     }
+
+    /// <summary>
+    /// Argument: the constant; it is the single value of the range.
+    /// </summary>
+    public sealed class ConstantValueFunctionIterator<TData>
+        : FunctionIterator<ConstantValueFunction<TData>, TData>
+    {
+        public ConstantValueFunctionIterator(ConstantValueFunction<TData> function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override TData Compute() => Argument<TData>(0);
+    }
 }

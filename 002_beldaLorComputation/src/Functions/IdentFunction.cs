@@ -21,4 +21,17 @@ namespace beldaLor.Computation.Functions
                 this, xRange);
         }
     }
+
+    /// <summary>
+    /// Argument: the channel whose values are yielded unchanged.
+    /// </summary>
+    public sealed class IdentFunctionIterator<TData>
+        : FunctionIterator<IdentFunction<TData>, TData>
+    {
+        public IdentFunctionIterator(IdentFunction<TData> function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override TData Compute() => Argument<TData>(0);
+    }
 }

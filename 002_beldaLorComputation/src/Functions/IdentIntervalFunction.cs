@@ -22,4 +22,17 @@ namespace beldaLor.Computation.Functions
                 this, xRange);
         }
     }
+
+    /// <summary>
+    /// Argument: the interval channel whose values are yielded unchanged.
+    /// </summary>
+    public sealed class IdentIntervalFunctionIterator
+        : FunctionIterator<IdentIntervalFunction, DoubleInterval>
+    {
+        public IdentIntervalFunctionIterator(IdentIntervalFunction function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override DoubleInterval Compute() => Argument<DoubleInterval>(0);
+    }
 }

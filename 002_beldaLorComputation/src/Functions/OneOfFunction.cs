@@ -23,10 +23,16 @@ namespace beldaLor.Computation.Functions
     }
 
     /// <summary>
-    /// Empty body; argument handling comes entirely from the variadic base.
+    /// Yields, per sample, the value of the first argument that is not missing there.
     /// </summary>
     public sealed class OneOfFunctionIterator<TData>
         : VariadicFunctionIterator<OneOfFunction<TData>, TData>
     {
+        public OneOfFunctionIterator(OneOfFunction<TData> function, IDataRange xRange)
+            : base(function, xRange)
+        { }
+
+        protected override TData Compute() =>
+            ArgumentsFrom<TData>(0).FirstOrDefault(value => value is not null)!;
     }
 }

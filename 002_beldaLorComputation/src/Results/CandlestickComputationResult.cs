@@ -1,8 +1,4 @@
-using beldaLor.Domain.Computation;
-using beldaLor.Domain.Computation.Enums;
 using beldaLor.Domain.Entities;
-
-using static beldaLor.Computation.Structures.ReducingConstants;
 
 namespace beldaLor.Computation.Results;
 

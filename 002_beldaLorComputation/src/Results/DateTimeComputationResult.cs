@@ -1,5 +1,3 @@
-using beldaLor.Domain.DavisResult;
-
 namespace beldaLor.Computation.Results;
 
 /// <summary>

@@ -1,6 +1,3 @@
-using qualelia.Utility;
-using beldaLor.Domain.DavisResult;
-
 namespace beldaLor.Computation.Results
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using beldaLor.Domain.DavisResult;
 
 namespace beldaLor.Computation.Results;
 

@@ -1,7 +1,5 @@
 using beldaLor.Domain.Entities;
 
-using static beldaLor.Computation.Structures.ReducingConstants;
-
 namespace beldaLor.Computation.Structures;
 
 /// <summary>

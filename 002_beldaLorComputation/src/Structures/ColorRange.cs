@@ -1,5 +1,3 @@
-using static beldaLor.Computation.Structures.ReducingConstants;
-
 namespace beldaLor.Computation.Structures;
 
 /// <summary>

@@ -1,5 +1,3 @@
-using static beldaLor.Computation.Structures.ReducingConstants;
-
 namespace beldaLor.Computation.Structures;
 
 public readonly record struct ColorValue(string Value, string Color);

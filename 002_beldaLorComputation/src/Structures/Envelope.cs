@@ -1,5 +1,4 @@
 using qualelia.Converters;
-using static beldaLor.Computation.Structures.ReducingConstants;
 
 namespace beldaLor.Computation.Structures;
 
