@@ -1,4 +1,5 @@
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Series that reduces tolerance band values to doubles; the reduction rule belongs to the cursor

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// None is 0, so a default Alignment means no alignment.
 /// </summary>

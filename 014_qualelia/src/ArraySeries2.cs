@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System;
+namespace qualelia.Computations;
 
 public partial class ArraySeries2<T> : ComputationBase<T>, ITypedExpression<T>, IEquatable<IObjectNode>, ICloneable, IDisposable, IExpression, IObjectNode, IServiceHost {
     /// <summary>

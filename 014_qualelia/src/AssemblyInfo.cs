@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Reflection;
+namespace qualelia.Computations;
 
 public sealed class
   AssemblyInfo : IEquatable<AssemblyInfo>

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Non-referenced assemblies will not be resolved. We may add

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Each test is exact equality with one kind.

@@ -1,5 +1,6 @@
 using System;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
 public partial class BoolAttribute : Attribute {

@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 
 using qualelia.Computations;
 using System.Numerics;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Handles <see langword="bool"/> primitive type

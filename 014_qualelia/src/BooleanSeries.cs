@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public sealed class FalseSeries : ItemSeries<bool>
 {
 	public override ITypedBoundEnumerator<bool> CreateStream(ComputationKey key)

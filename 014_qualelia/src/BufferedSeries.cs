@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System;
+namespace qualelia.Computations;
 
 public partial class BufferedSeries<T> : ComputationBase<T>, ITypedExpression<T>, IEquatable<IObjectNode>, ICloneable, IDisposable, IExpression, IObjectNode, IRangeExpression, IServiceHost {
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using NodaTime;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Mutable options bag; every property can be changed after it is handed to a builder.

@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 
 using qualelia.Computations;
 using System.Numerics;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Forwards every hook to the Candlestick operators and methods; all semantics, including how each

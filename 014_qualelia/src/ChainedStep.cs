@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using NodaTime;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Pairs a member source with a step expression; the getter names do not match what they return.

@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 
 using qualelia.Computations;
 using System.Numerics;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Complex numbers get equality and the four basic arithmetic operations; ordering, rounding and

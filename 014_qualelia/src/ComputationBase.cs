@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 public abstract partial class ComputationBase<T> : NamedItem, ITypedExpression<T>
 {

@@ -1,5 +1,6 @@
 using System;
 using Antlr4.Runtime;
+namespace qualelia.Computations;
 
 public readonly partial struct ComputationKey : System.IEquatable<ComputationKey>
 {

@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
+namespace qualelia.Computations;
 
 [GeneratedCode("ANTLR", "4.13.1")]
 [CLSCompliant(false)]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>Represents a node in the computation object/tree data representation structure.</summary>
 public sealed partial class ComputationNode<T> : ExpiringCache, System.IEquatable<IObjectNode>, System.ICloneable,

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
+namespace qualelia.Computations;
 
 [GeneratedCode("ANTLR", "4.13.1")]
 [CLSCompliant(false)]

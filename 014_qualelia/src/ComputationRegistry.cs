@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+namespace qualelia.Computations;
 
 /// <summary>Helper object for the computation object/tree data representation structure.</summary>
 public sealed class ComputationRegistry

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+namespace qualelia.Computations;
 
 public partial class ComputeHost :
   ChildVisitor<IMemberSource>

@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// A counted double producer.

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public abstract partial class CursorBase<TNode, TValue> : SequenceCursor<TValue>, IDerivedEnumerator<TNode, TValue>, ITupleEnumerator
     where TNode : ITypedExpression<TValue>
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Bind turns this cursor into a step cursor for one computation key; the new Source narrows the

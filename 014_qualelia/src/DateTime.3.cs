@@ -1,6 +1,7 @@
 using qualelia.Computations.Structures;
 
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// handles <see langword="DateTime"/> conversions

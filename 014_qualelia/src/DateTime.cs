@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 
 using System;
 using System.Numerics;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Only equality is overridden for DateTime; every other operation falls back to the

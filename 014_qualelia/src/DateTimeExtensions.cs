@@ -1,5 +1,6 @@
 using System;
 using NodaTime;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Thin wrappers over DateTime parts; they use the value's own kind and do no time-zone conversion.

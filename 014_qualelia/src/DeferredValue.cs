@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Holds a value factory and an async factory, each wrapped in Lazy, guarded by syncRoot.

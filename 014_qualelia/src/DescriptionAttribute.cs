@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method | 
     AttributeTargets.Property | AttributeTargets.Struct, AllowMultiple = false)]

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property, AllowMultiple = false)]
 public sealed partial class DisplayNameAttribute: Attribute {

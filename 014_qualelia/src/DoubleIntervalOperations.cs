@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 
 using qualelia.Computations;
 using System.Numerics;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Forwards each arithmetic and comparison hook to the DoubleInterval operators and methods, so any

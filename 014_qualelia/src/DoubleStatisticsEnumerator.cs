@@ -1,6 +1,7 @@
 using qualelia.Computations.Structures;
 using System;
 using System.Diagnostics.CodeAnalysis;
+namespace qualelia.Computations;
 
 /// <summary>
 /// An enumerable function container iterator.

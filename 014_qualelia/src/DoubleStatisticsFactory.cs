@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+namespace qualelia.Computations;
 
 /// <summary>
 /// An enumerable function producer.

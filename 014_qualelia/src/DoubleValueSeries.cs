@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// A double value container.
 /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
+namespace qualelia.Computations;
 
 public sealed partial class MemberBinding : ServiceHost, IEquatable<MemberBinding>
 {

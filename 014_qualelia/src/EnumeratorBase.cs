@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Base enumerator over a scoped source.

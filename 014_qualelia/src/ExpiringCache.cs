@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using NodaTime;
+namespace qualelia.Computations;
 
 public partial class
   ExpiringCache :

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 public readonly partial struct Fingerprint :
   IComparable<Fingerprint>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using NodaTime;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Uses ordinary Fingerprint equality.

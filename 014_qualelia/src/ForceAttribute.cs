@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// This will ignore the values on Excel.

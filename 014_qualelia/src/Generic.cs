@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 public abstract partial class AbstractProcessor<TNode, T> : IDerivedVisitor<TNode, T>, ITypedVisitor<T>, IVisitor where TNode : ITypedScoped<T>
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 public sealed partial class FlagSeries<T> : KeyedSeries<T>
 {

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
 public sealed partial class GroupAttribute : Attribute {

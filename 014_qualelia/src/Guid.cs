@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Formats a Guid that may be null as a string; the text used for null is up to the cursor base.

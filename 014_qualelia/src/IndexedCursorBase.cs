@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Cursor base for range-addressable series that reads from a buffer.

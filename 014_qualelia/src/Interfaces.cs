@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 
 using System;
 using qualelia.Computations;
+namespace qualelia.Computations;
 
 public abstract partial class SeriesBase<TSource, TResult> : ComputationBase<TResult>, ISeriesType<TSource, TResult>, ISourceProvider, ICursorFactory<TResult>
 {

@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Double interval range container.

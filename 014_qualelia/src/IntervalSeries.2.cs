@@ -1,5 +1,6 @@
 using System;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 public sealed partial class IntervalSeries2 : ItemSeries<DoubleInterval>
 {

@@ -1,5 +1,6 @@
 using System;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// An enumerable interval container iterator.

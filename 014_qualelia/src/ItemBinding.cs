@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public sealed partial class ItemBinding
 {
     readonly INamedMembers source;

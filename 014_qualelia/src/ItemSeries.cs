@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 public abstract partial class ItemSeries<TValue> : KeyedSeries<TValue>, ITypedBoundNode<TValue>, ITypedScoped<TValue>, IBoundNode, IScopedNode
 {

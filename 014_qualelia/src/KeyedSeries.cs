@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public abstract partial class KeyedSeries<TValue> : ChainedStep<ExpiringCache, ValueHolder<TValue>, TValue>, ITypedExpression<TValue>, INamedMembers, ITypedScoped<TValue>, IScopedNode
 {
     /// <summary>

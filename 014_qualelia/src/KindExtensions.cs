@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Each test is exact equality, so a value with combined flags matches none of them.

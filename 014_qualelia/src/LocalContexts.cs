@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// A name paired with a sequence of member sources.

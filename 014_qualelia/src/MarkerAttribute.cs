@@ -1,5 +1,6 @@
 using System;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Marker with no data; only its presence on a class matters.

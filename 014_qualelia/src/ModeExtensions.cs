@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Exact state tests, so any other state answers false to both.

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Base for named nodes; name, display name and tags never change after construction.

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// SeriesCollection2 that also exposes a revision counter.
 /// </summary>

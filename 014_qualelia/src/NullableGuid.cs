@@ -1,6 +1,7 @@
 using qualelia.Computations.Structures;
 
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Formats each Guid as a string; the source is non-nullable, so every element has a value.

@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// handles <see cref="Nullable{int}"/> to arbitrary object conversions

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 public sealed partial class DoubleBandSeries : KeyedSeries<double>, IEquatable<IObjectNode>, ICloneable, IDisposable, IExpression, INamedMembers, IObjectNode, IServiceHost, IScopedNode, IIntegerNode
 {

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// Holds one inner expression that members are resolved against.
 /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using NodaTime;
+namespace qualelia.Computations;
 
 public sealed partial class ParseContext
 {

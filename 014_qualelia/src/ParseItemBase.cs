@@ -1,5 +1,6 @@
 using Antlr4.Runtime.Tree;
 using System.Data.Common;
+namespace qualelia.Computations;
 
 public abstract partial class ParseItemBase
 {

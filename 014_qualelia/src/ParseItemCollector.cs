@@ -1,4 +1,5 @@
 using Antlr4.Runtime.Tree;
+namespace qualelia.Computations;
 
 public sealed class ParseItemCollector : ChildVisitor<ParseItemMap>
 {

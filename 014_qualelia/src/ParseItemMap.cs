@@ -1,5 +1,6 @@
 using Antlr4.Runtime.Tree;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Items are deferred per tree, so building them is postponed until a value is asked for.

@@ -1,5 +1,6 @@
 using Antlr4.Runtime.Tree;
 using System.Collections.Concurrent;
+namespace qualelia.Computations;
 
 public readonly struct ParseNodeInfo
 {

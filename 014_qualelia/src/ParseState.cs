@@ -1,4 +1,5 @@
 using Antlr4.Runtime.Atn;
+namespace qualelia.Computations;
 
 public readonly partial struct ParseState
 {

@@ -1,5 +1,6 @@
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 public readonly struct ParseTableSet
 {

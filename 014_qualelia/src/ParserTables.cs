@@ -2,6 +2,7 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 public sealed partial class ParserTables
 {

@@ -1,5 +1,6 @@
 using System;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
 public sealed partial class PrecisionAttribute : Attribute {

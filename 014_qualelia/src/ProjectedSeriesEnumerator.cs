@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// A collection producer iterator.

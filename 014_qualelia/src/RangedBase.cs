@@ -1,5 +1,6 @@
 using System;
 using NodaTime;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Adds a fixed offset and limit to a computation; both are read-only.

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// The step must also be ranged, and Offset and Limit here are get-only auto properties.
 /// </summary>

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
 public partial class RequiredAttribute: Attribute {

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Reduce takes the concrete scalar type and returns the general IScalar, so the result type may

@@ -1,6 +1,7 @@
 using Antlr4.Runtime.Misc;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Pairs a token set with the transitions taken from it; a default entry has null for both.

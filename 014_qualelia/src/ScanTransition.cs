@@ -1,6 +1,7 @@
 using Antlr4.Runtime.Misc;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 public readonly struct ScanTransition
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Reflection;
+namespace qualelia.Computations;
 
 internal static class CompiledInvokerCache
 {

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public abstract partial class SeriesBase2<TNode, TValue> : SequenceCursor<TValue>, IDerivedEnumerator<TNode, TValue>, ITupleEnumerator, IRangeEnumerator
     where TNode : ITypedExpression<TValue>, IRangeExpression
 {

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+namespace qualelia.Computations;
 
 public sealed partial class SeriesCollection<TNode, TValue> : ComputationBase<TValue>, ITypedMutableNode<TValue>, IDerivedMutableNode<TNode, TValue>, IMutableNode
     where TNode : ITypedExpression<TValue>

@@ -1,6 +1,7 @@
 using qualelia.Computations.Structures;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Collection of Collection entries, built on ExpiringCache.

@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Cursor base that holds a buffer, its indices, a current position and a validity flag.

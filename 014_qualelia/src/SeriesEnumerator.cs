@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public sealed partial class SeriesEnumerator<TOwner, TNode, TValue> : SequenceCursor<TValue>, IDerivedFlaggedEnumerator<TOwner, TValue>, IDerivedEnumerator<TOwner, TValue>, ITypedFlaggedEnumerator<TValue>, IFlaggedEnumerator, ITupleEnumerator
     where TOwner : IDerivedMutableNode<TNode, TValue>
     where TNode : ITypedExpression<TValue>

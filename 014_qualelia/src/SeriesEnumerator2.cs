@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Enumerator for a Cursor&lt;T&gt; series that keeps a start and end index and a started flag.

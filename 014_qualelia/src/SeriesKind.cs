@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// The values run 0 to 11 without gaps, so they can be used as zero-based indexes.
 /// </summary>

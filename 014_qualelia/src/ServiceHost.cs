@@ -1,4 +1,5 @@
 using qualelia.Computations;
+namespace qualelia.Computations;
 
 public abstract class ServiceHost : IServiceHost
 {

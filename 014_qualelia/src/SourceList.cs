@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Holds only the list of source names beside the inherited inner expression.

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public abstract partial class StreamBase<TNode, TValue> : EnumeratorBase<TNode, TValue>, ITypedBoundEnumerator<TValue>, ITypedScopedEnumerator<TValue>, IBoundEnumerator, IScopedEnumerator, IDisposer
     where TNode : ITypedBoundNode<TValue>
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Uses StrictEquals, which can split fingerprints that the ordinary comparer treats as equal.

@@ -1,4 +1,5 @@
 using System;
+namespace qualelia.Computations;
 
 [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 public partial class TagAttribute: Attribute {

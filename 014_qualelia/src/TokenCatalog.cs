@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 public sealed partial class TokenCatalog :
   IEnumerable<String>

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// Bounds are stored as given; nothing here checks that Min is not above Max.
 /// </summary>

@@ -1,4 +1,5 @@
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Series that presents a tolerance band source as candlesticks, with one cursor created per

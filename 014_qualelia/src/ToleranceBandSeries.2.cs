@@ -1,4 +1,5 @@
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 public sealed partial class ToleranceBandSeries2 : KeyedSeries<ToleranceBand>
 {

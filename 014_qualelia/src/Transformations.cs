@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// The same range logic serves both directions; each subclass supplies the comparisons and moves
 /// for its own direction.

@@ -1,5 +1,6 @@
 using Antlr4.Runtime;
 using Antlr4.Runtime.Tree;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Parse item whose value is an object node.

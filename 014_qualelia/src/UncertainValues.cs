@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public static class ResultKindExtensions
 {
     /// <summary>

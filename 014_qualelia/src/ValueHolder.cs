@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public sealed class ValueHolder<T> : ComputationBase<T>
 {
     private ITypedScoped<T> scope;

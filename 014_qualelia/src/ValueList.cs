@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// A default ValueList has RuleIndex 0 and null Alternatives, so check for null before enumerating.

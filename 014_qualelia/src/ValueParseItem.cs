@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 public abstract partial class ValueParseItem<T> : ParseItemBase
 {
 	/// <summary>

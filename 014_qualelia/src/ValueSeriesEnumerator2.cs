@@ -2,6 +2,7 @@ using qualelia.Computations.Structures;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Enumerator for a constant series, with a start and end index and a started flag.

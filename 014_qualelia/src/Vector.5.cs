@@ -1,4 +1,5 @@
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Series that turns each double from the source into a Vector, one cursor per key.

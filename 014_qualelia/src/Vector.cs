@@ -1,4 +1,5 @@
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Series that turns tolerance band values into Vector values; the conversion happens in the

@@ -1,6 +1,7 @@
 using qualelia.Computations.Structures;
 using System;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Base enumerator over a numeric source.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// A composite iterator.

@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System.Collections.Generic;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Composite container.

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+namespace qualelia.Computations;
 
 /// <summary>
 /// A weighted double statistics iterator.

@@ -1,3 +1,4 @@
+namespace qualelia.Computations;
 /// <summary>
 /// Abstract implementation of a window with deferred previewing
 /// </summary>

@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
+namespace qualelia.Computations;
 
 [GeneratedCode("ANTLR", "4.13.1")]
 [DebuggerNonUserCode]

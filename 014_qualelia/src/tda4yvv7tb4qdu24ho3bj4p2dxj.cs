@@ -1,5 +1,6 @@
 using qualelia.Computations.Structures;
 using System;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Cursor over a DateTimeToBoolSeries, yielding bool for each DateTime input; all stepping logic

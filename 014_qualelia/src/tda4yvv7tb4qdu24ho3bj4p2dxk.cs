@@ -1,4 +1,5 @@
 using qualelia.Computations.Structures;
+namespace qualelia.Computations;
 
 /// <summary>
 /// Cursor base that only forwards to SeriesCursorBase2, for series that need no cursor logic of
