@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Concurrent;
 using System.Net.Cache;
-using Grpc.Core;
-using qualelia.Computations.Grpc.ClientUtils;
+using Grpc.Net.Client;
 
 namespace qualelia.Computations.Grpc.Utils
 {
 	/// <summary>
-	/// Represents a factory making <see cref="Channel">gRPC channel</see>.
+	/// Represents a factory making <see cref="GrpcChannel">gRPC channel</see>.
 	/// </summary>
 	public sealed partial class GrpcChannelFactory : IDisposable
 	{
@@ -19,12 +18,12 @@ namespace qualelia.Computations.Grpc.Utils
 		/// <summary>
 		/// Read and replaced only through CurrentChannel; Channel hands it out via GetChannel.
 		/// </summary>
-		private Channel _channel;
+		private GrpcChannel _channel;
 
 		/// <summary>
-		/// Gets the <see cref="Channel"/>.
+		/// Gets the <see cref="GrpcChannel"/>.
 		/// </summary>
-		public Channel Channel => GetChannel();
+		public GrpcChannel Channel => GetChannel();
 
 		/// <summary>
 		/// Gets the <see cref="GrpcChannelTarget">target definition</see>.
@@ -34,7 +33,7 @@ namespace qualelia.Computations.Grpc.Utils
 		/// <summary>
 		/// Single access point for the cached channel, so swapping it is done in one place.
 		/// </summary>
-		private Channel CurrentChannel
+		private GrpcChannel CurrentChannel
 		{
 			get => _channel;
 			set => _channel = value;
