@@ -1,5 +1,4 @@
 using qualelia.Driver;
-using qualelia.Controls.DatacontainerList;
 using qualelia.Utility;
 
 namespace qualelia

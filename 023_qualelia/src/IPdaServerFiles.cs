@@ -1,5 +1,20 @@
 namespace qualelia
 {
+  /// <summary>
+  /// Server-side file handler, handed out by IPdaServerManager2.GetServerSideFileHandler.
+  /// </summary>
+  public interface IPdaServerFiles
+  {
+  }  // interface IPdaServerFiles
+
+  /// <summary>
+  /// A file that the server wrote for the client.
+  /// </summary>
+  [Serializable]
+  public class ServerFileInfo
+  {
+  }
+
   public interface IPdaServerFiles2 : IPdaServerFiles
   {
     void DeleteFiles(string[] files);

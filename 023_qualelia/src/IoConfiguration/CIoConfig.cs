@@ -1,6 +1,4 @@
 using System;
-using qualelia.Processing;
-using qualelia.Plugins;
 
 namespace qualelia.IoConfiguration
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.Serialization;
 using System.Xml;
-using qualelia.Data;
 using qualelia.Utility;
 
 namespace qualelia.IoConfiguration

@@ -510,7 +510,7 @@ namespace qualelia.Server.Archiver
 
                 AutoCleanup = XmlHelper.LoadElementBool(fileNode, "AutoCleanup", AutoCleanup);
                 // Versions before 10 kept only a UseDiskQuota flag: true or missing means Quota,
-                // false means FreeSpace. MaxFiles is then left at its current value.
+                // false means MinFreeSpace. MaxFiles is then left at its current value.
                 if (version > 9)
                 {
                     CleanupMode = (CleanupModeEnum) XmlHelper.LoadElementInt(fileNode, "CleanupMode", (int) CleanupMode);
@@ -520,7 +520,7 @@ namespace qualelia.Server.Archiver
                 {
                     CleanupMode = XmlHelper.LoadElementBool(fileNode, "UseDiskQuota", true)
                         ? CleanupModeEnum.Quota
-                        : CleanupModeEnum.FreeSpace;
+                        : CleanupModeEnum.MinFreeSpace;
                 }
             }
         }

@@ -1,13 +1,10 @@
 using System;
 using System.Xml;
 
-using IOLib;
 using qualelia.Utility;
 
 
 using System.Collections.Generic;
-using qualelia.Plots;
-using qualelia.Data;
 
 namespace qualelia.Server.Archiver
 {

@@ -1,8 +1,6 @@
 using System;
-using System.Windows.Forms;
 
 using qualelia.Utility;
-using qualelia.Controls;
 
 namespace qualelia.Server.Archiver
 {
