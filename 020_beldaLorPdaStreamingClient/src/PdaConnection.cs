@@ -164,7 +164,7 @@ namespace beldaLor.PdaStreamingClient
             bool success = false;
             foreach (var signalString in signals)
             {
-                qualelia.SignalId signal = qualelia.SignalId.Parse(signalString, ref success, true);
+                qualelia.SignalId signal = qualelia.SignalId.Parse(signalString, out success, true);
                 if (success)
                 {
                     parsed.Add(signal);

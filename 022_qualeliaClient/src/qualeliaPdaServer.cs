@@ -212,7 +212,7 @@ namespace qualelia.Client
                 // A new GUID is made per connection. AddServer may then replace it with the GUID
                 // already stored on the shared host.
                 guid = Guid.NewGuid();
-                qualeliaPdaConnectionManager.AddServer(this, serverManager);
+                qualeliaPdaConnectionManager.AddServer(this, serverManager as MarshalByRefObject);
                 // connected is set before the calls that follow. If one of them throws, the catch
                 // clears it, but the instance stays registered in the connection manager.
                 connected = true;
@@ -433,30 +433,29 @@ namespace qualelia.Client
                 // Technostring events are requested from the server only while at least one
                 // handler is attached. Subscribe covers handlers attached before connecting.
                 if (technostringReceivedEvent == null && connected)
-                    ioManager.Advise(connection, IoManagerEventFlag.Technostring);
+                    ioManager.Advise(connection, IoManagerEventFlag.TechnostringReceived);
                 technostringReceivedEvent += value; 
             }
             remove 
             { 
                 technostringReceivedEvent -= value;
                 if (technostringReceivedEvent == null && connected)
-                    ioManager.Unadvise(connection, IoManagerEventFlag.Technostring);
+                    ioManager.Unadvise(connection, IoManagerEventFlag.TechnostringReceived);
             }
         }
      
         protected void Subscribe()
         {
             PdaServerManagerEventFlag pdaFlag = 0;
-            pdaFlag |= PdaServerManagerEventFlag.ServerStatus;
+            pdaFlag |= PdaServerManagerEventFlag.Start | PdaServerManagerEventFlag.Stop | PdaServerManagerEventFlag.Shutdown;
             pdaFlag |= PdaServerManagerEventFlag.MessageLogged;
-            pdaFlag |= PdaServerManagerEventFlag.ClientDisconnected;
             if (pdaFlag != 0)
                 serverManager.Advise(connection, pdaFlag);
 
             IoManagerEventFlag flag = 0;
-            flag |= IoManagerEventFlag.IoConfig;
+            flag |= IoManagerEventFlag.IoConfigChanged;
             if (technostringReceivedEvent != null)
-                flag |= IoManagerEventFlag.Technostring;
+                flag |= IoManagerEventFlag.TechnostringReceived;
             if (flag != 0)
                 ioManager.Advise(connection, flag);
         }
@@ -464,18 +463,17 @@ namespace qualelia.Client
         public void Unsubscribe()
         {
             PdaServerManagerEventFlag pdaFlag = 0;
-            pdaFlag |= PdaServerManagerEventFlag.ServerStatus;
+            pdaFlag |= PdaServerManagerEventFlag.Start | PdaServerManagerEventFlag.Stop | PdaServerManagerEventFlag.Shutdown;
             pdaFlag |= PdaServerManagerEventFlag.MessageLogged;
-            pdaFlag |= PdaServerManagerEventFlag.ClientDisconnected;
             if (pdaFlag != 0)
                 serverManager.Unadvise(connection, pdaFlag);
 
             IoManagerEventFlag flag = 0;
-            flag |= IoManagerEventFlag.IoConfig;
+            flag |= IoManagerEventFlag.IoConfigChanged;
             // This must use the same handler state as Subscribe, or the flags sent to the server
             // will not match.
             if (technostringReceivedEvent != null)
-                flag |= IoManagerEventFlag.Technostring;
+                flag |= IoManagerEventFlag.TechnostringReceived;
             if (flag != 0)
                 ioManager.Unadvise(connection, flag);
         }
