@@ -44,7 +44,7 @@ namespace qualelia.nordaVo
 						pos = nextLine.IndexOf(']');
 						// A header with no ']' or an empty "[]" ends the read with false, keeping
 						// the sections read so far.
-						if (pos < 1)
+						if (pos < 2)
 							return false;
 						section = nextLine.Substring(1, pos - 1);
 						// A repeated header reuses its section, so its keys merge.
