@@ -26,4 +26,19 @@ public class DiscardSink : ValueSink
       return count;
     }
   }
+
+  public override void Record(double value)
+  {
+    count++;
+  }
+
+  public override void Record(double first, double middle, double last)
+  {
+    count++;
+  }
+
+  public override bool Accepts(int index, double value)
+  {
+    return false;
+  }
 }

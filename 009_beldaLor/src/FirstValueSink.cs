@@ -36,4 +36,9 @@ public class FirstValueSink : ValueSink
   {
     Record(first);
   }
+
+  public override void Record(double value)
+  {
+    this.value = value;
+  }
 }

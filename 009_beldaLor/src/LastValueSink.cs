@@ -21,4 +21,27 @@ public class LastValueSink : ValueSink
   {
     Emit(last);
   }
+
+  public override void Record(double value)
+  {
+    this.value = value;
+  }
+
+  public override void Emit(double value)
+  {
+    Record(value);
+  }
+
+  public override bool Accepts(int index, double value)
+  {
+    return true;
+  }
+
+  public override double Current2
+  {
+    get
+    {
+      return this.value;
+    }
+  }
 }

@@ -41,4 +41,9 @@ public class LatestValueSink : ValueSink
   {
     Record(value);
   }
+
+  public override void Record(double value)
+  {
+    this.value = value;
+  }
 }

@@ -36,4 +36,9 @@ public class MiddleValueSink : ValueSink
   {
     return true;
   }
+
+  public override void Record(double value)
+  {
+    this.value = value;
+  }
 }
