@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using beldaLor.DataProcessing.RenraRex.Functions;
 
 namespace beldaLor.DataProcessing.RenraRex.Functions
 {
@@ -83,44 +84,44 @@ namespace beldaLor.DataProcessing.RenraRex.Functions
         where TFunction : FilterFunctionBase<T>
     {
     }
+}
+
+/// <summary>
+/// What the evaluators of one query read: the samples' x ranges and the signals by key.
+/// </summary>
+public class EvaluationContext
+{
+    private readonly Dictionary<string, object> signals = new Dictionary<string, object>();
+
+    public EvaluationContext(RangeSource range)
+    {
+        Range = range;
+    }
+
+    public RangeSource Range { get; }
+
+    public void AddSignal<T>(string key, ValueSource<T> signal)
+    {
+        signals[key] = signal;
+    }
+
+    public ValueSource<T> GetSignal<T>(string key)
+    {
+        if (!signals.TryGetValue(key, out var signal))
+            throw new KeyNotFoundException($"Signal '{key}' is not part of this evaluation");
+        return (ValueSource<T>)signal;
+    }
 
     /// <summary>
-    /// What the evaluators of one query read: the samples' x ranges and the signals by key.
+    /// Creates the evaluator of a filter or value function yielding T.
     /// </summary>
-    public class EvaluationContext
+    public ValueSource<T> Evaluate<T>(FunctionBase function)
     {
-        private readonly Dictionary<string, object> signals = new Dictionary<string, object>();
-
-        public EvaluationContext(RangeSource range)
+        return function switch
         {
-            Range = range;
-        }
-
-        public RangeSource Range { get; }
-
-        public void AddSignal<T>(string key, ValueSource<T> signal)
-        {
-            signals[key] = signal;
-        }
-
-        public ValueSource<T> GetSignal<T>(string key)
-        {
-            if (!signals.TryGetValue(key, out var signal))
-                throw new KeyNotFoundException($"Signal '{key}' is not part of this evaluation");
-            return (ValueSource<T>)signal;
-        }
-
-        /// <summary>
-        /// Creates the evaluator of a filter or value function yielding T.
-        /// </summary>
-        public ValueSource<T> Evaluate<T>(FunctionBase function)
-        {
-            return function switch
-            {
-                FilterFunctionBase<T> filter => filter.CreateEvaluator(this),
-                ValueFunctionBase<T> value => value.CreateValueEvaluator(this),
-                _ => throw new ArgumentException($"{function.GetType().Name} does not yield {typeof(T).Name}"),
-            };
-        }
+            FilterFunctionBase<T> filter => filter.CreateEvaluator(this),
+            ValueFunctionBase<T> value => value.CreateValueEvaluator(this),
+            _ => throw new ArgumentException($"{function.GetType().Name} does not yield {typeof(T).Name}"),
+        };
     }
 }
