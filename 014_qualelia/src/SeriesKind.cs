@@ -4,16 +4,16 @@ namespace qualelia.Computations;
 /// </summary>
 public enum SeriesKind
 {
-    First = 0,
-    Second = 1,
-    Third = 2,
-    Fourth = 3,
-    Fifth = 4,
-    Sixth = 5,
-    Seventh = 6,
-    Eighth = 7,
-    Ninth = 8,
-    Tenth = 9,
-    Eleventh = 10,
-    Twelfth = 11,
+    Add = 0,
+    Subtract = 1,
+    Multiply = 2,
+    Divide = 3,
+    Mod = 4,
+    Pow = 5,
+    Equal = 6,
+    NotEqual = 7,
+    LessThan = 8,
+    LessOrEqual = 9,
+    GreaterThan = 10,
+    GreaterOrEqual = 11,
 }

@@ -11,6 +11,13 @@ namespace qualelia.Computations
         readonly IScalar owner;
         readonly SeriesKind kind;
 
+        public ErrorInfo(IScalar owner, SeriesKind kind)
+            : base($"{kind} is not supported for {owner.GetValueType().Name}")
+        {
+            this.owner = owner;
+            this.kind = kind;
+        }
+
         public IScalar Owner
         {
             get

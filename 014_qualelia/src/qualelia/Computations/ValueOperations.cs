@@ -25,7 +25,7 @@ namespace qualelia.Computations
         /// Shifting, rounding and clamping helpers return the item unchanged by default, so a type
         /// without overrides silently ignores them.
         /// </summary>
-        public virtual T Lag(T item, long steps)
+        public virtual T Slide(T item, long steps)
         {
             return item;
         }
@@ -35,6 +35,26 @@ namespace qualelia.Computations
         /// </summary>
         public ValueOperations(T value) : this(value, false)
         {
+        }
+
+        public ValueOperations() : this(default(T))
+        {
+        }
+
+        public ValueOperations(T value, bool isConstant)
+        {
+            this.value = value;
+            this.isConstant = isConstant;
+        }
+
+        public virtual string ToText(T item)
+        {
+            return item?.ToString();
+        }
+
+        public virtual string NullToEmpty(T item)
+        {
+            return ToText(item) ?? string.Empty;
         }
 
         public virtual bool LessThan(T left, T right)
@@ -48,12 +68,12 @@ namespace qualelia.Computations
         }
 
         /// <summary>
-        /// Shift forwards to Lag, so overriding Lag also changes Shift unless Shift is overridden
+        /// Shift forwards to Slide, so overriding Slide also changes Shift unless Shift is overridden
         /// too.
         /// </summary>
         public virtual T Shift(T item, long start, long end)
         {
-            return Lag(item, start, end);
+            return Slide(item, start, end);
         }
 
         public virtual T Pow(T item, double exponent)
@@ -71,7 +91,7 @@ namespace qualelia.Computations
             return typeof(T);
         }
 
-        public virtual T Lag(T item, long start, long end)
+        public virtual T Slide(T item, long start, long end)
         {
             return item;
         }
@@ -129,14 +149,7 @@ namespace qualelia.Computations
             throw new ErrorInfo(this, SeriesKind.LessOrEqual);
         }
 
-        /// <summary>
-        /// Auto property with no setter and no initializer, so the untyped view stays default and
-        /// differs from Value.
-        /// </summary>
-        object IScalar.Value
-        {
-            get;
-        }
+        object IScalar.Value => value;
 
         public virtual bool GreaterThan(T left, T right)
         {
@@ -145,7 +158,7 @@ namespace qualelia.Computations
 
         public virtual T Shift(T item, long steps)
         {
-            return Lag(item, steps);
+            return Slide(item, steps);
         }
 
         public virtual bool NotEqual(T left, T right)
@@ -174,7 +187,7 @@ namespace qualelia.Computations
         /// <summary>
         /// Returns this for any input; no conversion happens by default.
         /// </summary>
-        public virtual IScalar Coerce(IScalar other)
+        public virtual IScalar Combine(IScalar other)
         {
             return this;
         }
