@@ -44,7 +44,8 @@ namespace Belikov.GenuineChannels.GenuineTcp
 
         public IMessageSink CreateMessageSink(string url, object remoteChannelData, out string objectURI)
         {
-            return channel.CreateMessageSink(GenuineUrl.ToTcp(url), remoteChannelData, out objectURI);
+            IMessageSink sink = channel.CreateMessageSink(GenuineUrl.ToTcp(url), remoteChannelData, out objectURI);
+            return sink == null ? null : new GenuineMessageSink(sink);
         }
 
         public string[] GetUrlsForUri(string objectURI)
