@@ -27,8 +27,8 @@ public sealed partial class ChannelGroupCache : IDisposable {
     }
 
     /// <summary>
-    /// Removes the channel groups that have not been used within their expiration time; their
-    /// eviction callbacks release them. Entries still in use stay.
+    /// Removes the cached channel groups whose expiration has passed, that is those not used within
+    /// their expiration time; the others stay.
     /// </summary>
     public void HandleChannelGroupTimeouts()
     {
