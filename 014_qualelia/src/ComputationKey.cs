@@ -39,9 +39,9 @@ public readonly partial struct ComputationKey : System.IEquatable<ComputationKey
 	}
 
 	/// <summary>
-	/// Two-id form; the third to fifth ids stay zero and the scope is CursorState2.ica.
+	/// Two-id form; the third to fifth ids stay zero and the scope is CursorState2.Closed.
 	/// </summary>
-	public ComputationKey(long firstId, long secondId) : this(firstId, secondId, CursorState2.ica)
+	public ComputationKey(long firstId, long secondId) : this(firstId, secondId, CursorState2.Closed)
 	{
 	}
 
@@ -58,5 +58,37 @@ public readonly partial struct ComputationKey : System.IEquatable<ComputationKey
 	public long FourthId
 	{
 		get { return this.fourthId; }
+	}
+
+	public ComputationKey(long firstId, long secondId, CursorState2 scope) : this(firstId, secondId, 0, 0, 0, scope)
+	{
+	}
+
+	public ComputationKey(long firstId, long secondId, long thirdId, long fourthId, long fifthId, CursorState2 scope)
+	{
+		this.firstId = firstId;
+		this.secondId = secondId;
+		this.thirdId = thirdId;
+		this.fourthId = fourthId;
+		this.fifthId = fifthId;
+		this.scope = scope;
+	}
+
+	/// <summary>
+	/// Equal when all five ids and the scope are equal.
+	/// </summary>
+	public bool Equals(ComputationKey other)
+	{
+		return firstId == other.firstId && secondId == other.secondId && thirdId == other.thirdId
+			&& fourthId == other.fourthId && fifthId == other.fifthId && scope == other.scope;
+	}
+
+	public override bool Equals(object obj) => obj is ComputationKey other && Equals(other);
+
+	public override int GetHashCode() => HashCode.Combine(firstId, secondId, thirdId, fourthId, fifthId, scope);
+
+	public static bool operator !=(ComputationKey left, ComputationKey right)
+	{
+		return !left.Equals(right);
 	}
 }

@@ -13,4 +13,6 @@ public sealed class FingerprintComparer :
       Equals(Fingerprint x, Fingerprint y) =>
       x
       .Equals(y);
+
+    public Int32 GetHashCode(Fingerprint obj) => obj.GetHashCode();
 }

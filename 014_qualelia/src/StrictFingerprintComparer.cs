@@ -13,4 +13,6 @@ public sealed class StrictFingerprintComparer :
       Equals(Fingerprint x, Fingerprint y) =>
       x
       .StrictEquals(y);
+
+    public Int32 GetHashCode(Fingerprint obj) => obj.GetHashCode();
 }

@@ -12,9 +12,9 @@ public sealed class DateTimeBoolOperation : SeriesCursorBase<DateTimeToBoolSerie
     /// static member is used.
     /// </summary>
     static DateTimeBoolOperation() {
-        // ica is shared by every DateTimeBoolOperation, so this value holds before any cursor of
-        // this type exists.
-        ica = 1L;
+        // trueValue is shared by every DateTimeBoolOperation, so this value holds before any cursor
+        // of this type exists.
+        trueValue = new DateTime(1L);
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ public sealed class DateTimeToNullableDateTimeProjection : SeriesBase<DateTime, 
     /// Returns a new cursor on every call, so two callers with different keys never share a
     /// position.
     /// </summary>
-    public override ISeriesCursorOf<DateTime, DateTime?> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<DateTime, DateTime?> CreateCursor(ComputationKey key) {
         return new DateTimeToNullableDateTimeOperation(this, key);
     }
 
@@ -67,7 +67,7 @@ public sealed class NullableDateTimeToStringProjection : SeriesBase<DateTime?, s
     /// <summary>
     /// Returns a fresh cursor per call; cursors are not reused across keys.
     /// </summary>
-    public override ISeriesCursorOf<DateTime?, string> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<DateTime?, string> CreateCursor(ComputationKey key) {
         return new NullableDateTimeToStringOperation(this, key);
     }
 
@@ -95,7 +95,7 @@ public sealed class DateTimeToStringProjection : SeriesBase<DateTime, string> {
     /// <summary>
     /// Returns a new cursor each call, bound to the given key.
     /// </summary>
-    public override ISeriesCursorOf<DateTime, string> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<DateTime, string> CreateCursor(ComputationKey key) {
         return new DateTimeToStringOperation(this, key);
     }
 
@@ -122,7 +122,7 @@ public sealed class ComplexToDoubleProjection : SeriesBase<System.Numerics.Compl
     /// <summary>
     /// Returns a new cursor per call so each key gets its own position.
     /// </summary>
-    public override ISeriesCursorOf<System.Numerics.Complex, double> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<System.Numerics.Complex, double> CreateCursor(ComputationKey key) {
         return new ComplexToDoubleOperation(this, key);
     }
 }
@@ -147,7 +147,7 @@ public sealed class ComplexToObjectProjection : SeriesBase<System.Numerics.Compl
     /// <summary>
     /// Returns a new cursor for every key.
     /// </summary>
-    public override ISeriesCursorOf<System.Numerics.Complex, object> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<System.Numerics.Complex, object> CreateCursor(ComputationKey key) {
         return new ComplexToObjectOperation(this, key);
     }
 }
@@ -172,7 +172,7 @@ public sealed class CandlestickToBoolProjection : SeriesBase<Candlestick, bool> 
     /// <summary>
     /// Returns a new cursor per call, bound to the given key.
     /// </summary>
-    public override ISeriesCursorOf<Candlestick, bool> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<Candlestick, bool> CreateCursor(ComputationKey key) {
         return new CandlestickToBoolOperation(this, key);
     }
 }
@@ -197,7 +197,7 @@ public sealed class CandlestickToDoubleProjection : SeriesBase<Candlestick, doub
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<Candlestick, double> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<Candlestick, double> CreateCursor(ComputationKey key) {
         return new CandlestickToDoubleOperation(this, key);
     }
 }
@@ -222,7 +222,7 @@ public sealed class CandlestickToObjectProjection : SeriesBase<Candlestick, obje
     /// <summary>
     /// Returns a new cursor for every key.
     /// </summary>
-    public override ISeriesCursorOf<Candlestick, object> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<Candlestick, object> CreateCursor(ComputationKey key) {
         return new CandlestickToObjectOperation(this, key);
     }
 }
@@ -247,7 +247,7 @@ public sealed class CandlestickToStringProjection : SeriesBase<Candlestick, stri
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<Candlestick, string> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<Candlestick, string> CreateCursor(ComputationKey key) {
         return new CandlestickToStringOperation(this, key);
     }
 }
@@ -272,7 +272,7 @@ public sealed class CandlestickToVectorProjection : SeriesBase<Candlestick, Vect
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<Candlestick, Vector> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<Candlestick, Vector> CreateCursor(ComputationKey key) {
         return new CandlestickToVectorOperation(this, key);
     }
 }
@@ -297,7 +297,7 @@ public sealed class BoolToNullableBoolProjection : SeriesBase<bool, bool?> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, bool?> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, bool?> CreateCursor(ComputationKey key) {
         return new BoolToNullableBoolOperation(this, key);
     }
 }
@@ -322,7 +322,7 @@ public sealed class BoolToCandlestickProjection : SeriesBase<bool, Candlestick> 
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, Candlestick> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, Candlestick> CreateCursor(ComputationKey key) {
         return new BoolToCandlestickOperation(this, key);
     }
 }
@@ -347,7 +347,7 @@ public sealed class BoolToDateTimeProjection : SeriesBase<bool, DateTime> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, DateTime> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, DateTime> CreateCursor(ComputationKey key) {
         return new BoolToDateTimeOperation(this, key);
     }
 }
@@ -372,7 +372,7 @@ public sealed class BoolToDecimalProjection : SeriesBase<bool, decimal> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, decimal> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, decimal> CreateCursor(ComputationKey key) {
         return new BoolToDecimalOperation(this, key);
     }
 }
@@ -397,7 +397,7 @@ public sealed class BoolToDoubleProjection : SeriesBase<bool, double> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, double> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, double> CreateCursor(ComputationKey key) {
         return new BoolToDoubleOperation(this, key);
     }
 }
@@ -422,7 +422,7 @@ public sealed class BoolToFloatProjection : SeriesBase<bool, float> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, float> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, float> CreateCursor(ComputationKey key) {
         return new BoolToFloatOperation(this, key);
     }
 }
@@ -447,7 +447,7 @@ public sealed class BoolToIntProjection : SeriesBase<bool, int> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, int> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, int> CreateCursor(ComputationKey key) {
         return new BoolToIntOperation(this, key);
     }
 }
@@ -472,7 +472,7 @@ public sealed class BoolToLongProjection : SeriesBase<bool, long> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, long> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, long> CreateCursor(ComputationKey key) {
         return new BoolToLongOperation(this, key);
     }
 }
@@ -497,7 +497,7 @@ public sealed class NullableBoolToBoolProjection : SeriesBase<bool?, bool> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool?, bool> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool?, bool> CreateCursor(ComputationKey key) {
         return new NullableBoolToBoolOperation(this, key);
     }
 }
@@ -522,7 +522,7 @@ public sealed class NullableBoolToCandlestickProjection : SeriesBase<bool?, Cand
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool?, Candlestick> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool?, Candlestick> CreateCursor(ComputationKey key) {
         return new NullableBoolToCandlestickOperation(this, key);
     }
 }
@@ -547,7 +547,7 @@ public sealed class NullableBoolToDoubleProjection : SeriesBase<bool?, double> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool?, double> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool?, double> CreateCursor(ComputationKey key) {
         return new NullableBoolToDoubleOperation(this, key);
     }
 }
@@ -572,7 +572,7 @@ public sealed class NullableBoolToObjectProjection : SeriesBase<bool?, object> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool?, object> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool?, object> CreateCursor(ComputationKey key) {
         return new NullableBoolToObjectOperation(this, key);
     }
 }
@@ -597,7 +597,7 @@ public sealed class NullableBoolToStringProjection : SeriesBase<bool?, string> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool?, string> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool?, string> CreateCursor(ComputationKey key) {
         return new NullableBoolToStringOperation(this, key);
     }
 }
@@ -622,7 +622,7 @@ public sealed class NullableBoolToVectorProjection : SeriesBase<bool?, Vector> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool?, Vector> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool?, Vector> CreateCursor(ComputationKey key) {
         return new NullableBoolToVectorOperation(this, key);
     }
 }
@@ -647,7 +647,7 @@ public sealed class BoolToObjectProjection : SeriesBase<bool, object> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, object> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, object> CreateCursor(ComputationKey key) {
         return new BoolToObjectOperation(this, key);
     }
 }
@@ -672,7 +672,7 @@ public sealed class BoolToStringProjection : SeriesBase<bool, string> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, string> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, string> CreateCursor(ComputationKey key) {
         return new BoolToStringOperation(this, key);
     }
 }
@@ -697,7 +697,7 @@ public sealed class BoolToVectorProjection : SeriesBase<bool, Vector> {
     /// <summary>
     /// Returns a new cursor per call.
     /// </summary>
-    public override ISeriesCursorOf<bool, Vector> CreateIterator(ComputationKey key) {
+    public override ISeriesCursorOf<bool, Vector> CreateCursor(ComputationKey key) {
         return new BoolToVectorOperation(this, key);
     }
 }
