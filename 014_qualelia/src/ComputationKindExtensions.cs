@@ -6,12 +6,12 @@ public static class ComputationKindExtensions
 	/// </summary>
 	public static bool IsPrimary(this ValueKind kind)
 	{
-		return kind == ValueKind.icc;
+		return kind == ValueKind.Constant;
 	}
 
 	public static bool IsSecondary(this ValueKind kind)
 	{
-		return kind == ValueKind.ica;
+		return kind == ValueKind.None;
 	}
 
 	public static bool IsTertiary(this ValueKind kind)
@@ -22,6 +22,6 @@ public static class ComputationKindExtensions
 
 	public static bool IsQuaternary(this ValueKind kind)
 	{
-		return kind == ValueKind.icd;
+		return kind == ValueKind.Variable;
 	}
 }

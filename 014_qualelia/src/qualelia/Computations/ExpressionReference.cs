@@ -35,5 +35,12 @@ namespace qualelia.Computations
                 return target;
             }
         }
+
+        public ExpressionReference(INamedMembers target, string name, int index, string message) : base(message)
+        {
+            this.target = target;
+            this.name = name;
+            this.index = index;
+        }
     }
 }

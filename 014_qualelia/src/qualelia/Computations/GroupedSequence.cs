@@ -35,5 +35,12 @@ namespace qualelia.Computations
                 return names;
             }
         }
+
+        public GroupedSequence(string key, IEnumerable<string> names, IEnumerable<IObjectNode> entries, string message) : base(message)
+        {
+            this.key = key;
+            this.names = names;
+            this.entries = entries;
+        }
     }
 }

@@ -14,5 +14,10 @@ namespace qualelia.Computations
                 return key;
             }
         }
+
+        public KeyedValue(string key, string message) : base(message)
+        {
+            this.key = key;
+        }
     }
 }

@@ -26,5 +26,11 @@ namespace qualelia.Computations
                 return items;
             }
         }
+
+        public NamedSequence2(string name, IEnumerable<INamedMembers> items, string message) : base(message)
+        {
+            this.name = name;
+            this.items = items;
+        }
     }
 }

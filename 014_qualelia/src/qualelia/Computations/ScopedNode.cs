@@ -15,5 +15,10 @@ namespace qualelia.Computations
                 return scope;
             }
         }
+
+        public ScopedNode(IScopedNode scope, string message) : base(message)
+        {
+            this.scope = scope;
+        }
     }
 }

@@ -17,5 +17,10 @@ namespace qualelia.Computations
                 return sources;
             }
         }
+
+        public SourceSet(IEnumerable<IExpression> sources, string message) : base(message)
+        {
+            this.sources = sources;
+        }
     }
 }

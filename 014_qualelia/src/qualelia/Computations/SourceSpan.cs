@@ -33,5 +33,12 @@ namespace qualelia.Computations
                 return column;
             }
         }
+
+        public SourceSpan(string text, int line, int column, string message) : base(message)
+        {
+            this.text = text;
+            this.line = line;
+            this.column = column;
+        }
     }
 }

@@ -16,5 +16,10 @@ namespace qualelia.Computations
                 return type;
             }
         }
+
+        public TypeHolderA(Type type, string message) : base(message)
+        {
+            this.type = type;
+        }
     }
 }

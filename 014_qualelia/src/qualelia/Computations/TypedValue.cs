@@ -25,5 +25,11 @@ namespace qualelia.Computations
                 return valueType;
             }
         }
+
+        public TypedValue(string name, Type valueType, string message) : base(message)
+        {
+            this.name = name;
+            this.valueType = valueType;
+        }
     }
 }
