@@ -1,6 +1,5 @@
 using beldaLor.Domain;
 using beldaLor.Infrastructure;
-using beldaLor.Infrastructure.Entities;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
 using System;

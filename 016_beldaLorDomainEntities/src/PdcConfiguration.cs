@@ -18,11 +18,11 @@ public sealed class PdcConfiguration : Entity
 
     public string Name { get; set; }
 
-    public string Comment { get; set; }
+    public string? Comment { get; set; }
 
     public string PdoPath { get; set; }
 
-    public string LstPath { get; set; }
+    public string? LstPath { get; set; }
 
     public int Position { get; set; }
 }

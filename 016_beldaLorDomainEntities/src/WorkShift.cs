@@ -20,7 +20,7 @@ public sealed class WorkShift : Entity
 
     public long Duration { get; set; }
 
-    public string Name { get; set; }
+    public string? Name { get; set; }
 
     public int NumberShifts { get; set; }
 

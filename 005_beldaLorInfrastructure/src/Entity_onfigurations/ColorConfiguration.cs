@@ -35,11 +35,10 @@ public sealed class ColorConfiguration : IEntityTypeConfiguration<Color>
         builder.Property(y => y.Dark)
                .HasColumnName(nameof(Color.Dark));
 
-        // Self-reference with no inverse collection; Restrict means a colour that others point to
-        // as parent cannot be deleted until those children are repointed or removed.
+        // Self-reference with no inverse collection; deleting a colour deletes its shades with it.
         builder.HasOne(y => y.Parent)
                .WithMany()
                .HasForeignKey(y => y.ParentId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
     }
 }

@@ -31,17 +31,16 @@ public sealed class ColorSchemeConfiguration : IEntityTypeConfiguration<ColorSch
         builder.Property(y => y.ColorSchemeType)
                .HasColumnName(nameof(ColorScheme.ColorSchemeType));
 
-        // Restrict blocks deleting a scheme that still has children; delete or detach the Children
-        // first, deepest level first.
+        // Deleting a scheme deletes its children with it, level by level.
         builder.HasOne(y => y.Parent)
                .WithMany(y => y.Children)
                .HasForeignKey(y => y.ParentId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
 
-        // A colour used by any scheme cannot be deleted while the scheme still refers to it.
+        // Deleting a colour deletes the schemes that use it.
         builder.HasOne(y => y.Color)
                .WithMany()
                .HasForeignKey(y => y.ColorId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
     }
 }

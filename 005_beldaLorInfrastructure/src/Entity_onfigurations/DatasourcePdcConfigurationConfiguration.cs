@@ -28,17 +28,16 @@ public sealed class DatasourcePdcConfigurationConfiguration : IEntityTypeConfigu
         builder.Property(y => y.PdcConfigurationId)
                .HasColumnName(nameof(DatasourcePdcConfiguration.PdcConfigurationId));
         
-        // Deleting a datasource fails while link rows remain; remove the
-        // DatasourcePdcConfigurations first.
+        // Deleting a datasource deletes its link rows.
         builder.HasOne(y => y.Datasource)
                .WithMany(y => y.DatasourcePdcConfigurations)
                .HasForeignKey(y => y.DatasourceId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
         
-        // A PDC configuration still linked to any datasource cannot be deleted.
+        // Deleting a PDC configuration deletes its links to datasources.
         builder.HasOne(y => y.PdcConfiguration)
                .WithMany()
                .HasForeignKey(y => y.PdcConfigurationId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
     }
 }

@@ -30,18 +30,17 @@ public sealed class SignalGroupSignalGroupItemConfiguration : IEntityTypeConfigu
         builder.Property(y => y.Position)
                .HasColumnName(nameof(SignalGroupSignalGroupItem.Position));
 
-        // A group with remaining link rows cannot be deleted; clear SignalGroupSignalGroupItems
-        // first.
+        // Deleting a group deletes its link rows.
         builder.HasOne(y => y.SignalGroup)
                .WithMany(y => y.SignalGroupSignalGroupItems)
                .HasForeignKey(y => y.SignalGroupId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
         
-        // No inverse navigation, so an item cannot list its groups, and an item still linked
-        // cannot be deleted.
+        // No inverse navigation, so an item cannot list its groups; deleting an item deletes its
+        // links.
         builder.HasOne(y => y.SignalGroupItem)
                .WithMany()
                .HasForeignKey(y => y.SignalGroupItemId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
     }
 }

@@ -28,16 +28,16 @@ public sealed class TileDatasourceConfiguration : IEntityTypeConfiguration<TileD
         builder.Property(y => y.DatasourceId)
                .HasColumnName(nameof(TileDatasource.DatasourceId));
 
-        // Deleting a tile fails while its TileDatasources remain; remove them before the tile.
+        // Deleting a tile deletes its TileDatasources.
         builder.HasOne(y => y.Tile)
                .WithMany(y => y.TileDatasources)
                .HasForeignKey(y => y.TileId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
         
-        // A datasource used by any tile cannot be deleted until those links are gone.
+        // Deleting a datasource deletes its links to tiles.
         builder.HasOne(y => y.Datasource)
                .WithMany()
                .HasForeignKey(y => y.DatasourceId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
     }
 }

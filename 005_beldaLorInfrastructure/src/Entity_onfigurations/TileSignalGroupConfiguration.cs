@@ -31,16 +31,16 @@ public sealed class TileSignalGroupConfiguration : IEntityTypeConfiguration<Tile
         builder.Property(y => y.SignalGroupId)
                .HasColumnName(nameof(TileSignalGroup.SignalGroupId));
 
-        // Restrict: remove a tile's TileSignalGroups before deleting the tile itself.
+        // Deleting a tile deletes its TileSignalGroups.
         builder.HasOne(y => y.Tile)
                .WithMany(y => y.TileSignalGroups)
                .HasForeignKey(y => y.TileId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
         
-        // A signal group still shown on any tile cannot be deleted.
+        // Deleting a signal group removes it from every tile.
         builder.HasOne(y => y.SignalGroup)
                .WithMany()
                .HasForeignKey(y => y.SignalGroupId)
-               .OnDelete(DeleteBehavior.Restrict);
+               .OnDelete(DeleteBehavior.Cascade);
     }
 }

@@ -1,5 +1,6 @@
 using beldaLor.Domain.OldEntities;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace beldaLor.Infrastructure.OldEntityConfigurations;

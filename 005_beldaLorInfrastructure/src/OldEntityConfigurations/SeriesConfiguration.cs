@@ -9,4 +9,16 @@ namespace beldaLor.Infrastructure.OldEntityConfigurations;
 /// </summary>
 internal class SeriesConfiguration : IEntityTypeConfiguration<Series>
 {
+    public void Configure(EntityTypeBuilder<Series> builder)
+    {
+        builder.Property(y => y.Id)
+            .ValueGeneratedOnAdd()
+            .Metadata.SetBeforeSaveBehavior(Microsoft.EntityFrameworkCore.Metadata.PropertySaveBehavior.Ignore);
+        // A histogram's category series point at it without a list on the histogram side.
+        builder.HasOne(y => y.CategorizedHistogram)
+            .WithMany()
+            .HasForeignKey(y => y.CategorizedHistogramId);
+        builder.Property(y => y.VirtualSignalGuid)
+            .HasConversion<Microsoft.EntityFrameworkCore.Storage.ValueConversion.GuidToStringConverter>();
+    }
 }

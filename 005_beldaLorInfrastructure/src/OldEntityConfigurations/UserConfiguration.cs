@@ -16,6 +16,8 @@ namespace beldaLor.Infrastructure.OldEntityConfigurations
                 .HasConversion<string>();
 
             // The database fills in "Light" only when the insert omits Mode.
+            builder.Property(y => y.UnitSystem)
+                .HasConversion<string>();
             builder.Property(y => y.Mode)
                 .IsRequired()
                 .HasDefaultValue("Light");

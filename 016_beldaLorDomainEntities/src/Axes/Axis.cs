@@ -43,7 +43,6 @@ namespace beldaLor.Domain.Entities.Axes
         [InverseProperty(nameof(AxisSignalGroupItem.Axis))]
         public IList<AxisSignalGroupItem> AxisSignalGroupItems { get; set; }
 
-        [InverseProperty(nameof(TileSignalGroupItem.Axis))]
         public IList<TileSignalGroupItem> TileSignalGroupItems { get; set; }
 
         /// <summary>

@@ -19,7 +19,6 @@ namespace beldaLor.Domain.Entities.AxisSignalGroupItems
 
         public Guid SignalGroupItemId { get; set; }
 
-        [InverseProperty(nameof(SignalGroupItem.AxisSignalGroupItems))]
         public SignalGroupItem? SignalGroupItem { get; set; }
 
         /// <summary>

@@ -15,7 +15,6 @@ namespace beldaLor.Domain.Entities.ColorZones
 
         public Guid ColorId { get; set; }
 
-        [InverseProperty(nameof(Color.ColorZones))]
         public Color? Color { get; set; }
 
 

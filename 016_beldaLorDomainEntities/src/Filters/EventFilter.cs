@@ -1,5 +1,4 @@
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Extensions;
 using beldaLor.Domain.OldEntities;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -16,14 +15,12 @@ namespace beldaLor.Domain.Entities.Filters
         /// </summary>
         public Guid? StartTriggerSignalGroupItemId { get; set; }
 
-        [InverseProperty(nameof(SignalGroupItem.EventFilterStartTriggers))]
         public SignalGroupItem? StartTriggerSignalGroupItem { get; set; }
 
         public bool StartTriggerRisingEdge { get; set; }
 
         public Guid? StopTriggerSignalGroupItemId { get; set; }
 
-        [InverseProperty(nameof(SignalGroupItem.EventFilterStopTriggers))]
         public SignalGroupItem? StopTriggerSignalGroupItem { get; set; }
 
         public bool StopTriggerRisingEdge { get; set; }

@@ -1,7 +1,6 @@
 using beldaLor.Domain.Entities.FolderItems;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Domain.Entities.Tiles;
-using beldaLor.Domain.Extensions;
 using beldaLor.Domain.OldEntities;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -20,16 +19,15 @@ namespace beldaLor.Domain.Entities.Filters
         public Guid? DashboardId { get; set; }
 
         [InverseProperty(nameof(Entities.FolderItems.Dashboard.Filters))]
-        public Dashboard? Dashboard { get; set; }
+        public Entities.FolderItems.Dashboard? Dashboard { get; set; }
 
         public Guid? TileId { get; set; }
 
         [InverseProperty(nameof(Entities.Tiles.Tile.Filters))]
-        public Tile? Tile { get; set; }
+        public Entities.Tiles.Tile? Tile { get; set; }
 
         public Guid? SignalGroupItemId { get; set; }
 
-        [InverseProperty(nameof(SignalGroupItem.Filters))]
         public SignalGroupItem? SignalGroupItem { get; set; }
 
         public Guid? CompositeFilterId { get; set; }

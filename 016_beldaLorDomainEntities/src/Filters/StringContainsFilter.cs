@@ -1,5 +1,4 @@
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Extensions;
 using beldaLor.Domain.OldEntities;
 using System.ComponentModel.DataAnnotations.Schema;
 

@@ -1,5 +1,4 @@
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Extensions;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace beldaLor.Domain.Entities.Filters
@@ -11,8 +10,7 @@ namespace beldaLor.Domain.Entities.Filters
     {
         public Guid? WorkShiftId { get; set; }
 
-        [InverseProperty(nameof(Entities.Filters.WorkShift.WorkShiftFilters))]
-        public Filters.WorkShift? WorkShift { get; set; }
+        public Entities.WorkShift? WorkShift { get; set; }
 
         public WorkShiftFilter() : this(Guid.Empty)
         { }

@@ -1,5 +1,4 @@
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Extensions;
 
 namespace beldaLor.Domain.Entities.Filters
 {

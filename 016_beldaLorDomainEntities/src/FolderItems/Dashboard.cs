@@ -20,7 +20,7 @@ public sealed class Dashboard : FolderItem
   {
     // The base constructor already sets Name; setting it again here gives the same value.
     Name = name;
-    Tiles = new List<Tile>();
+    Tiles = new List<Entities.Tiles.Tile>();
     Filters = new List<Filter>();
     Access = AccessLevel.Unknown;
   }
@@ -30,7 +30,7 @@ public sealed class Dashboard : FolderItem
   #region Properties
 
   public IList<Filter> Filters { get; set; }
-  public IList<Tile> Tiles { get; set; }
+  public IList<Entities.Tiles.Tile> Tiles { get; set; }
   /// <summary>
   /// OriginalId and IsSharedClone go together when a dashboard is a copy of another.
   /// </summary>

@@ -22,8 +22,8 @@ public abstract class FolderItem : Entity
   /// <summary>
   /// ImagePath and DerivedImagePath are not set by the constructor and stay null until assigned.
   /// </summary>
-  public string ImagePath { get; set; }
-  public string DerivedImagePath { get; set; }
+  public string? ImagePath { get; set; }
+  public string? DerivedImagePath { get; set; }
   public Guid? FolderId { get; set; }
   public Folder Folder { get; set; }
 

@@ -26,7 +26,7 @@ public abstract class SignalGroupItem : Entity
   /// <summary>
   /// Key is not set here, so it stays null unless a subclass or caller assigns it.
   /// </summary>
-  public string Key { get; set; }
+  public string? Key { get; set; }
   public string SyncKey { get; set; }
   public string Name { get; set; }
   public bool Hidden { get; set; }

@@ -7,15 +7,15 @@ using beldaLor.Domain.Entities.Axes;
 namespace beldaLor.Infrastructure.EntityСonfigurations.Axes;
 
 /// <summary>
-/// Only the Y axis overrides the shared AxisPosition default.
+/// All axis kinds share one table, so AxisPosition has one column default for every kind.
 /// </summary>
 public sealed class YAxisConfiguration : IEntityTypeConfiguration<YAxis>
 {
     public void Configure(EntityTypeBuilder<YAxis> builder)
     {
-        // Applies Right as the database default in place of Left for Y-axis rows.
+        // The shared column keeps Left as its default (a Y axis starts on the left, see YAxis).
         builder
             .Property(y => y.AxisPosition)
-            .HasDefaultValue(AxisPosition.Right);
+            .HasDefaultValue(AxisPosition.Left);
     }
 }

@@ -24,8 +24,8 @@ namespace beldaLor.Infrastructure.EntityСonfigurations.AxisSignalGroupItems
                 .HasDiscriminator(b => b.AxisSignalGroupItemDiscriminator)
 
                 // Определяем возможные значения дискриминатора
-                .HasValue<MaxAxisSignalGroupItem>(AxisSignalGroupItemDiscriminator.Max)
-                .HasValue<MinAxisSignalGroupItem>(AxisSignalGroupItemDiscriminator.Min);
+                .HasValue<MaxAxisSignalGroupItem>(AxisSignalGroupItemDiscriminator.MaxAxisSignalGroupItem)
+                .HasValue<MinAxisSignalGroupItem>(AxisSignalGroupItemDiscriminator.MinAxisSignalGroupItem);
             // Уникального не настраиваем
 
             // Id

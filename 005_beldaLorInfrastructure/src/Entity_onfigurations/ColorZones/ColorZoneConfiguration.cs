@@ -24,8 +24,8 @@ namespace beldaLor.Infrastructure.EntityСonfigurations.ColorZones
                 .HasDiscriminator(b => b.ColorZoneDiscriminator)
 
                 // Определяем возможные значения дискриминатора
-                .HasValue<AxisColorZone>(ColorZoneDiscriminator.Axis)
-                .HasValue<ManagedTileSignalGroupItemColorZone>(ColorZoneDiscriminator.ManagedTileSignalGroupItem);
+                .HasValue<AxisColorZone>(ColorZoneDiscriminator.AxisColorZone)
+                .HasValue<ManagedTileSignalGroupItemColorZone>(ColorZoneDiscriminator.ManagedTileSignalGroupItemColorZone);
 
             // Id
             builder.Property(y => y.Id)

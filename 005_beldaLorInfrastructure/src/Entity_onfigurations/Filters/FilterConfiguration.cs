@@ -24,17 +24,17 @@ namespace beldaLor.Infrastructure.EntityСonfigurations.Filters
                 .HasDiscriminator(b => b.FilterDiscriminator)
 
                 // Определяем возможные значения дискриминатора
-                .HasValue<AndFilter>(FilterDiscriminator.And)
-                .HasValue<BoolEqFilter>(FilterDiscriminator.BoolEquals)
-                .HasValue<EventFilter>(FilterDiscriminator.Event)
-                .HasValue<NumberBetweenFilter>(FilterDiscriminator.NumberBetween)
-                .HasValue<OrFilter>(FilterDiscriminator.Or)
-                .HasValue<StringContainsFilter>(FilterDiscriminator.StringContains)
-                .HasValue<StringEqFilter>(FilterDiscriminator.StringEquals)
-                .HasValue<WorkShiftFilter>(FilterDiscriminator.WorkShift)
-                .HasValue<XRangeFilter>(FilterDiscriminator.XRange)
-                .HasValue<DateTimeBetweenFilter>(FilterDiscriminator.DateTimeBetween)
-                .HasValue<TimeSpanBetweenFilter>(FilterDiscriminator.TimeSpanBetween);
+                .HasValue<AndFilter>(FilterDiscriminator.AndFilter)
+                .HasValue<BoolEqFilter>(FilterDiscriminator.BoolEqFilter)
+                .HasValue<EventFilter>(FilterDiscriminator.EventFilter)
+                .HasValue<NumberBetweenFilter>(FilterDiscriminator.NumberBetweenFilter)
+                .HasValue<OrFilter>(FilterDiscriminator.OrFilter)
+                .HasValue<StringContainsFilter>(FilterDiscriminator.StringContainsFilter)
+                .HasValue<StringEqFilter>(FilterDiscriminator.StringEqFilter)
+                .HasValue<WorkShiftFilter>(FilterDiscriminator.WorkShiftFilter)
+                .HasValue<XRangeFilter>(FilterDiscriminator.XRangeFilter)
+                .HasValue<DateTimeBetweenFilter>(FilterDiscriminator.DateTimeBetweenFilter)
+                .HasValue<TimeSpanBetweenFilter>(FilterDiscriminator.TimeSpanBetweenFilter);
 
             // Уникального не настраиваем
 

@@ -1,5 +1,4 @@
 using beldaLor.Domain.Entities.FolderItems;
-using beldaLor.Domain.OldEntities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -15,9 +15,9 @@ public sealed class SettingConfiguration : IEntityTypeConfiguration<Setting>
     {
         builder.ToTable("NewSettings")
             .HasDiscriminator(b => b.SettingDiscriminator)
-            .HasValue<DashboardSetting>(SettingDiscriminator.Dashboard)
-            .HasValue<DatDownloadSetting>(SettingDiscriminator.DatDownload)
-            .HasValue<PdcDownloadSetting>(SettingDiscriminator.PdcDownload);
+            .HasValue<DashboardSetting>(SettingDiscriminator.DashboardSetting)
+            .HasValue<DatDownloadSetting>(SettingDiscriminator.DatDownloadSetting)
+            .HasValue<PdcDownloadSetting>(SettingDiscriminator.PdcDownloadSetting);
         
         // Text-stored Guid chosen by the application; it must be set before the row is added.
         builder.Property(y => y.Id)

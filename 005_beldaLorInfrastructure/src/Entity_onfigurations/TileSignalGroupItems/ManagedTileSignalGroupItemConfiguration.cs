@@ -55,7 +55,7 @@ public sealed class ManagedTileSignalGroupItemConfiguration : IEntityTypeConfigu
 
         builder.Property(s => s.DashStyle)
             .HasColumnName(nameof(ManagedTileSignalGroupItem.DashStyle))
-            .HasDefaultValue(Domain.Entities.DashStyle.FullChannel);
+            .HasDefaultValue(Domain.Entities.DashStyle.Solid);
 
         builder.Property(s => s.IdentStyle)
             .HasColumnName(nameof(ManagedTileSignalGroupItem.IdentStyle));
@@ -66,12 +66,12 @@ public sealed class ManagedTileSignalGroupItemConfiguration : IEntityTypeConfigu
             .HasColumnName(nameof(ManagedTileSignalGroupItem.ConditionalColoring));
 
 
-        // Deleting the referenced colour item nulls ColorSignalGroupItemId instead of deleting
-        // this item, so the foreign key must stay nullable.
+        // ColorSignalGroupItemId is cleared only on items the context has loaded when the colour
+        // item is deleted; the database itself does not clear it.
         builder.HasOne(s => s.ColorSignalGroupItem)
             .WithMany()
             .HasForeignKey(s => s.ColorSignalGroupItemId)
-            .OnDelete(DeleteBehavior.SetNull);
+            .OnDelete(DeleteBehavior.ClientSetNull);
 
 
         // Deleting a colour clears ColorId and keeps the item, so ColorId must be nullable.

@@ -13,19 +13,19 @@ public sealed class TileConfiguration : IEntityTypeConfiguration<Tile>
     {
         builder.ToTable("NewTiles")
             .HasDiscriminator(b => b.TileDiscriminator)
-            .HasValue<BarTile>(TileDiscriminator.Bar)
-            .HasValue<BulletTile>(TileDiscriminator.Bullet)
-            .HasValue<GaugeTile>(TileDiscriminator.Gauge)
-            .HasValue<PieTile>(TileDiscriminator.Pie)
-            .HasValue<TableTile>(TileDiscriminator.Table)
-            .HasValue<GridTile>(TileDiscriminator.Grid)
-            .HasValue<ValueTile>(TileDiscriminator.Value)
-            .HasValue<ScatterTile>(TileDiscriminator.Scatter)
-            .HasValue<LineTile>(TileDiscriminator.Line)
-            .HasValue<HistogramTile>(TileDiscriminator.Histogram)
-            .HasValue<HeatmapTile>(TileDiscriminator.Heatmap)
-            .HasValue<RadarTile>(TileDiscriminator.Radar)
-            .HasValue<DocumentTile>(TileDiscriminator.Document);
+            .HasValue<BarTile>(TileDiscriminator.BarTile)
+            .HasValue<BulletTile>(TileDiscriminator.BulletTile)
+            .HasValue<GaugeTile>(TileDiscriminator.GaugeTile)
+            .HasValue<PieTile>(TileDiscriminator.PieTile)
+            .HasValue<TableTile>(TileDiscriminator.TableTile)
+            .HasValue<GridTile>(TileDiscriminator.GridTile)
+            .HasValue<ValueTile>(TileDiscriminator.ValueTile)
+            .HasValue<ScatterTile>(TileDiscriminator.ScatterTile)
+            .HasValue<LineTile>(TileDiscriminator.LineTile)
+            .HasValue<HistogramTile>(TileDiscriminator.HistogramTile)
+            .HasValue<HeatmapTile>(TileDiscriminator.HeatmapTile)
+            .HasValue<RadarTile>(TileDiscriminator.RadarTile)
+            .HasValue<DocumentTile>(TileDiscriminator.DocumentTile);
         
         builder.Property(y => y.Id).HasColumnName("Id").ValueGeneratedNever().HasConversion<string>();
         builder.Property(s => s.TileDiscriminator).HasColumnName("TileDiscriminator");
