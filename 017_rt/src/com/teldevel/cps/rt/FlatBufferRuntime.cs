@@ -9,6 +9,9 @@ namespace com.teldevel.cps.rt;
 // library, mapped onto the Google.FlatBuffers package: ProtoReader is its Verifier, ByteOutput its
 // VectorOffset, and the types below hand each call on to the package under the table's name.
 
+/// <summary>
+/// Marks a table or struct view; the views are used through their own members.
+/// </summary>
 public interface IWireMessage
 {
 }
@@ -26,7 +29,7 @@ public struct ResultWrapper<T>
 public static class ProtoRuntime
 {
   /// <summary>
-  /// Fails to compile against a FlatBuffers library of another version.
+  /// Binds to the 25.2.10 package only: against another FlatBuffers version this does not compile.
   /// </summary>
   public static void CheckVersion() => FlatBufferConstants.FLATBUFFERS_25_2_10();
 
