@@ -97,7 +97,8 @@ namespace beldaLor.Status
                 }
                 finally
                 {
-                    sc.Close();
+                    try { sc.Close(); }
+                    catch (NotImplementedException) { } // Mono's controller has no Close
                 }
 
                 // The dialog is closed only when the controller could be created; otherwise it

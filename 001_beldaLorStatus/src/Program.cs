@@ -22,7 +22,9 @@ namespace beldaLor.Status
             // chosen language.
             SetLanguageFromArgs(args);
 
+#if NET
             Application.SetHighDpiMode(HighDpiMode.DpiUnaware);
+#endif
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
@@ -61,7 +63,8 @@ namespace beldaLor.Status
                 try
                 {
                     // edit the security of the mutex, so that it is accessible also for admins
-                    mutex.SetAccessControl(security);
+                    try { mutex.SetAccessControl(security); }
+                    catch (PlatformNotSupportedException) { } // Mono has no access rules on mutexes
 
                     var mutexTime = TimeSpan.FromSeconds(1);
                     if (adminOperation == AdminOperation.ChangeStartMode)

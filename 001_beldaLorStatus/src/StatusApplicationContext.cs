@@ -19,14 +19,44 @@ namespace beldaLor.Status
     /// Tray-only application context. A polling loop mirrors the service state into the icon and
     /// menu, and each control action needs administrator rights.
     /// </summary>
-    public class StatusApplicationContext : ApplicationContext
+    public class StatusContext : ApplicationContext
     {
+        /// <summary>
+        /// The one tray context of this process, set by InitSingleton and run by Program.Main.
+        /// </summary>
+        public static StatusContext Singleton { get; private set; }
+
+        /// <summary>
+        /// Creates the tray context. The start and stop arguments first run that service action in
+        /// FormServiceControl. The start-mode change of opadmin only lengthens the mutex wait in
+        /// Program.Main. Returns whether the tray is to run.
+        /// </summary>
+        public static bool InitSingleton(bool stop, bool start, AdminOperation adminOperation, string[] args)
+        {
+            if (start || stop)
+            {
+                using (var form = new FormServiceControl(start))
+                    form.ShowDialog();
+            }
+
+            Singleton = new StatusContext();
+            return true;
+        }
+
+        public static void DisposeSingleton()
+        {
+            Singleton?.Dispose();
+            Singleton = null;
+        }
+
         private readonly NotifyIcon _trayIcon;
         private readonly CancellationTokenSource _cts = new CancellationTokenSource();
         private readonly MenuItem _miStartService;
         private readonly MenuItem _miStopService;
         private readonly MenuItem _miRestartService;
-        private readonly string _beldaLorCommonDataPath;
+        // Shared data folder under CommonApplicationData. config.json is read from here, and
+        // the Log/Configuration menu opens it.
+        private static readonly string _beldaLorCommonDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "qualelia\\beldaLor");
         private readonly string _versionsFile;
         private readonly string _supportFile;
 
@@ -35,16 +65,13 @@ namespace beldaLor.Status
         private const string _restartService = "restartservice";
         private const string _beldaLorServiceName = "beldaLorService";
 
-        public StatusApplicationContext()
+        public StatusContext()
         {
             // HiddenForm keeps this main form invisible. Closing it would end the context's
             // message loop.
             MainForm = new HiddenForm();
             Application.ApplicationExit += OnApplicationExit;
 
-            // Shared data folder under CommonApplicationData. config.json is read from here, and
-            // the Log/Configuration menu opens it.
-            _beldaLorCommonDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "qualelia\\beldaLor");
             _versionsFile = "versions_beldaLor.htm";
             _supportFile = "support.htm";
 
@@ -56,7 +83,7 @@ namespace beldaLor.Status
             {
                 Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath),
                 ContextMenu = new ContextMenu(new[] {
-                    new MenuItem("Open in Browser", MiOpenBrowser_Click),
+                    new MenuItem("Open in Browser", (s, e) => OnOpenInBrowserClick(s, e, null)),
                     new MenuItem("-"),
                     _miStartService,
                     _miStopService,
@@ -94,7 +121,9 @@ namespace beldaLor.Status
 
             // The token only prevents the start if it is already cancelled. The loop itself checks
             // _cts on every pass.
-            Task.Run(CheckServiceStatus, _cts.Token);
+            // The loop runs on the UI thread, where its awaits also resume, so the icon and the menu
+            // are only changed by the thread that owns them.
+            Task.Factory.StartNew(CheckServiceStatus, _cts.Token, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
@@ -177,7 +206,15 @@ namespace beldaLor.Status
         {
             // Exact, case-sensitive name match over all installed services. Returns null when the
             // service is not installed.
-            return ServiceController.GetServices().FirstOrDefault(y => y.ServiceName == _beldaLorServiceName);
+            // A service manager that cannot be queried (Mono has none) also gives null.
+            try
+            {
+                return ServiceController.GetServices().FirstOrDefault(y => y.ServiceName == _beldaLorServiceName);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         /// <summary>
@@ -300,7 +337,10 @@ namespace beldaLor.Status
             new SupportFileTaskDialog(task, sfd.FileName).Show();
         }
 
-        private void MiOpenBrowser_Click(object? sender, EventArgs e)
+        /// <summary>
+        /// Static, so that the webclient argument can open the browser without a tray context.
+        /// </summary>
+        public static void OnOpenInBrowserClick(object? sender, object? e, object? state)
         {
             var path = Path.Combine(_beldaLorCommonDataPath, "config.json");
 
@@ -314,7 +354,7 @@ namespace beldaLor.Status
             var url = BindingAddress.Parse(config.Urls);
             var host = url.Host.Replace("*", Environment.MachineName).Replace("+", Environment.MachineName).Replace("0.0.0.0", Environment.MachineName);
             var port = url.Port == 80 ? -1 : url.Port;
-            Process.Start(new UriBuilder(url.Scheme, host, port).ToString());
+            ProcessShellExecutor.Start(new UriBuilder(url.Scheme, host, port).ToString());
         }
 
         private void MiOpenLogConfigFolder_Click(object? sender, EventArgs e)
@@ -323,7 +363,7 @@ namespace beldaLor.Status
             {
                 // Passing a folder path to Process.Start opens it in Explorer. A missing folder
                 // lands in the catch.
-                Process.Start(_beldaLorCommonDataPath);
+                ProcessShellExecutor.Start(_beldaLorCommonDataPath);
             }
             catch (Exception ex)
             {
@@ -347,17 +387,26 @@ namespace beldaLor.Status
         /// </summary>
         private static void OpenFileIfExists(string fileName)
         {
-            var serviceInfo = WindowsServiceInfo.Get(_beldaLorServiceName);
-            var servicePath = serviceInfo.PathName!;
-            var filePath = Path.Combine(Path.GetDirectoryName(servicePath)!, "wwwroot", fileName);
-
-            if (!File.Exists(filePath))
+            // As in Help, a service that cannot be found (not installed, or no WMI) is reported
+            // instead of ending the program.
+            try
             {
-                MessageBox.Show("Could not find " + filePath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+                var serviceInfo = WindowsServiceInfo.Get(_beldaLorServiceName);
+                var servicePath = serviceInfo.PathName!;
+                var filePath = Path.Combine(Path.GetDirectoryName(servicePath)!, "wwwroot", fileName);
 
-            Process.Start(filePath);
+                if (!File.Exists(filePath))
+                {
+                    MessageBox.Show("Could not find " + filePath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                ProcessShellExecutor.Start(filePath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Could not open " + fileName + "\r\nError: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void MiHelp_Click(object? sender, EventArgs e)
@@ -376,7 +425,7 @@ namespace beldaLor.Status
                 if (!File.Exists(filePath))
                     filePath = Path.Combine(path, "wwwroot", "docs", "en", "index.html");
 
-                Process.Start(filePath);
+                ProcessShellExecutor.Start(filePath);
             }
             catch (Exception ex)
             {
