@@ -98,7 +98,7 @@ public class HdEventReader
     private struct HdClientContext
     {
         public QueryConfig Config;
-        public Grpc.Core.Channel Channel;
+        public Grpc.Net.Client.GrpcChannel Channel;
         public selnoNix.V1.HdApiService.HdApiServiceClient Client;
         public string Url;
     }
