@@ -1,12 +1,8 @@
 using System.Net.Http;
 using beldaLor.Application;
 using beldaLor.Application.Controllers;
-using beldaLor.Application.Infrastructure.GraphType;
-using beldaLor.Application.Infrastructure.GraphType.Api;
-using beldaLor.Application.Infrastructure.GraphType.Info;
-using beldaLor.Application.Infrastructure.GraphType.ObjectType;
+using beldaLor.Application.GraphQL;
 using beldaLor.Infrastructure;
-using beldaLorComputation.FileStorage;
 using HotChocolate;
 using HotChocolate.Data;
 using HotChocolate.Execution.Configuration;
@@ -20,11 +16,11 @@ public static class GraphQLRegistration
     /// </summary>
     public static IRequestExecutorBuilder ConfigureGraphQlServer(this IRequestExecutorBuilder builder, bool development = false)
     {
-        var server = builder.AddQueryType<Query>()
-            .AddTypeExtension<ApiQueryExtensions>()
-            .AddMutationType<Mutation>()
+        var server = builder.AddQueryType<QueryObjectType>()
+            .AddMutationType<MutationObjectType>()
             .AddMutationConventions()
-            .AddSubscriptionType<Subscription>()
+            .AddSubscriptionType<SubscriptionObjectType>()
+            .AddRootFields()
             .AddInMemorySubscriptions()
             .AddFiltering()
             .AddSorting()
@@ -33,40 +29,6 @@ public static class GraphQLRegistration
             {
                 MaxPageSize = 1000000
             })
-            .AddType<AggregatedDataRequestInputType>()
-            .AddType<RangeType>()
-            .AddType<RangeFilterInputType>()
-            .AddType<User>()
-            .AddType<Group>()
-            .AddType<UserGroup>()
-            .AddType<Department>()
-            .AddType<CanvasUserSetting>()
-            .AddType<UserData>()
-            .AddType<MeasureInfo>()
-            .AddType<MeasureQuantity>()
-            .AddType<Ini_File>()
-            .AddType<DavisComputationInfo>()
-            .AddType<StorageItem>()
-            .AddType<StorageItemFile>()
-            .AddType<StorageItemText>()
-            .AddType<StorageItemImage>()
-            .AddType<StorageItemHtml>()
-            .AddType<StorageItemComputation>()
-            .AddType<StorageItemFolder>()
-            .AddType<StorageItemMhtml>()
-            .AddType<StorageItemPdf>()
-            .AddType<StorageItemPageTemplate>()
-            .AddType<StorageItemStyleSheet>()
-            .AddType<StorageItemJson>()
-            .AddType<ComputationInfo>()
-            .AddType<JobTimeConfig>()
-            .AddType<ComputationTriggerAt5MinValuesStart>()
-            .AddType<FrequencyFilterConfigItem>()
-            .AddType<ReportConfigurationInfo>()
-            .AddType<SegmentGroupingConfig>()
-            .AddType<SegmentMergeConfig>()
-            .AddType<ConfigProperty>()
-            .AddType<ThemeInfoClient>()
             .AddExceptionFilter()
             .ModifyRequestOptions(opt => opt.IncludeExceptionDetails = development)
             .ModifyCostOptions(opt => opt.EnforceCostLimits = false);

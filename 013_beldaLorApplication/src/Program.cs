@@ -11,6 +11,7 @@ using NLog;
 using CodeMeter;
 using Microsoft.AspNetCore.Builder;
 using NLog.Web;
+using beldaLor.Application.GraphQL;
 
 /// <summary>
 /// Exposes the CodeMeter clock, not the system clock, so license time checks follow the dongle's
@@ -53,9 +54,13 @@ public static class Program
             builder.WebHost.UseUrls(configuration["Urls"]);
 
         builder.Services.AddControllers().AddNewtonsoftJson();
+        builder.Services.AddRootFieldResolvers();
+        builder.Services.AddGraphQLServer().ConfigureGraphQlServer(builder.Environment.IsDevelopment());
 
         WebApplication app = builder.Build();
         app.MapControllers();
+        app.UseWebSockets();
+        app.MapGraphQL();
         return app;
     }
 }

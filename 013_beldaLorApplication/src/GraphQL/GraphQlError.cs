@@ -8,6 +8,12 @@ public sealed partial class GraphQlError
     /// </summary>
     public static GraphQlError Default = new(GraphQlErrorCode.UnknownError, string.Empty);
 
+    public GraphQlError(GraphQlErrorCode graphQlErrorCode, string message)
+    {
+        GraphQlErrorCode = graphQlErrorCode;
+        Message = message;
+    }
+
     public GraphQlErrorCode GraphQlErrorCode { get; }
 
     public string Message { get; }

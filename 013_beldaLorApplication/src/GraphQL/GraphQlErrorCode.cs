@@ -1,6 +1,5 @@
 using System;
 using beldaLor.Domain;
-using beldaLor.Domain.UserManagement.Identity;
 using HotChocolate;
 using HotChocolate.Execution;
 using HotChocolate.Resolvers;
@@ -18,5 +17,6 @@ namespace beldaLor.Application.GraphQL
         EntityNotFound,
         DatasourceError,
         NotEnoughLicenses,
+        UnknownError,
     }
 }

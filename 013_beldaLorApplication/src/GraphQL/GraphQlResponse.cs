@@ -5,7 +5,26 @@ namespace beldaLor.Application.GraphQL;
 /// </summary>
 public class GraphQlResponse
 {
+    public GraphQlResponse()
+        : this(GraphQlResponseSeverity.Success)
+    {
+    }
+
+    public GraphQlResponse(GraphQlResponseSeverity severity, IEnumerable<GraphQlError>? graphQlErrors = null)
+    {
+        Guid = Guid.NewGuid();
+        Severity = severity;
+        GraphQlErrors = graphQlErrors;
+    }
+
     public Guid Guid { get; }
 
+    public GraphQlResponseSeverity Severity { get; }
+
     public IEnumerable<GraphQlError>? GraphQlErrors { get; }
+
+    /// <summary>
+    /// A response that carries only the outcome of an operation.
+    /// </summary>
+    public static GraphQlResponse Of(GraphQlResponseSeverity severity) => new(severity);
 }
