@@ -11,6 +11,9 @@ using NLog;
 using CodeMeter;
 using Microsoft.AspNetCore.Builder;
 using NLog.Web;
+using beldaLor.Application;
+using beldaLor.Application.Licensing;
+using Software.Licensing;
 
 /// <summary>
 /// Exposes the CodeMeter clock, not the system clock, so license time checks follow the dongle's
@@ -52,9 +55,18 @@ public static class Program
         if (!string.IsNullOrEmpty(configuration["Urls"]))
             builder.WebHost.UseUrls(configuration["Urls"]);
 
-        builder.Services.AddControllers().AddNewtonsoftJson();
+        builder.Services.AddControllers(options => options.Filters.Add<HttpErrorResponseActionFilter>())
+            .AddNewtonsoftJson();
+
+        // REST side: licensing, caches, the controllers' services, hosted services.
+        builder.Services.AddMemoryCache();
+        builder.Services.AddSingleton<LicensingService>();
+        builder.Services.AddSingleton<LicenseManager>();
+        builder.Services.AddSingleton<IdaVISFeatures>();
 
         WebApplication app = builder.Build();
+        // The licence is read once at start, so its state stands in the log from the first line.
+        app.Services.GetRequiredService<LicensingService>().CheckLicense();
         app.MapControllers();
         return app;
     }

@@ -30,6 +30,9 @@ public sealed class BackEndHost : IAsyncDisposable
         {
             // BuildConfiguration and BuildContentRoot look for config.json in the working directory.
             Directory.SetCurrentDirectory(host.Folder);
+            // ConfigureLogger keeps the process's first NLog configuration: each host logs into its
+            // own folder.
+            NLog.LogManager.Configuration = null;
             host.App = Program.BuildWebApplication(Array.Empty<string>());
             await host.App.StartAsync();
         }

@@ -9,4 +9,9 @@ public class InvalidLicenseException : Exception
     /// Tells callers whether the failure must stop the service at once.
     /// </summary>
     public bool TerminateImmediately { get; private set; }
+
+    public InvalidLicenseException(string message, bool terminateImmediately = false) : base(message)
+    {
+        TerminateImmediately = terminateImmediately;
+    }
 }

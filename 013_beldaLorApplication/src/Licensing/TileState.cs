@@ -1,5 +1,3 @@
-using beldaLor.Domain.Configurations;
-using beldaLor.DataProcessing.Controllers;
 using beldaLor.Shared;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json;

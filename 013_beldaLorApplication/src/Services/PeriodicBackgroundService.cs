@@ -37,6 +37,28 @@ public abstract class PeriodicBackgroundService : BackgroundService
     /// <returns>A task.</returns>
     protected abstract Task ScheduledWork();
 
+    /// <summary>
+    /// Runs <see cref="ScheduledWork"/> at once, then once a <see cref="Period"/> until the host
+    /// stops.
+    /// </summary>
+    protected override async Task ExecuteAsync(CancellationToken stoppingToken)
+    {
+        // Leaves the host's start first, so the work does not hold it up.
+        await Task.Yield();
+        while (!stoppingToken.IsCancellationRequested)
+        {
+            await ScheduledWork();
+            try
+            {
+                await Task.Delay(_period, stoppingToken);
+            }
+            catch (OperationCanceledException)
+            {
+                break;
+            }
+        }
+    }
+
     protected ILogger Logger => _logger;
     protected TimeSpan Period => _period;
 }

@@ -10,6 +10,12 @@ public class HandlerCommandSyntaxErrorException : Exception
 	/// </summary>
 	private readonly bool _fatalApplicationError;
 
+	public HandlerCommandSyntaxErrorException(string message, bool fatalApplicationError = false)
+		: base(message)
+	{
+		this._fatalApplicationError = fatalApplicationError;
+	}
+
 	/// <summary>
 	/// Gets a value indicating whether if the destroy the application.
 	/// </summary>
