@@ -12,6 +12,10 @@ using CodeMeter;
 using Microsoft.AspNetCore.Builder;
 using NLog.Web;
 using beldaLor.Application;
+using beldaLor.Application.Controllers;
+using beldaLor.Application.Controllers.Attributes;
+using beldaLor.Application.Controllers.Login;
+using beldaLor.Application.Controllers.TileData.Helpers;
 using beldaLor.Application.Licensing;
 using Software.Licensing;
 
@@ -63,6 +67,13 @@ public static class Program
         builder.Services.AddSingleton<LicensingService>();
         builder.Services.AddSingleton<LicenseManager>();
         builder.Services.AddSingleton<IdaVISFeatures>();
+        builder.Services.AddSingleton<DatPasswordCache>();
+        builder.Services.AddSingleton<LocalesService>();
+        builder.Services.AddScoped<SessionPresence>();
+        builder.Services.AddScoped<OldServerPropertiesAttribute>();
+        builder.Services.AddScoped<beldaLor.DataProcessing.BeldaLorAdminNavigation>();
+        builder.Services.AddScoped<idan>();
+        builder.Services.AddScoped<TileDataActionFilter>();
 
         WebApplication app = builder.Build();
         // The licence is read once at start, so its state stands in the log from the first line.

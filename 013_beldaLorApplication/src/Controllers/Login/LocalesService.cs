@@ -1,5 +1,6 @@
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.Logging;
+using Path = System.IO.Path;
 
 namespace beldaLor.Application.Controllers.Login
 {
@@ -34,7 +35,27 @@ namespace beldaLor.Application.Controllers.Login
         /// <summary>
         /// Languages that have a manual, which can differ from Locales.
         /// </summary>
-        public List<string> ManualLocales { get; }
-        public List<string> Locales { get; }
+        public List<string> ManualLocales => ListLocales(ManualRelativePath);
+        public List<string> Locales => ListLocales(LocalesRelativePath);
+
+        /// <summary>
+        /// Names (without extension) of the entries of a client asset folder, signal translations
+        /// left out; empty, with a warning, when the folder is missing.
+        /// </summary>
+        private List<string> ListLocales(string relativePath)
+        {
+            var folder = Path.Combine(HostingEnvironment.ContentRootPath, relativePath);
+            if (!Directory.Exists(folder))
+            {
+                Logger.LogWarning("No locale folder {Folder}.", folder);
+                return new List<string>();
+            }
+            return Directory.EnumerateFileSystemEntries(folder)
+                .Select(Path.GetFileNameWithoutExtension)
+                .Where(name => !name.StartsWith(SignalsPrefix))
+                .Distinct()
+                .OrderBy(name => name)
+                .ToList();
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using beldaLor.Application.Licensing;
-using beldaLor.Domain.Configurations;
 using beldaLor.Shared;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ActionConstraints;
@@ -8,6 +7,7 @@ using Microsoft.AspNetCore.Mvc.Controllers;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Newtonsoft.Json;
 using NLog;
+using Software.Licensing;
 using Newtonsoft.Json.Linq;
 
 namespace beldaLor.Application.Controllers.TileData.Helpers
@@ -21,5 +21,10 @@ namespace beldaLor.Application.Controllers.TileData.Helpers
         /// The license manager that this filter consults while the application starts.
         /// </summary>
         private readonly LicenseManager _licenseManager;
+
+        public TileDataActionFilter(LicenseManager licenseManager)
+        {
+            _licenseManager = licenseManager;
+        }
     }
 }
