@@ -12,11 +12,22 @@ using CodeMeter;
 using Microsoft.AspNetCore.Builder;
 using NLog.Web;
 using beldaLor.Application;
+using beldaLor.Application.Configuration;
 using beldaLor.Application.Controllers;
 using beldaLor.Application.Controllers.Attributes;
+using beldaLor.Application.Controllers.Colors;
+using beldaLor.Application.Controllers.Dashboards;
 using beldaLor.Application.Controllers.Login;
 using beldaLor.Application.Controllers.TileData.Helpers;
+using beldaLor.Application.Controllers.UserManagement;
 using beldaLor.Application.Licensing;
+using beldaLor.Application.Services;
+using beldaLor.Computation;
+using beldaLor.DataProcessing.Services;
+using beldaLor.Domain.OldEntities;
+using beldaLor.Infrastructure;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.Data.Sqlite;
 using Software.Licensing;
 
 /// <summary>
@@ -62,7 +73,37 @@ public static class Program
         builder.Services.AddControllers(options => options.Filters.Add<HttpErrorResponseActionFilter>())
             .AddNewtonsoftJson();
 
-        // REST side: licensing, caches, the controllers' services, hosted services.
+        // REST side: the database, sign-in, licensing, caches, the controllers' services, hosted
+        // services.
+        string databasePath = configuration[beldaLor.Configuration.DatabasePathKey];
+        string connectionString = new SqliteConnectionStringBuilder { DataSource = databasePath }.ToString();
+        builder.Services.ConfigureAppSettings(builder.Configuration);
+        builder.Services.AddDatabase(connectionString);
+        builder.Services.AddScoped(_ => DbContextHelper.NewOldDbContext(connectionString, true));
+        builder.Services.AddScoped<IUserValidator<User>, IdentityUserValidator<User>>();
+        builder.Services.AddIdentity<User, Role>()
+            .AddUserStore<MyUserStore>()
+            .AddRoleStore<MyRoleStore>();
+        builder.Services.ConfigureApplicationCookie(options =>
+        {
+            // The API answers 401 and 403 itself rather than sending the client to a login page.
+            options.Events.OnRedirectToLogin = context =>
+            {
+                context.Response.StatusCode = StatusCodes.Status401Unauthorized;
+                return Task.CompletedTask;
+            };
+            options.Events.OnRedirectToAccessDenied = context =>
+            {
+                context.Response.StatusCode = StatusCodes.Status403Forbidden;
+                return Task.CompletedTask;
+            };
+        });
+        builder.Services.AddAuthorization(options =>
+        {
+            options.AddPolicy("ManageUsers", policy => policy.RequireClaim(Claim.ManageUsers));
+            options.AddPolicy("ManageDatasources", policy => policy.RequireClaim(Claim.ManageDatasources));
+        });
+        builder.Services.AddAutoMapper(typeof(Program).Assembly);
         builder.Services.AddMemoryCache();
         builder.Services.AddSingleton<LicensingService>();
         builder.Services.AddSingleton<LicenseManager>();
@@ -74,10 +115,30 @@ public static class Program
         builder.Services.AddScoped<beldaLor.DataProcessing.BeldaLorAdminNavigation>();
         builder.Services.AddScoped<idan>();
         builder.Services.AddScoped<TileDataActionFilter>();
+        builder.Services.AddScoped<DashboardService>();
+        builder.Services.AddScoped<DatasourceService>();
+        builder.Services.AddScoped<ColorsExchanger>();
+        builder.Services.AddScoped<DashboardExporter>();
+        builder.Services.AddScoped<DashboardImporter>();
+        builder.Services.AddScoped<UserManagementService>();
+        builder.Services.AddScoped<RoleManagementService>();
+        builder.Services.AddSingleton<ComputationEngineService>();
+        builder.Services.AddSingleton<IComputationEngineService>(provider => provider.GetRequiredService<ComputationEngineService>());
+        builder.Services.AddSingleton<ChannelGroupCache>();
+        builder.Services.AddHostedService<SAFilterChannelGroupCacheRefresherService>();
 
         WebApplication app = builder.Build();
+        // The database is created or upgraded at start, before anything reads it.
+        Directory.CreateDirectory(System.IO.Path.GetDirectoryName(databasePath));
+        DbContextHelper.MigrateDatabase(connectionString);
+        using (IServiceScope scope = app.Services.CreateScope())
+        {
+            app.UseObjectGraph(scope.ServiceProvider.GetRequiredService<OldBeldaLorDbContext>());
+        }
         // The licence is read once at start, so its state stands in the log from the first line.
         app.Services.GetRequiredService<LicensingService>().CheckLicense();
+        app.UseAuthentication();
+        app.UseAuthorization();
         app.MapControllers();
         return app;
     }

@@ -14,4 +14,9 @@ namespace beldaLor.Application.ConfigurationOptions;
 public static class LogginOptions
 {
     public static string Version { get; private set; }
+
+    static LogginOptions()
+    {
+        Version = typeof(LogginOptions).Assembly.GetName().Version?.ToString();
+    }
 }

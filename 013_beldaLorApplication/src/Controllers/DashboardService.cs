@@ -19,4 +19,10 @@ public class DashboardService
 	/// Context for the new schema, held alongside the old one.
 	/// </summary>
 	private readonly BeldaLorDbContext _newDb;
+
+	public DashboardService(OldBeldaLorDbContext db, BeldaLorDbContext newDb)
+	{
+		_db = db;
+		_newDb = newDb;
+	}
 }

@@ -12,4 +12,10 @@ public class DatasourceService
 {
 	private readonly OldBeldaLorDbContext _db;
 	private readonly DashboardService _dashService;
+
+	public DatasourceService(OldBeldaLorDbContext db, DashboardService dashService)
+	{
+		_db = db;
+		_dashService = dashService;
+	}
 }

@@ -17,5 +17,11 @@ namespace beldaLor.Application.Controllers.AppSettings
     {
         private readonly OldBeldaLorDbContext _context;
         private readonly IOptions<AppSetting> _appSetting;
+
+        public AppSettingController(OldBeldaLorDbContext context, IOptions<AppSetting> appSetting)
+        {
+            _context = context;
+            _appSetting = appSetting;
+        }
     }
 }

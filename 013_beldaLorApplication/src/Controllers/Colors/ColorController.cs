@@ -1,4 +1,3 @@
-using beldaLor.Domain.DTOs;
 using beldaLor.Infrastructure;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
@@ -16,5 +15,11 @@ namespace beldaLor.Application.Controllers.Colors
     {
         private readonly OldBeldaLorDbContext _context;
         private readonly ColorsExchanger _colorsExchanger;
+
+        public ColorController(OldBeldaLorDbContext context, ColorsExchanger colorsExchanger)
+        {
+            _context = context;
+            _colorsExchanger = colorsExchanger;
+        }
     }
 }

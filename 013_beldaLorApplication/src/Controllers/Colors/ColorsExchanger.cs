@@ -10,5 +10,15 @@ namespace beldaLor.Application.Controllers.Colors
         private readonly OldBeldaLorDbContext _db;
         private readonly BeldaLorDbContext _newDb;
         private readonly DashboardService _dashboardService;
+
+        public ColorsExchanger(
+                OldBeldaLorDbContext db,
+                BeldaLorDbContext newDb,
+                DashboardService dashboardService)
+        {
+            _db = db;
+            _newDb = newDb;
+            _dashboardService = dashboardService;
+        }
     }
 }

@@ -17,4 +17,14 @@ public class DashboardSettingController : Controller
     private readonly OldBeldaLorDbContext _db;
     private readonly BeldaLorDbContext _newDb;
     private readonly UserManager<User> _userManager;
+
+    public DashboardSettingController(
+            OldBeldaLorDbContext db,
+            BeldaLorDbContext newDb,
+            UserManager<User> userManager)
+    {
+        _db = db;
+        _newDb = newDb;
+        _userManager = userManager;
+    }
 }

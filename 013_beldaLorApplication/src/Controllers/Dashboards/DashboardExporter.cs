@@ -13,5 +13,17 @@ namespace beldaLor.Application.Controllers.Dashboards
         private readonly BeldaLorDbContext _newDb;
         private readonly DashboardService _dashService;
         private readonly ColorsExchanger _colorsExchanger;
+
+        public DashboardExporter(
+                OldBeldaLorDbContext db,
+                BeldaLorDbContext newDb,
+                DashboardService dashService,
+                ColorsExchanger colorsExchanger)
+        {
+            _db = db;
+            _newDb = newDb;
+            _dashService = dashService;
+            _colorsExchanger = colorsExchanger;
+        }
     }
 }

@@ -1,6 +1,7 @@
 using beldaLor.Application.Controllers.Colors;
 using beldaLor.Infrastructure;
 using Microsoft.EntityFrameworkCore;
+using Software.Licensing;
 
 namespace beldaLor.Application.Controllers.Dashboards
 {
@@ -13,5 +14,17 @@ namespace beldaLor.Application.Controllers.Dashboards
         private readonly BeldaLorDbContext _newDb;
         private readonly LicenseManager _licenseManager;
         private readonly ColorsExchanger _colorsExchanger;
+
+        public DashboardImporter(
+                OldBeldaLorDbContext db,
+                BeldaLorDbContext newDb,
+                LicenseManager licenseManager,
+                ColorsExchanger colorsExchanger)
+        {
+            _db = db;
+            _newDb = newDb;
+            _licenseManager = licenseManager;
+            _colorsExchanger = colorsExchanger;
+        }
     }
 }

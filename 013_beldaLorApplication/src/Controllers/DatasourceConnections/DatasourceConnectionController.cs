@@ -28,4 +28,14 @@ public class DatasourceConnectionController : Controller
     /// Suffix used to mark hidden entries.
     /// </summary>
     private const string _hidden = "_hidden";
+
+    public DatasourceConnectionController(
+            OldBeldaLorDbContext db,
+            DatasourceService dsService,
+            ILogger<DatasourceConnectionController> logger)
+    {
+        _db = db;
+        _dsService = dsService;
+        _logger = logger;
+    }
 }

@@ -1,5 +1,4 @@
 using beldaLor.DataProcessing.Data;
-using beldaLor.DataProcessing.DataAccess.DBTable;
 
 namespace beldaLor.Application.Controllers.DatasourceConnections
 {

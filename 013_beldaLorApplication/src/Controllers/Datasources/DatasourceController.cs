@@ -1,24 +1,15 @@
-using beldaLor.Application.Controllers.DatasourceFilters.RequestResponse;
-using beldaLor.DataProcessing.Configuration;
-using beldaLor.DataProcessing.Configuration.Signal;
-using beldaLor.DataProcessing.DataAccess;
-using beldaLor.DataProcessing.DataAccess.Table;
 using beldaLor.DataProcessing.Services;
 using beldaLor.Domain.Entities.Filters;
-using beldaLor.Domain.Entities.Import;
 using beldaLor.Infrastructure;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using qualelia.Computations.Databases;
 using Filter = beldaLor.Domain.OldEntities.Filter;
 using Signal = beldaLor.Domain.Entities.SignalGroupItems.Signal;
 using SignalGroup = beldaLor.Domain.Entities.SignalGroupItems.SignalGroup;
-using AxisGroup = beldaLor.DataProcessing.Configuration.AxisGroup;
 using OldDatasource = beldaLor.Domain.OldEntities.Datasource;
 using Tile = beldaLor.Domain.OldEntities.Tile;
-using XAxisGroup = beldaLor.DataProcessing.Configuration.XAxisGroup;
 
 namespace beldaLor.Application.Controllers.Datasources;
 
@@ -59,4 +50,22 @@ public class DatasourceController : Controller
     /// Gives access to the computation engine.
     /// </summary>
     private readonly ComputationEngineService _computationEngineService;
+
+    public DatasourceController(
+            OldBeldaLorDbContext db,
+            DatasourceService dsService,
+            DashboardService dash,
+            DatPasswordCache datPasswordCache,
+            UserManager<Domain.OldEntities.User> userManager,
+            BeldaLorDbContext newDb,
+            ComputationEngineService computationEngineService)
+    {
+        _db = db;
+        _dsService = dsService;
+        _dash = dash;
+        _datPasswordCache = datPasswordCache;
+        _userManager = userManager;
+        _newDb = newDb;
+        _computationEngineService = computationEngineService;
+    }
 }

@@ -1,5 +1,4 @@
 using beldaLor.DataProcessing.Data;
-using beldaLor.DataProcessing.DataAccess.HDQ;
 
 namespace beldaLor.Application.Controllers.Datasources
 {

@@ -3,6 +3,7 @@ using beldaLor.Domain.OldEntities;
 using Datasource = beldaLor.Domain.OldEntities.Datasource;
 using SignalGroup = beldaLor.Domain.Entities.SignalGroupItems.SignalGroup;
 using Filter = beldaLor.Domain.Entities.Filters.Filter;
+using XType = beldaLor.Domain.Entities.XType;
 
 namespace beldaLor.Application.Controllers.Datasources
 {

@@ -1,4 +1,3 @@
-using beldaLor.Domain.Entities.Execution;
 using beldaLor.Domain.OldEntities;
 
 namespace beldaLor.Application.Controllers.Downloads;

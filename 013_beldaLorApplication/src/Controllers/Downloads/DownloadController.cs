@@ -1,8 +1,5 @@
 using beldaLor.Application.Controllers.Downloads.Attributes;
 using beldaLor.DataProcessing;
-using beldaLor.DataProcessing.Configuration;
-using beldaLor.DataProcessing.Configuration.Signal;
-using beldaLor.DataProcessing.DataAccess.Coordinates;
 using beldaLor.DataProcessing.Services;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.OldEntities;
@@ -12,9 +9,7 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.Extensions.Primitives;
 using Software.Licensing;
-using qualelia.Computations.Databases;
 using Datasource = beldaLor.Domain.OldEntities.Datasource;
-using DownloadType = beldaLor.Domain.Entities.DownloadType;
 using PdcConfiguration = beldaLor.Domain.OldEntities.PdcConfiguration;
 
 namespace beldaLor.Application.Controllers.Downloads;
@@ -40,4 +35,14 @@ public class DownloadController : Controller
     /// Gives access to the computation engine for computed downloads.
     /// </summary>
     private readonly ComputationEngineService _computationEngineService;
+
+    public DownloadController(
+            OldBeldaLorDbContext db,
+            BeldaLorDbContext newDb,
+            ComputationEngineService computationEngineService)
+    {
+        _db = db;
+        _newDb = newDb;
+        _computationEngineService = computationEngineService;
+    }
 }

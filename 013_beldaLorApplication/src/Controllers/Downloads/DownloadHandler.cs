@@ -1,5 +1,7 @@
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.OldEntities;
+using PdcConfiguration = beldaLor.Domain.OldEntities.PdcConfiguration;
+using Path = System.IO.Path;
 
 namespace beldaLor.Application.Controllers.Downloads
 {
@@ -45,5 +47,10 @@ namespace beldaLor.Application.Controllers.Downloads
         /// When false, paths are not checked on disk, for handlers whose paths are not real files.
         /// </summary>
         protected virtual bool ShouldValidatePaths() => true;
+
+        /// <summary>
+        /// Whether this handler serves the request.
+        /// </summary>
+        public abstract bool CanHandle();
     }
 }

@@ -1,4 +1,3 @@
-using beldaLor.DataProcessing.DataAccess;
 using beldaLor.DataProcessing.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;

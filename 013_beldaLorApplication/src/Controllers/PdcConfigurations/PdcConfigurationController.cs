@@ -1,12 +1,9 @@
-using beldaLor.Application.Controllers.PdcConfigurations.RequestResponse;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.OldEntities;
 using beldaLor.Infrastructure;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using qualelia.Computations.Databases;
-using Config = beldaLor.Domain.OldEntities.Config;
 using Signal = beldaLor.Domain.Entities.SignalGroupItems.Signal;
 
 
@@ -29,4 +26,10 @@ public class PdcConfigurationController : Controller
     /// Context on the newer entity model; both are held because configurations touch both models.
     /// </summary>
     private readonly BeldaLorDbContext _newDb;
+
+    public PdcConfigurationController(OldBeldaLorDbContext db, BeldaLorDbContext newDb)
+    {
+        _db = db;
+        _newDb = newDb;
+    }
 }

@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using qualelia.Computations.Databases;
 
 namespace beldaLor.Application.Controllers.Settings
 {
@@ -25,5 +24,11 @@ namespace beldaLor.Application.Controllers.Settings
         /// Identity user manager for the settings' user.
         /// </summary>
         private readonly UserManager<User> _userManager;
+
+        public SettingController(BeldaLorDbContext db, UserManager<User> userManager)
+        {
+            _db = db;
+            _userManager = userManager;
+        }
     }
 }

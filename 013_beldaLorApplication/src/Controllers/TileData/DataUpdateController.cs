@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using beldaLor.Domain.DashboardAccess;
 using beldaLor.Domain.OldEntities;
 using beldaLor.Infrastructure;
 using beldaLor.DataProcessing.Data;
@@ -23,5 +22,17 @@ namespace beldaLor.Application.Controllers.TileData
         /// Holds both the old and the new database context, so an update may touch either store.
         /// </summary>
         private readonly BeldaLorDbContext _newDb;
+
+        public DataUpdateController(
+                OldBeldaLorDbContext db,
+                DatasourceService dsService,
+                UserManager<User> userManager,
+                BeldaLorDbContext newDb)
+        {
+            _db = db;
+            _dsService = dsService;
+            _userManager = userManager;
+            _newDb = newDb;
+        }
     }
 }

@@ -1,18 +1,17 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.AspNetCore.Authorization;
-using beldaLor.DataProcessing.Configuration;
 using beldaLor.DataProcessing.Data;
 using beldaLor.DataProcessing.Models;
 using beldaLor.DataProcessing.Services;
 using beldaLor.Application.Controllers.TileData.Helpers;
 using beldaLor.Application.Controllers.Attributes;
-using beldaLor.Domain.DatasourceAccess;
 using beldaLor.Domain.OldEntities;
 using beldaLor.Infrastructure;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
+using beldaLor.Application.Controllers.AppSettings;
 
 
 namespace beldaLor.Application.Controllers.TileData
@@ -37,5 +36,23 @@ namespace beldaLor.Application.Controllers.TileData
         private readonly DatasourceService _dsService;
         private readonly UserManager<User> _userManager;
         private readonly AutoMapper.IMapper _mapper;
+
+        public TileDataController(
+                OldBeldaLorDbContext db,
+                BeldaLorDbContext newDb,
+                DatPasswordCache datPasswordCache,
+                IOptionsSnapshot<AppSetting> appSetting,
+                DatasourceService dsService,
+                UserManager<User> userManager,
+                AutoMapper.IMapper mapper)
+        {
+            _db = db;
+            _newDb = newDb;
+            _datPasswordCache = datPasswordCache;
+            _appSetting = appSetting;
+            _dsService = dsService;
+            _userManager = userManager;
+            _mapper = mapper;
+        }
     }
 }

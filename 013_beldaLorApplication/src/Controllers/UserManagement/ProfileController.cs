@@ -1,10 +1,7 @@
-using beldaLor.Domain.UserManagement;
 using beldaLor.Shared;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using AutoMapper;
-using beldaLor.Application.Auth;
-using beldaLor.Domain.UserManagement.Identity;
 using Microsoft.AspNetCore.Identity;
 
 namespace beldaLor.Application.Controllers.UserManagement
@@ -19,5 +16,11 @@ namespace beldaLor.Application.Controllers.UserManagement
     {
         private readonly IMapper _mapper;
         private readonly UserManagementService _userService;
+
+        public ProfileController(IMapper mapper, UserManagementService userService)
+        {
+            _mapper = mapper;
+            _userService = userService;
+        }
     }
 }

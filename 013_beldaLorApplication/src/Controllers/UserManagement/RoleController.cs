@@ -1,9 +1,7 @@
-using beldaLor.Domain.UserManagement;
 using beldaLor.Shared;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using AutoMapper;
-using beldaLor.Domain.UserManagement.Identity;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.Logging;
 using Microsoft.Net.Http.Headers;
@@ -21,5 +19,11 @@ namespace beldaLor.Application.Controllers.UserManagement
     {
         private readonly RoleManagementService _roleService;
         private readonly ILogger<RoleController> _logger;
+
+        public RoleController(RoleManagementService roleService, ILogger<RoleController> logger)
+        {
+            _roleService = roleService;
+            _logger = logger;
+        }
     }
 }

@@ -5,12 +5,10 @@ using System.Net.Http;
 using System.Runtime;
 using beldaLor.Domain.OldEntities;
 using AutoMapper;
-using beldaLor.Domain.Models;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using beldaLor.Application.Controllers.AppSettings;
 using beldaLor.Application.Controllers.Downloads;
-using beldaLor.Application.Controllers.UserManagement.Helpers;
 using System.Security.Principal;
 
 
@@ -24,11 +22,46 @@ public partial class RoleManagementService
     private readonly DatasourceService _datasourceService;
     private readonly ILogger<RoleManagementService> _logger;
 
+    public RoleManagementService(
+            IMapper mapper,
+            OldBeldaLorDbContext db,
+            DashboardService dashService,
+            DatasourceService datasourceService,
+            ILogger<RoleManagementService> logger)
+    {
+        _mapper = mapper;
+        _db = db;
+        _dashService = dashService;
+        _datasourceService = datasourceService;
+        _logger = logger;
+    }
+
     /// <summary>
     /// ToViewModel always passes false to RoleToModel, so every call site gets that one variant of
     /// the mapping.
     /// </summary>
     private RoleViewModel ToViewModel(Role role) => RoleToModel(role, false);
+
+    /// <summary>
+    /// Copies the role's data and claims into a model; with includeUsers also the ids of its users
+    /// (its user-role links must be loaded).
+    /// </summary>
+    private RoleViewModel RoleToModel(Role role, bool includeUsers)
+    {
+        var model = new RoleViewModel
+        {
+            Id = role.Id,
+            Name = role.Name,
+            Description = role.Description,
+            Domain = role.Domain,
+            Claims = role.Claims.Select(c => c.ClaimType).ToList()
+        };
+        if (includeUsers && role.UserRoles != null)
+        {
+            model.UserIds = role.UserRoles.Select(ur => ur.UserId).ToList();
+        }
+        return model;
+    }
 }
 
 /// <summary>

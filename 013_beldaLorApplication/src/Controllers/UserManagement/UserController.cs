@@ -1,9 +1,7 @@
-using beldaLor.Domain.UserManagement;
 using beldaLor.Shared;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using AutoMapper;
-using beldaLor.Domain.UserManagement.Identity;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.Logging;
 using Microsoft.Net.Http.Headers;
@@ -21,5 +19,11 @@ namespace beldaLor.Application.Controllers.UserManagement
     {
         private readonly UserManagementService _userService;
         private readonly ILogger<UserController> _logger;
+
+        public UserController(UserManagementService userService, ILogger<UserController> logger)
+        {
+            _userService = userService;
+            _logger = logger;
+        }
     }
 }

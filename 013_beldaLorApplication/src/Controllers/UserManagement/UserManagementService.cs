@@ -5,15 +5,14 @@ using System.Net.Http;
 using System.Runtime;
 using beldaLor.Domain.OldEntities;
 using AutoMapper;
-using beldaLor.Domain.Models;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using beldaLor.Application.Controllers.AppSettings;
 using beldaLor.Application.Controllers.Downloads;
-using beldaLor.Application.Controllers.UserManagement.Helpers;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.Hosting;
 using Microsoft.AspNetCore.Hosting;
+using beldaLor.Application.Controllers.Login;
 
 
 namespace beldaLor.Application.Controllers.UserManagement;
@@ -28,11 +27,80 @@ public partial class UserManagementService
     private readonly ILogger<UserManagementService> _logger;
     private readonly IWebHostEnvironment _webHostEnvironment;
 
+    public UserManagementService(
+            IMapper mapper,
+            OldBeldaLorDbContext db,
+            DashboardService dashService,
+            DatasourceService datasourceService,
+            SignInManager<User> signInManager,
+            ILogger<UserManagementService> logger,
+            IWebHostEnvironment webHostEnvironment)
+    {
+        _mapper = mapper;
+        _db = db;
+        _dashService = dashService;
+        _datasourceService = datasourceService;
+        _signInManager = signInManager;
+        _logger = logger;
+        _webHostEnvironment = webHostEnvironment;
+    }
+
     /// <summary>
     /// ToViewModel always passes false to UserToModel, so every call site gets that one variant of
     /// the mapping.
     /// </summary>
     private UserViewModel ToViewModel(User u) => UserToModel(u, false);
+
+    private UserViewModel UserToModel(User u, bool includeRoles) => UserToModel(new UserViewModel(), u, includeRoles);
+
+    /// <summary>
+    /// Copies the user's own data into the model; with includeRoles also the roles it is in
+    /// (their user-role links must be loaded).
+    /// </summary>
+    private static TModel UserToModel<TModel>(TModel model, User u, bool includeRoles) where TModel : UserViewModel
+    {
+        model.Id = u.Id;
+        model.UserName = u.UserName;
+        model.DisplayName = u.DisplayName;
+        model.Email = u.Email;
+        model.Domain = u.Domain;
+        model.Language = u.Language;
+        model.Timezone = u.Timezone;
+        model.UnitSystem = u.UnitSystem?.ToString();
+        model.Mode = u.Mode;
+        model.DataEncoderOptions = u.DataEncoderOptions;
+        model.Claims = u.Claims.Select(c => c.ClaimType).ToList();
+        if (includeRoles && u.UserRoles != null)
+        {
+            model.Roles = u.UserRoles.Where(ur => ur.Role != null)
+                .Select(ur => new RoleViewModel { Id = ur.Role.Id, Name = ur.Role.Name, Description = ur.Role.Description })
+                .ToList();
+        }
+        return model;
+    }
+
+    /// <summary>
+    /// Signs a user in with the password (the authentication cookie is set on success; repeated
+    /// failures lock the account out) and answers with the user's data and the claims of the user
+    /// and its roles.
+    /// </summary>
+    public async Task<LoginResponse> SignInAsync(LoginRequest request)
+    {
+        var result = await _signInManager.PasswordSignInAsync(request.UserName ?? string.Empty,
+            request.Password ?? string.Empty, isPersistent: false, lockoutOnFailure: true);
+        var response = new LoginResponse { IsAuthenticated = result.Succeeded, LockedOut = result.IsLockedOut };
+        if (!result.Succeeded)
+        {
+            _logger.LogInformation("Sign-in of {UserName} refused (locked out: {LockedOut}).", request.UserName, result.IsLockedOut);
+            return response;
+        }
+
+        var user = await _signInManager.UserManager.FindByNameAsync(request.UserName);
+        UserToModel(response, user, false);
+        var principal = await _signInManager.CreateUserPrincipalAsync(user);
+        response.Claims = principal.Claims.Where(c => c.Value == "true").Select(c => c.Type).Distinct().ToList();
+        return response;
+    }
 }
 
 /// <summary>

@@ -1,16 +1,10 @@
 using beldaLor.Application.Controllers.Datasources;
-using beldaLor.Application.GraphQL.Paths;
 using beldaLor.Domain.OldEntities;
-using beldaLor.Domain.Services;
 using beldaLor.Infrastructure;
-using beldaLor.Infrastructure.Authentication.Services.SignalAccess;
-using beldaLor.Infrastructure.ComputationEngine;
-using beldaLor.Infrastructure.OldSeriesProvider;
+using beldaLor.DataProcessing.Services;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using NLog;
-using beldaLor.Domain.Repositories.SignalTiles;
-using beldaLor.Domain.Services.SignalTiles;
 using qualelia.Computations;
 
 namespace beldaLor.Application.Controllers.VirtualSignals;
@@ -29,4 +23,14 @@ public class VirtualSignalController : Controller
 	/// Engine that evaluates the virtual signal expressions.
 	/// </summary>
 	private readonly IComputationEngineService _computationEngineService;
+
+	public VirtualSignalController(
+			OldBeldaLorDbContext db,
+			BeldaLorDbContext newDb,
+			IComputationEngineService computationEngineService)
+	{
+		_db = db;
+		_newDb = newDb;
+		_computationEngineService = computationEngineService;
+	}
 }

@@ -1,5 +1,6 @@
 using beldaLor.Domain.OldEntities;
 using beldaLor.Domain.Entities;
+using XType = beldaLor.Domain.Entities.XType;
 
 namespace beldaLor.Application.Controllers.VirtualSignals;
 

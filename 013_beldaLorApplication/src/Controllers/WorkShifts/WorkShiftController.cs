@@ -1,4 +1,3 @@
-using beldaLor.Application.Models.WorkShifts;
 using beldaLor.Infrastructure;
 using beldaLor.Domain.OldEntities;
 using Microsoft.AspNetCore.Authorization;
@@ -24,4 +23,10 @@ public class WorkShiftController : Controller
 	/// Shift data is reached through both the old and the new contexts.
 	/// </summary>
 	private readonly BeldaLorDbContext _newDb;
+
+	public WorkShiftController(OldBeldaLorDbContext db, BeldaLorDbContext newDb)
+	{
+		_db = db;
+		_newDb = newDb;
+	}
 }
