@@ -8,6 +8,7 @@ namespace beldaLor.Tests.Protection;
 /// in their order, the platform's file name, and a candidate that does not load passed over. Two
 /// of the .NET runtime's own native libraries, copied under one name, tell the folders apart.
 /// </summary>
+[Collection("TELDEVEL_LIBRARY_PATH")]
 public class NativeLibraryLoaderTests : IDisposable
 {
     private delegate IntPtr Export();
