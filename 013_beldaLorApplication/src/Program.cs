@@ -62,6 +62,8 @@ public static class Program
         WebApplicationBuilder builder = WebApplication.CreateBuilder(new WebApplicationOptions
         {
             Args = args,
+            // Controllers are found in this assembly also when another program (the tests) hosts it.
+            ApplicationName = typeof(Program).Assembly.GetName().Name,
             ContentRootPath = beldaLor.Configuration.BuildContentRoot()
         });
         builder.Configuration.AddConfiguration(configuration);
