@@ -11,6 +11,7 @@ using NLog;
 using CodeMeter;
 using Microsoft.AspNetCore.Builder;
 using NLog.Web;
+using beldaLor.Application.GraphQL;
 using beldaLor.Application;
 using beldaLor.Application.Configuration;
 using beldaLor.Application.Controllers;
@@ -129,6 +130,10 @@ public static class Program
         builder.Services.AddSingleton<ChannelGroupCache>();
         builder.Services.AddHostedService<SAFilterChannelGroupCacheRefresherService>();
 
+        // GraphQL side.
+        builder.Services.AddRootFieldResolvers();
+        builder.Services.AddGraphQLServer().ConfigureGraphQlServer(builder.Environment.IsDevelopment());
+
         WebApplication app = builder.Build();
         // The database is created or upgraded at start, before anything reads it.
         Directory.CreateDirectory(System.IO.Path.GetDirectoryName(databasePath));
@@ -142,6 +147,8 @@ public static class Program
         app.UseAuthentication();
         app.UseAuthorization();
         app.MapControllers();
+        app.UseWebSockets();
+        app.MapGraphQL();
         return app;
     }
 }
