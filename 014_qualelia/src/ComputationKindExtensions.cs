@@ -6,12 +6,12 @@ public static class ComputationKindExtensions
 	/// </summary>
 	public static bool IsPrimary(this ValueKind kind)
 	{
-		return kind == ValueKind.Constant;
+		return kind == ValueKind.icc;
 	}
 
 	public static bool IsSecondary(this ValueKind kind)
 	{
-		return kind == ValueKind.None;
+		return kind == ValueKind.ica;
 	}
 
 	public static bool IsTertiary(this ValueKind kind)
@@ -22,6 +22,6 @@ public static class ComputationKindExtensions
 
 	public static bool IsQuaternary(this ValueKind kind)
 	{
-		return kind == ValueKind.Variable;
+		return kind == ValueKind.icd;
 	}
 }

@@ -6,7 +6,7 @@ namespace qualelia.Computations
 	/// <summary>
 	/// Filter bound to a single point in time.
 	/// </summary>
-	public sealed class ichacj : HdApiFilterElement
+	public sealed class ichacj : ichabb
 	{
 		private readonly DateTime time;
 

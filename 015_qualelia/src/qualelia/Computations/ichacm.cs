@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacm : HdApiFilterElement
+    public sealed class ichacm : ichabb
     {
         /// <summary>
         /// Single decimal value the criterion compares against; fixed after construction.

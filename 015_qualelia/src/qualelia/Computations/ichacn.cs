@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacn : HdApiFilterElement
+    public sealed class ichacn : ichabb
     {
         private readonly double value;
 

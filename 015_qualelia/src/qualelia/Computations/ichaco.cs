@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaco : HdApiFilterElement
+    public sealed class ichaco : ichabb
     {
         private readonly double value;
 

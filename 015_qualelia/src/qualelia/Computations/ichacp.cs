@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacp : HdApiFilterElement
+    public sealed class ichacp : ichabb
     {
         /// <summary>
         /// Value list; the array is exposed as is, not copied.

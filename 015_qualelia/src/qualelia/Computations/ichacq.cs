@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacq : HdApiFilterElement
+    public sealed class ichacq : ichabb
     {
         private readonly double value;
 

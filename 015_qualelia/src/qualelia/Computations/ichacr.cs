@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacr : HdApiFilterElement
+    public sealed class ichacr : ichabb
     {
         private readonly double value;
 

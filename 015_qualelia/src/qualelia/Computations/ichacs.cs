@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacs : HdApiFilterElement
+    public sealed class ichacs : ichabb
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacw : HdApiFilterElement
+    public sealed class ichacw : ichabb
     {
         /// <summary>
         /// Value list; the array is exposed as is, not copied.

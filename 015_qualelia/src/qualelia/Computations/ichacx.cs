@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacx : HdApiFilterElement
+    public sealed class ichacx : ichabb
     {
         private readonly string value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacy : HdApiFilterElement
+    public sealed class ichacy : ichabb
     {
         private readonly string value;
 

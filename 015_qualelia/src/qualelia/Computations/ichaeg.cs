@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeg : HdApiValueFilterElement
+    public sealed class ichaeg : ichaba
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

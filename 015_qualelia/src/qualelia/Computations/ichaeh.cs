@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeh : HdApiValueFilterElement
+    public sealed class ichaeh : ichaba
     {
         /// <summary>
         /// Optional flag, so the compared value may be true, false or absent.

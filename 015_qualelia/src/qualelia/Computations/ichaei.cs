@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaei : HdApiValueFilterElement
+    public sealed class ichaei : ichaba
     {
         /// <summary>
         /// Optional flag, so the compared value may be true, false or absent.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaek : HdApiValueFilterElement
+    public sealed class ichaek : ichaba
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichael : HdApiValueFilterElement
+    public sealed class ichael : ichaba
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaem : HdApiValueFilterElement
+    public sealed class ichaem : ichaba
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaen : HdApiValueFilterElement
+    public sealed class ichaen : ichaba
     {
         private readonly double value;
 

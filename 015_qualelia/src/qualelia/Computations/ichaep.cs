@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaep : HdApiValueFilterElement
+    public sealed class ichaep : ichaba
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeq : HdApiValueFilterElement
+    public sealed class ichaeq : ichaba
     {
         private readonly double value;
 

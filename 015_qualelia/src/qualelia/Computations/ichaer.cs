@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaer : HdApiValueFilterElement
+    public sealed class ichaer : ichaba
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafk : HdApiValueFilterElement
+    public sealed class ichafk : ichaba
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

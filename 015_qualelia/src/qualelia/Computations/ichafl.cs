@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafl : HdApiValueFilterElement
+    public sealed class ichafl : ichaba
     {
         /// <summary>
         /// Optional whole number; the compared value may be absent.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafm : HdApiValueFilterElement
+    public sealed class ichafm : ichaba
     {
         private readonly int? value;
 

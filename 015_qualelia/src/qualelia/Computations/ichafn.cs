@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafn : HdApiValueFilterElement
+    public sealed class ichafn : ichaba
     {
         private readonly int? value;
 

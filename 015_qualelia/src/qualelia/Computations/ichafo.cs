@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafo : HdApiValueFilterElement
+    public sealed class ichafo : ichaba
     {
         /// <summary>
         /// Entries are optional, so the list may contain elements with no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafp : HdApiValueFilterElement
+    public sealed class ichafp : ichaba
     {
         private readonly int? value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafq : HdApiValueFilterElement
+    public sealed class ichafq : ichaba
     {
         private readonly int? value;
 

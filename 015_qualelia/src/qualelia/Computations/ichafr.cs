@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafr : HdApiValueFilterElement
+    public sealed class ichafr : ichaba
     {
         private readonly int? value;
 

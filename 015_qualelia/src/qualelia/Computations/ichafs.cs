@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafs : HdApiValueFilterElement
+    public sealed class ichafs : ichaba
     {
         /// <summary>
         /// Both bounds are optional whole numbers, so either may hold no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafv : HdApiValueFilterElement
+    public sealed class ichafv : ichaba
     {
         private readonly long? value;
 

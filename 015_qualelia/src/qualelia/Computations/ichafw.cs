@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafw : HdApiValueFilterElement
+    public sealed class ichafw : ichaba
     {
         private readonly long? value;
 

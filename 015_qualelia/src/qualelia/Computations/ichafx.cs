@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafx : HdApiValueFilterElement
+    public sealed class ichafx : ichaba
     {
         /// <summary>
         /// Entries are optional, so the list may contain elements with no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafy : HdApiValueFilterElement
+    public sealed class ichafy : ichaba
     {
         private readonly long? value;
 

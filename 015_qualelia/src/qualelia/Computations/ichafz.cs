@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafz : HdApiValueFilterElement
+    public sealed class ichafz : ichaba
     {
         private readonly long? value;
 

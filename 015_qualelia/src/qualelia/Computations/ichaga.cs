@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaga : HdApiValueFilterElement
+    public sealed class ichaga : ichaba
     {
         private readonly long? value;
 
