@@ -1,6 +1,5 @@
 using qualelia.Computations;
 using beldaLor.DataProcessing.Models;
-using Serenity.Data;
 using beldaLor.Domain.OldEntities;
 
 public static class BitMasks

@@ -1,6 +1,5 @@
 using beldaLor.Domain.OldEntities;
 using Newtonsoft.Json.Linq;
-using Serenity.Data;
 
 /// <summary>
 /// Static helper class with no members here.

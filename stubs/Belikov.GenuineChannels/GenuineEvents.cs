@@ -11,19 +11,16 @@ namespace Belikov.GenuineChannels
 
     public class GenuineEventArgs : EventArgs
     {
-        public GenuineEventArgs(GenuineEventType eventType, HostInformation hostInformation, Exception sourceException)
+        public GenuineEventArgs(GenuineEventType eventType, HostInformation hostInformation)
         {
             EventType = eventType;
             HostInformation = hostInformation;
-            SourceException = sourceException;
         }
 
         public GenuineEventType EventType { get; }
 
         /// <summary>The remote host concerned; may be null.</summary>
         public HostInformation HostInformation { get; }
-
-        public Exception SourceException { get; }
     }
 
     public delegate void GenuineChannelsGlobalEventHandler(object sender, GenuineEventArgs e);

@@ -55,7 +55,7 @@ namespace Belikov.GenuineChannels.TransportContext
                 if (!hosts.Remove(hostInformation.Url))
                     return;
             }
-            GenuineGlobalEventProvider.Fire(new GenuineEventArgs(GenuineEventType.GeneralConnectionClosed, hostInformation, reason));
+            GenuineGlobalEventProvider.Fire(new GenuineEventArgs(GenuineEventType.GeneralConnectionClosed, hostInformation));
         }
     }
 }

@@ -11,11 +11,11 @@ using System.Windows.Forms;
 
 namespace KPreisser.UI
 {
-    public enum TaskDialogStandardIcon { Information, Warning, Error }
+    public enum TaskDialogStandardIcon { Information, Error }
 
-    public enum TaskDialogProgressBarState { Normal, Paused, Error, Marquee }
+    public enum TaskDialogProgressBarState { Paused, Error, Marquee }
 
-    public enum TaskDialogResult { OK, Cancel, Close }
+    public enum TaskDialogResult { Close }
 
     public class TaskDialogIcon
     {
@@ -24,8 +24,7 @@ namespace KPreisser.UI
         private TaskDialogIcon(Icon icon) => Icon = icon;
 
         public static TaskDialogIcon Get(TaskDialogStandardIcon icon) => new TaskDialogIcon(
-            icon == TaskDialogStandardIcon.Error ? SystemIcons.Error :
-            icon == TaskDialogStandardIcon.Warning ? SystemIcons.Warning : SystemIcons.Information);
+            icon == TaskDialogStandardIcon.Error ? SystemIcons.Error : SystemIcons.Information);
     }
 
     public class TaskDialogProgressBar

@@ -3,26 +3,14 @@ using NuGet.Versioning;
 namespace qualelia.Computations.HdApi
 {
     /// <summary>
-    /// Base of HdScheme: the user's signals, the factory of HD API clients and the server API
-    /// version a scheme is made for.
+    /// Base of HdScheme, made with the user's signals, the factory of HD API clients and the
+    /// server API version a scheme is made for.
     /// </summary>
     public abstract class HdSchemePrototype
     {
         protected HdSchemePrototype(UserSignals userSignals, IHdApiClientFactory clientFactory, SemanticVersion version, bool flag)
         {
-            UserSignals = userSignals;
-            ClientFactory = clientFactory;
-            Version = version;
-            Flag = flag;
         }
-
-        protected UserSignals UserSignals { get; }
-
-        protected IHdApiClientFactory ClientFactory { get; }
-
-        protected SemanticVersion Version { get; }
-
-        protected bool Flag { get; }
     }
 
     /// <summary>

@@ -25,11 +25,6 @@ namespace qualelia.Computations.Grpc.Utils
 			_options = options ?? new GrpcChannelOptions();
 		}
 
-		/// <summary>
-		/// Gets the <see cref="GrpcChannelOptions">options</see> every channel of this factory is made with.
-		/// </summary>
-		public GrpcChannelOptions Options => _options;
-
 		private GrpcChannel GetChannel()
 		{
 			lock (_syncRoot)
