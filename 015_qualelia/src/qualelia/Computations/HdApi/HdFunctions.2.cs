@@ -96,9 +96,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdChannelAvgFunctionConverter
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdChannelAvgFunctionConverter(HdChannelAvgFunction function, IImplContext context)
@@ -109,9 +106,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdChannelLastFunctionConverter<T>
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdChannelLastFunctionConverter(HdChannelLastFunction<T> function, IImplContext context)
@@ -122,9 +116,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdChannelLastValueFunctionConverter
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdChannelLastValueFunctionConverter(HdChannelLastValueFunction function, IImplContext context)
@@ -135,9 +126,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdChannelMaxFunctionConverter
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdChannelMaxFunctionConverter(HdChannelMaxFunction function, IImplContext context)
@@ -148,9 +136,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdChannelMinFunctionConverter
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdChannelMinFunctionConverter(HdChannelMinFunction function, IImplContext context)
@@ -161,9 +146,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdEventFieldLastFunctionConverter<T>
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdEventFieldLastFunctionConverter(HdEventFieldLastFunction<T> function, IImplContext context)
@@ -174,9 +156,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdEventFieldLastValueFunctionConverter
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdEventFieldLastValueFunctionConverter(HdEventFieldLastValueFunction function, IImplContext context)
@@ -187,9 +166,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdMergedEventFieldLastFunctionConverter<T>
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdMergedEventFieldLastFunctionConverter(HdMergedEventFieldLastFunction<T> function, IImplContext context)
@@ -200,9 +176,6 @@ namespace qualelia.Computations.HdApi
 
     public sealed partial class HdMergedEventFieldLastValueFunctionConverter
     {
-        /// <summary>
-        /// Assigned by the reading code that was lost with this half; null until then.
-        /// </summary>
         private readonly IValueSource source;
 
         public HdMergedEventFieldLastValueFunctionConverter(HdMergedEventFieldLastValueFunction function, IImplContext context)
