@@ -387,26 +387,17 @@ namespace beldaLor.Status
         /// </summary>
         private static void OpenFileIfExists(string fileName)
         {
-            // As in Help, a service that cannot be found (not installed, or no WMI) is reported
-            // instead of ending the program.
-            try
-            {
-                var serviceInfo = WindowsServiceInfo.Get(_beldaLorServiceName);
-                var servicePath = serviceInfo.PathName!;
-                var filePath = Path.Combine(Path.GetDirectoryName(servicePath)!, "wwwroot", fileName);
+            var serviceInfo = WindowsServiceInfo.Get(_beldaLorServiceName);
+            var servicePath = serviceInfo.PathName!;
+            var filePath = Path.Combine(Path.GetDirectoryName(servicePath)!, "wwwroot", fileName);
 
-                if (!File.Exists(filePath))
-                {
-                    MessageBox.Show("Could not find " + filePath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-
-                ProcessShellExecutor.Start(filePath);
-            }
-            catch (Exception ex)
+            if (!File.Exists(filePath))
             {
-                MessageBox.Show("Could not open " + fileName + "\r\nError: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Could not find " + filePath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
+
+            ProcessShellExecutor.Start(filePath);
         }
 
         private void MiHelp_Click(object? sender, EventArgs e)
