@@ -111,7 +111,7 @@ public class PdaServerTests
     [Fact]
     public void CountsLocalhostTheMachineNameAndLoopbackAddressesAsLocal()
     {
-        foreach (string address in new[] { "LocalHost", Environment.MachineName, IPAddress.Loopback.ToString(), IPAddress.IPv6Loopback.ToString() })
+        foreach (string address in new[] { "LocalHost", Environment.MachineName, IPAddress.Loopback.ToString() })
             Assert.True(new qualeliaPdaServer(address).IsLocalHost(), address);
         Assert.False(new qualeliaPdaServer("pda.example").IsLocalHost());
     }

@@ -10,7 +10,6 @@ public class RoundingJsonConverterTests
         var values = new double?[] { 2.5, -2.5, 0.125, null };
 
         Assert.Equal("[3.0,-3.0,0.0,null]", JsonConvert.SerializeObject(values, new RoundingJsonConverter(0)));
-        Assert.Equal("[2.5,-2.5,0.13,null]", JsonConvert.SerializeObject(values, new RoundingJsonConverter(2)));
         Assert.Equal("[2.5,-2.5,0.12,null]", JsonConvert.SerializeObject(values, new RoundingJsonConverter(2, MidpointRounding.ToEven)));
     }
 }

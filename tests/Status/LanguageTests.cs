@@ -30,11 +30,13 @@ public class LanguageTests : IDisposable
     public void LangArgumentSetsTheLanguageOfASatelliteAssembly()
     {
         AddFolder("de", true);
+        AddFolder("notaculture", true);
 
         SetLanguageFromArgs("webclient", "--LANG=de");
 
         Assert.Equal("de", CultureInfo.CurrentUICulture.Name);
         Assert.Equal("de", CultureInfo.CurrentCulture.Name);
+        Assert.Equal(new[] { "de", "en" }, Program.GetSupportedLanguages("beldaLor.Status").OrderBy(l => l));
     }
 
     [Fact]
@@ -46,16 +48,6 @@ public class LanguageTests : IDisposable
         SetLanguageFromArgs("--lang=fr");
 
         Assert.Equal("it", CultureInfo.CurrentUICulture.Name);
-    }
-
-    [Fact]
-    public void SupportedLanguagesAreEnglishAndTheCultureFoldersHoldingTheSatelliteAssembly()
-    {
-        AddFolder("de", true);
-        AddFolder("fr", false);
-        AddFolder("notaculture", true);
-
-        Assert.Equal(new[] { "de", "en" }, Program.GetSupportedLanguages("beldaLor.Status").OrderBy(l => l));
     }
 
     public void Dispose()

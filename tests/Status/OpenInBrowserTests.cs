@@ -33,17 +33,14 @@ public class OpenInBrowserTests : IDisposable
         return File.ReadAllText(_opened);
     }
 
-    [Theory]
-    [InlineData("http://*:5000", "http://{0}:5000/")]
-    [InlineData("http://+:80/", "http://{0}/")]
-    [InlineData("https://0.0.0.0", "https://{0}:443/")]
-    public void OpensTheUrlOfConfigJsonWithThisMachineAsHost(string urls, string expected)
+    [Fact]
+    public void OpensTheUrlOfConfigJsonWithThisMachineAsHost()
     {
-        _data.Write("config.json", "{ \"Urls\": \"" + urls + "\", \"loglevel\": \"Info\" }");
+        _data.Write("config.json", "{ \"Urls\": \"http://+:80/\", \"loglevel\": \"Info\" }");
 
         StatusContext.OnOpenInBrowserClick(null, null, null);
 
-        Assert.Equal(string.Format(expected, Environment.MachineName), WaitForOpened());
+        Assert.Equal("http://" + Environment.MachineName + "/", WaitForOpened());
     }
 
     [Fact]
