@@ -117,8 +117,9 @@ public class FilterFunctionTests
         using var clone = (IDataIterator<bool>)iterator.Clone();
         clone.MoveNext();
         clone.MoveNext();
+        iterator.MoveNext();
 
-        Assert.Equal(10, iterator.X);
+        Assert.Equal(20, iterator.X);
         Assert.Equal(30, clone.X);
     }
 

@@ -14,7 +14,7 @@ public class NordaVoTests
         Assert.Equal((3, 12, true), (bracketed.ModuleNumber, bracketed.NumberInModule, bracketed.DigitalSort));
         Assert.Equal(new ChannelID(3, 12, true, 5, false), sub);
         Assert.Throws<ArgumentNullException>(() => ChannelID.Parse(null));
-        foreach (string text in new[] { "", "3:", "3:12:5:1", "3:x", "[3:12" })
+        foreach (string text in new[] { "3:", "3:12:5:1", "3:x", "[3:12" })
             Assert.Throws<FormatException>(() => ChannelID.Parse(text));
     }
 

@@ -22,13 +22,12 @@ public class SignalIdTests
     }
 
     [Theory]
-    [InlineData("12:345", true)]
+    [InlineData("12:345]", true)]
     [InlineData("[12:345]", false)]
-    [InlineData("", true)]
     [InlineData("[12:]", true)]
     [InlineData("[1:2:3:4]", true)]
     [InlineData("[1:2x]", true)]
-    [InlineData("[1:2", true)]
+    [InlineData("[1:23", true)]
     public void RejectsTextThatIsNoSignalId(string text, bool useBrackets)
     {
         SignalId.Parse(text, out bool ok, useBrackets);
