@@ -15,16 +15,4 @@ public readonly struct FileSystemEvent
     public readonly FileSystemChange FileSystemChange { get; }
     public readonly DateTime Timestamp { get; }
     public readonly string? OldFullPath { get; }
-
-    public FileSystemEvent(FileSystemChange fileSystemChange, bool directory, DateTime timestamp,
-        string? oldName, string? oldFullPath, string? newName, string? newFullPath)
-    {
-        FileSystemChange = fileSystemChange;
-        Directory = directory;
-        Timestamp = timestamp;
-        OldName = oldName;
-        OldFullPath = oldFullPath;
-        NewName = newName;
-        NewFullPath = newFullPath;
-    }
 }
