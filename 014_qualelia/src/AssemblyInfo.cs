@@ -18,21 +18,5 @@ public sealed class
       new ConcurrentDictionary<
         Assembly, AssemblyInfo>();
 
-    AssemblyInfo(Assembly assembly)
-    {
-        this.assembly = assembly;
-        this.name = assembly.GetName().Name;
-        this.reference = new WeakReference(assembly);
-    }
-
-    /// <summary>
-    /// One AssemblyInfo per assembly, kept in the cache.
-    /// </summary>
-    public static AssemblyInfo Get(Assembly assembly) => cache.GetOrAdd(assembly, key => new AssemblyInfo(key));
-
     public Boolean Equals(AssemblyInfo other) => other != null && this.assembly == other.assembly;
-
-    public override Boolean Equals(Object obj) => Equals(obj as AssemblyInfo);
-
-    public override Int32 GetHashCode() => this.assembly.GetHashCode();
 }

@@ -5,11 +5,7 @@ namespace beldaLor.Computation.FileSystems;
 /// <summary>
 /// A file property read as a channel: one sample per file.
 /// </summary>
-public interface IFileProperty : IChannel
-{
-}
-
-public abstract class FileProperty<TData> : DataChannelBase<TData>, IFileProperty
+public abstract class FileProperty<TData> : DataChannelBase<TData>
 {
 }
 
