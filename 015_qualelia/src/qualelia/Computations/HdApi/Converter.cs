@@ -8,20 +8,14 @@ namespace qualelia.Computations.HdApi
     }
 
     /// <summary>
-    /// Converter bound to the expression it was made from and the context it was applied to.
+    /// Converter made from an expression applied to a context.
     /// </summary>
     public abstract class Converter<TExpression, T> : IConverter<T>
         where TExpression : Expression<T>
     {
         protected Converter(TExpression expression, IImplContext context)
         {
-            Expression = expression;
-            Context = context;
         }
-
-        protected TExpression Expression { get; }
-
-        protected IImplContext Context { get; }
     }
 
     /// <summary>

@@ -11,17 +11,11 @@ namespace qualelia.Computations.HdApi
         }
 
         /// <summary>
-        /// Binds an argument expression as a variable or a constant.
+        /// An argument expression, bound as a variable or a constant.
         /// </summary>
         protected Expression(IArgumentExpression argument, ArgumentBinding binding)
         {
-            Argument = argument;
-            Binding = binding;
         }
-
-        protected IArgumentExpression Argument { get; }
-
-        protected ArgumentBinding Binding { get; }
 
         public abstract IConverter<T> OnApply(IImplContext context);
     }

@@ -17,20 +17,14 @@ namespace qualelia.Computations.HdApi
     }
 
     /// <summary>
-    /// Function converter bound to its function and the context it was applied to.
+    /// Converter made from a function applied to a context.
     /// </summary>
     public abstract class FunctionConverter<TFunction, T> : IFunctionConverter<T>
         where TFunction : Function<T>
     {
         protected FunctionConverter(TFunction function, IImplContext context)
         {
-            Function = function;
-            Context = context;
         }
-
-        protected TFunction Function { get; }
-
-        protected IImplContext Context { get; }
     }
 
     /// <summary>
@@ -56,9 +50,6 @@ namespace qualelia.Computations.HdApi
     {
         public SerializedNameAttribute(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; }
     }
 }

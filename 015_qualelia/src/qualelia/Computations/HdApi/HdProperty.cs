@@ -11,13 +11,7 @@ namespace qualelia.Computations.HdApi
 
         protected ChannelProperty(string name, ChannelInfo channel)
         {
-            Name = name;
-            Channel = channel;
         }
-
-        protected string Name { get; }
-
-        protected ChannelInfo Channel { get; }
     }
 
     /// <summary>
@@ -31,16 +25,7 @@ namespace qualelia.Computations.HdApi
 
         protected EventProperty(string name, EventInfo eventInfo, EventFieldInfo[] fields)
         {
-            Name = name;
-            EventInfo = eventInfo;
-            Fields = fields;
         }
-
-        protected string Name { get; }
-
-        protected EventInfo EventInfo { get; }
-
-        protected EventFieldInfo[] Fields { get; }
     }
 
     /// <summary>
@@ -54,13 +39,7 @@ namespace qualelia.Computations.HdApi
 
         protected FieldProperty(string name, EventFieldInfo field)
         {
-            Name = name;
-            Field = field;
         }
-
-        protected string Name { get; }
-
-        protected EventFieldInfo Field { get; }
     }
 
     /// <summary>A channel of an HD store, as the expressions and diagnostics refer to it.</summary>
