@@ -97,8 +97,7 @@ namespace beldaLor.Status
                 }
                 finally
                 {
-                    try { sc.Close(); }
-                    catch (NotImplementedException) { } // Mono's controller has no Close
+                    sc.Close();
                 }
 
                 // The dialog is closed only when the controller could be created; otherwise it
