@@ -19,8 +19,8 @@ public static class GraphQLRegistration
         var server = builder.AddQueryType<QueryObjectType>()
             .AddMutationType<MutationObjectType>()
             .AddMutationConventions()
-            .AddSubscriptionType<SubscriptionObjectType>()
             .AddRootFields()
+            .TryAddTypeInterceptor<EntityFieldsInterceptor>()
             .AddInMemorySubscriptions()
             .AddFiltering()
             .AddSorting()
@@ -31,6 +31,7 @@ public static class GraphQLRegistration
             })
             .AddExceptionFilter()
             .ModifyRequestOptions(opt => opt.IncludeExceptionDetails = development)
+            .DisableIntrospection(false)
             .ModifyCostOptions(opt => opt.EnforceCostLimits = false);
 
         return builder;

@@ -107,7 +107,3 @@ namespace HotChocolate.Data
         ISortInputTypeDescriptor<T> ISortInputTypeDescriptor<T>.Ignore(Expression<Func<T, object?>> property) => Ignore(property);
     }
 }
-
-namespace HotChocolate.Data.Projections
-{
-}

@@ -9,6 +9,6 @@ namespace beldaLor.Application.GraphQL
         /// <summary>
         /// Id of the target entity; getter only.
         /// </summary>
-        public Guid Id { get; }
+        public Guid Id { get; set; }
     }
 }

@@ -2,7 +2,6 @@ using beldaLor.Computation;
 using beldaLor.Domain.Entities;
 using HotChocolate;
 using HotChocolate.Data.Filters;
-using HotChocolate.Data.Projections;
 using HotChocolate.Data.Sorting;
 using HotChocolate.Language;
 using HotChocolate.Types;

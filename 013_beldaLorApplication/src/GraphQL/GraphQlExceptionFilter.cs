@@ -45,7 +45,7 @@ public static class GraphQlExceptionFilterExtensions
             {
                 context.ReportError(ErrorBuilder.New()
                                                 .SetCode(nameof(GraphQlErrorCode.EntityNotFound))
-                                                .SetMessage($"{context.Selection.Field.Type.NamedType().Name} not found.")
+                                                .SetMessage($"No entity has the id given to {context.Selection.Field.Name}.")
                                                 .SetPath(context.Path)
                                                 .Build());
             }

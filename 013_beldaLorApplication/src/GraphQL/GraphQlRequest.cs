@@ -5,5 +5,5 @@ namespace beldaLor.Application.GraphQL;
 /// </summary>
 public class GraphQlRequest
 {
-    public Guid Guid { get; }
+    public Guid Guid { get; set; }
 }

@@ -1,4 +1,3 @@
-using System.Reflection;
 using HotChocolate.Configuration;
 using HotChocolate.Execution.Configuration;
 using HotChocolate.Types.Descriptors.Definitions;
@@ -8,52 +7,65 @@ namespace beldaLor.Application.GraphQL;
 
 /// <summary>
 /// The *Query, *Mutation and *Subscription classes hold the root fields of one feature each; their
-/// ObjectTypeExtension types do not name the root they extend. This registration attaches each of
-/// them to Query, Mutation or Subscription, and makes those classes and the resolvers services, so
-/// each request gets its own, with its own database context.
+/// ObjectTypeExtension types (where a feature has one) do not name the root they extend. This
+/// registration attaches each class to Query, Mutation or Subscription, through its extension type
+/// or, where it has none, with the fields its members give, and makes those classes and the
+/// resolvers services, resolved for each request.
 /// </summary>
 public static class RootFieldsRegistration
 {
     private static readonly string[] RootNames =
         { OperationTypeNames.Query, OperationTypeNames.Mutation, OperationTypeNames.Subscription };
 
-    private static IEnumerable<Type> GraphQlTypes =>
+    private static readonly List<Type> GraphQlTypes =
         typeof(RootFieldsRegistration).Assembly.GetTypes()
-                                      .Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition
-                                               && t.Namespace?.StartsWith(typeof(RootFieldsRegistration).Namespace!) == true);
+                                      .Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.IsNested
+                                               && t.Namespace?.StartsWith(typeof(RootFieldsRegistration).Namespace!) == true)
+                                      .ToList();
+
+    private static readonly List<Type> RootFieldClasses =
+        GraphQlTypes.Where(t => RootOf(t.Name) != null && !RootNames.Contains(t.Name) && !typeof(ITypeSystemMember).IsAssignableFrom(t))
+                    .ToList();
+
+    private static string? RootOf(string name) => RootNames.FirstOrDefault(name.EndsWith);
 
     /// <summary>
     /// The class a root extension adds fields from, or null for any other type.
     /// </summary>
     private static Type? RootFieldsOf(Type type)
     {
-        for (Type? baseType = type.BaseType; baseType != null; baseType = baseType.BaseType)
+        for (Type? baseType = type; baseType != null; baseType = baseType.BaseType)
         {
             if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(ObjectTypeExtension<>))
             {
                 Type fields = baseType.GetGenericArguments()[0];
-                return RootOf(fields.Name) != null ? fields : null;
+                return RootFieldClasses.Contains(fields) ? fields : null;
             }
         }
         return null;
     }
 
-    private static string? RootOf(string name) => RootNames.FirstOrDefault(name.EndsWith);
-
+    /// <summary>
+    /// Adds the root extensions, and the subscription root once a feature holds subscription
+    /// fields: a root without fields is no valid type.
+    /// </summary>
     public static IRequestExecutorBuilder AddRootFields(this IRequestExecutorBuilder builder)
     {
-        foreach (Type extension in GraphQlTypes.Where(t => RootFieldsOf(t) != null))
+        foreach (Type rootFields in RootFieldClasses)
         {
-            builder.AddTypeExtension(extension);
+            builder.AddTypeExtension(GraphQlTypes.FirstOrDefault(t => RootFieldsOf(t) == rootFields)
+                                     ?? typeof(ObjectTypeExtension<>).MakeGenericType(rootFields));
+        }
+        if (RootFieldClasses.Any(t => RootOf(t.Name) == OperationTypeNames.Subscription))
+        {
+            builder.AddSubscriptionType<SubscriptionObjectType>();
         }
         return builder.TryAddTypeInterceptor<RootTypeInterceptor>();
     }
 
     public static IServiceCollection AddRootFieldResolvers(this IServiceCollection services)
     {
-        IEnumerable<Type> rootFields = GraphQlTypes.Select(RootFieldsOf).OfType<Type>();
-        IEnumerable<Type> resolvers = GraphQlTypes.Where(t => t.Name.EndsWith("Resolver"));
-        foreach (Type type in rootFields.Concat(resolvers).Distinct())
+        foreach (Type type in RootFieldClasses.Concat(GraphQlTypes.Where(t => t.Name.EndsWith("Resolver"))))
         {
             services.AddScoped(type);
         }

@@ -1,3 +1,5 @@
+using beldaLor.Domain.Entities;
+
 namespace beldaLor.Application.GraphQL;
 
 public sealed class XTypeEnumType : EnumType<XType>

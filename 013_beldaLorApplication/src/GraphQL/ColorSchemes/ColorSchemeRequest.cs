@@ -7,8 +7,10 @@ namespace beldaLor.Application.GraphQL.ColorSchemes;
 /// </summary>
 public sealed class ColorSchemeRequest : EntityRequest
 {
-    public ColorSchemeType ColorSchemeType { get; }
-    public Guid ColorId { get; }
-    public int Position { get; }
-    public Guid? ParentId { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<ColorSchemeRequest, beldaLor.Domain.Entities.ColorScheme>();
+
+    public ColorSchemeType ColorSchemeType { get; set; }
+    public Guid ColorId { get; set; }
+    public int Position { get; set; }
+    public Guid? ParentId { get; set; }
 }

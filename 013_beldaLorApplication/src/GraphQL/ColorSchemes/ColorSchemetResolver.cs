@@ -1,12 +1,10 @@
 using AutoMapper;
 using beldaLor.Domain.Entities;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.ColorSchemes;
 
 /// <summary>
-/// Resolver for colour schemes, declared without members here.
+/// Resolver for colour schemes: the create, update and delete steps of EntityResolver.
 /// </summary>
-public sealed class ColorSchemetResolver;
+public sealed class ColorSchemetResolver(beldaLor.Infrastructure.BeldaLorDbContext davisDbContext, IMapper mapper)
+    : EntityResolver(davisDbContext, mapper);

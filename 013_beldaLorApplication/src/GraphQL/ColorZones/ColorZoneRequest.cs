@@ -5,9 +5,9 @@ namespace beldaLor.Application.GraphQL.ColorZones;
 /// </summary>
 public abstract class ColorZoneRequest : EntityRequest
 {
-    public double Value { get; }
-    public bool Editable { get; }
-    public Guid ColorId { get; }
-    public string Category { get; }
-    public int Position { get; }
+    public double Value { get; set; }
+    public bool Editable { get; set; }
+    public Guid ColorId { get; set; }
+    public string Category { get; set; }
+    public int Position { get; set; }
 }

@@ -1,13 +1,13 @@
 using HotChocolate.Resolvers;
-using beldaLor.Application.GraphQL.ManagedTiles;
 using beldaLor.Domain.Entities.ColorZones;
 using beldaLor.Infrastructure;
 
 namespace beldaLor.Application.GraphQL.ColorZones;
 
 /// <summary>
-/// Resolver holder for color zone fields.
+/// Resolver holder for color zone fields: the create, update and delete steps of EntityResolver.
 /// </summary>
-public sealed class ColorZoneResolver
+public sealed class ColorZoneResolver(BeldaLorDbContext davisDbContext, AutoMapper.IMapper mapper)
+    : EntityResolver(davisDbContext, mapper)
 {
 }

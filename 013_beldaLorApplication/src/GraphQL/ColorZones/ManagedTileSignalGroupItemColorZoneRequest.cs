@@ -5,5 +5,7 @@ namespace beldaLor.Application.GraphQL.ColorZones;
 /// </summary>
 public class ManagedTileSignalGroupItemColorZoneRequest : ColorZoneRequest
 {
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<ManagedTileSignalGroupItemColorZoneRequest, beldaLor.Domain.Entities.ColorZones.ManagedTileSignalGroupItemColorZone>();
+
     public Guid ManagedTileSignalGroupItemId { get; set; } 
 }

@@ -8,9 +8,11 @@ namespace beldaLor.Application.GraphQL.Colors;
 /// </summary>
 public sealed class ColorRequest : EntityRequest
 {
-    public int Position { get; }
-    public Guid? ParentId { get; }
-    public string Code { get; }
-    public bool Dark { get; }
-    public Palette Palette { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<ColorRequest, beldaLor.Domain.Entities.Color>();
+
+    public int Position { get; set; }
+    public Guid? ParentId { get; set; }
+    public string Code { get; set; }
+    public bool Dark { get; set; }
+    public Palette Palette { get; set; }
 }

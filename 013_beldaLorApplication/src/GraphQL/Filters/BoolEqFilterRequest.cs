@@ -7,5 +7,7 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class BoolEqFilterRequest : FilterRequest
 {
-    public bool BoolValue { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<BoolEqFilterRequest, beldaLor.Domain.Entities.Filters.BoolEqFilter>();
+
+    public bool BoolValue { get; set; }
 }

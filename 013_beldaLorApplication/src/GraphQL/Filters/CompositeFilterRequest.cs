@@ -10,5 +10,12 @@ public abstract class CompositeFilterRequest : FilterRequest
     /// <summary>
     /// Non-nullable, so a request that leaves it out gets the enum's default member.
     /// </summary>
-    public FilterDiscriminator EditableFilterDiscriminator { get; }
+    public FilterDiscriminator EditableFilterDiscriminator { get; set; }
+
+    public CompositeFilter Update(CompositeFilter compositeFilter)
+    {
+        base.Update(compositeFilter);
+        compositeFilter.EditableFilterDiscriminator = EditableFilterDiscriminator;
+        return compositeFilter;
+    }
 }

@@ -7,10 +7,12 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class DateTimeBetweenFilterRequest : FilterRequest
 {
-    public bool
-        IncludeHigh { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<DateTimeBetweenFilterRequest, beldaLor.Domain.Entities.Filters.DateTimeBetweenFilter>();
 
-    public long? LongLow { get; }
-    public bool IncludeLow { get; }
-    public long? LongHigh { get; }
+    public bool
+        IncludeHigh { get; set; }
+
+    public long? LongLow { get; set; }
+    public bool IncludeLow { get; set; }
+    public long? LongHigh { get; set; }
 }

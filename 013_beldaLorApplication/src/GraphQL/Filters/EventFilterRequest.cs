@@ -8,8 +8,10 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class EventFilterRequest : FilterRequest
 {
-    public bool StartTriggerRisingEdge { get; }
-    public Guid? StopTriggerSignalGroupItemId { get; }
-    public Guid? StartTriggerSignalGroupItemId { get; }
-    public bool StopTriggerRisingEdge { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<EventFilterRequest, beldaLor.Domain.Entities.Filters.EventFilter>();
+
+    public bool StartTriggerRisingEdge { get; set; }
+    public Guid? StopTriggerSignalGroupItemId { get; set; }
+    public Guid? StartTriggerSignalGroupItemId { get; set; }
+    public bool StopTriggerRisingEdge { get; set; }
 }

@@ -7,8 +7,10 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class NumberBetweenFilterRequest : FilterRequest
 {
-    public bool IncludeLow { get; }
-    public bool IncludeHigh { get; }
-    public double? DoubleLow { get; }
-    public double? DoubleHigh { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<NumberBetweenFilterRequest, beldaLor.Domain.Entities.Filters.NumberBetweenFilter>();
+
+    public bool IncludeLow { get; set; }
+    public bool IncludeHigh { get; set; }
+    public double? DoubleLow { get; set; }
+    public double? DoubleHigh { get; set; }
 }

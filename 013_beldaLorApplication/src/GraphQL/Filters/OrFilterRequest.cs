@@ -7,6 +7,8 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class OrFilterRequest : CompositeFilterRequest
 {
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<OrFilterRequest, beldaLor.Domain.Entities.Filters.OrFilter>();
+
     /// <summary>
     /// Applies the base fields to the given filter and returns that same instance, so calls can be
     /// chained.

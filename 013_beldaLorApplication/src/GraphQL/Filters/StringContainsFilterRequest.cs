@@ -7,5 +7,7 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class StringContainsFilterRequest : FilterRequest
 {
-    public string? StringValue { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<StringContainsFilterRequest, beldaLor.Domain.Entities.Filters.StringContainsFilter>();
+
+    public string? StringValue { get; set; }
 }

@@ -7,5 +7,7 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class StringEqFilterRequest : FilterRequest
 {
-    public string? StringValue { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<StringEqFilterRequest, beldaLor.Domain.Entities.Filters.StringEqFilter>();
+
+    public string? StringValue { get; set; }
 }

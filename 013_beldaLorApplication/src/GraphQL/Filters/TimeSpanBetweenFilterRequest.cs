@@ -7,8 +7,10 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class TimeSpanBetweenFilterRequest : FilterRequest
 {
-    public long LongHigh { get; }
-    public bool IncludeLow { get; }
-    public bool IncludeHigh { get; }
-    public long LongLow { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<TimeSpanBetweenFilterRequest, beldaLor.Domain.Entities.Filters.TimeSpanBetweenFilter>();
+
+    public long LongHigh { get; set; }
+    public bool IncludeLow { get; set; }
+    public bool IncludeHigh { get; set; }
+    public long LongLow { get; set; }
 }

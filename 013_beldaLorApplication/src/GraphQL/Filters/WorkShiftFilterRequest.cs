@@ -7,5 +7,7 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class WorkShiftFilterRequest : CompositeFilterRequest
 {
-    public Guid? WorkShiftId { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<WorkShiftFilterRequest, beldaLor.Domain.Entities.Filters.WorkShiftFilter>();
+
+    public Guid? WorkShiftId { get; set; }
 }

@@ -8,14 +8,16 @@ namespace beldaLor.Application.GraphQL.Filters;
 /// </summary>
 public class XRangeFilterRequest : FilterRequest
 {
-    public bool Global { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<XRangeFilterRequest, beldaLor.Domain.Entities.Filters.XRangeFilter>();
+
+    public bool Global { get; set; }
     /// <summary>
     /// Together with RelativeDate, this decides whether the range is read relative to a date rather
     /// than from the fixed bounds.
     /// </summary>
-    public bool Relative { get; }
-    public long LongLow { get; }
-    public XType XType { get; }
-    public long LongHigh { get; }
-    public RelativeDate RelativeDate { get; }
+    public bool Relative { get; set; }
+    public long LongLow { get; set; }
+    public XType XType { get; set; }
+    public long LongHigh { get; set; }
+    public RelativeDate RelativeDate { get; set; }
 }

@@ -5,11 +5,13 @@ namespace beldaLor.Application.GraphQL.FolderItems;
 
 public class DashboardRequest : FolderItemRequest
 {
-    public string[]? Cursors { get; }
-    public bool FreePositioning { get; }
-    public string? BackgroundImagePath { get; }
-    public Guid? OriginalId { get; }
-    public bool IsSharedClone { get; }
-    public long? CreatedAt { get; }
-    public AccessLevel Access { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<DashboardRequest, beldaLor.Domain.Entities.FolderItems.Dashboard>();
+
+    public string[]? Cursors { get; set; }
+    public bool FreePositioning { get; set; }
+    public string? BackgroundImagePath { get; set; }
+    public Guid? OriginalId { get; set; }
+    public bool IsSharedClone { get; set; }
+    public long? CreatedAt { get; set; }
+    public AccessLevel Access { get; set; }
 }

@@ -16,12 +16,10 @@ public sealed class FolderItemQuery
                 beldaLorDbContext
                 .FolderItems
                 .Include(fi => ((Folder)fi).FolderItems)
-                .ThenInclude(fi => ((Dashboard)fi).TileContainers)
-                .ThenInclude(tc => tc.Tiles)
-                .Where(fi => ((Dashboard)fi).TileContainers.OrderBy(tc => tc.Position) != null)
-                .Where(fi => ((Folder)fi).FolderItems.OrderBy(fi => fi.Position) != null)
-                .OrderBy(fi => ((Folder)fi).Position)
+                .ThenInclude(fi => ((Dashboard)fi).Tiles)
                 .Union(beldaLorDbContext.FolderItems
+                .Include(fi => ((Folder)fi).FolderItems)
+                .ThenInclude(fi => ((Dashboard)fi).Tiles)
                 .Where(fi => !(fi is Dashboard || fi is Folder)))
                 .AsEnumerable()
                 .Single(fi => fi.Id == id);
@@ -30,12 +28,10 @@ public sealed class FolderItemQuery
         beldaLorDbContext
         .FolderItems
         .Include(fi => ((Folder)fi).FolderItems)
-        .ThenInclude(fi => ((Dashboard)fi).TileContainers)
-        .ThenInclude(tc => tc.Tiles)
-        .Where(fi => ((Dashboard)fi).TileContainers.OrderBy(tc => tc.Position) != null)
-        .Where(fi => ((Folder)fi).FolderItems.OrderBy(fi => fi.Position) != null)
-        .OrderBy(fi => ((Folder)fi).Position)
+        .ThenInclude(fi => ((Dashboard)fi).Tiles)
         .Union(beldaLorDbContext.FolderItems
+        .Include(fi => ((Folder)fi).FolderItems)
+        .ThenInclude(fi => ((Dashboard)fi).Tiles)
         .Where(fi => !(fi is Dashboard || fi is Folder)))
         .AsEnumerable()
         .ToArray();

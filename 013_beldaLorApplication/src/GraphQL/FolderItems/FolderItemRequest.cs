@@ -3,8 +3,8 @@ using System;
 namespace beldaLor.Application.GraphQL.FolderItems;
 public abstract class FolderItemRequest : EntityRequest
 {
-    public string? DerivedImagePath { get; }
-    public string? ImagePath { get; }
-    public string? Name { get; }
-    public Guid? FolderId { get; }
+    public string? DerivedImagePath { get; set; }
+    public string? ImagePath { get; set; }
+    public string? Name { get; set; }
+    public Guid? FolderId { get; set; }
 }

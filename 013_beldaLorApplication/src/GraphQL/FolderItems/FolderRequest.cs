@@ -3,5 +3,5 @@ using beldaLor.Domain.OldEntities;
 namespace beldaLor.Application.GraphQL.FolderItems;
 public class FolderRequest : FolderItemRequest
 {
-    public AccessLevel Access { get; }
+    public AccessLevel Access { get; set; }
 }

@@ -1,9 +1,11 @@
 namespace beldaLor.Application.GraphQL.PdcConfigurations;
 public sealed class PdcConfigurationRequest : EntityRequest
 {
-    public string? PdoPath { get; }
-    public string? Name { get; }
-    public int Position { get; }
-    public string? Comment { get;  }
-    public string? LstPath { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<PdcConfigurationRequest, beldaLor.Domain.Entities.PdcConfiguration>();
+
+    public string? PdoPath { get; set; }
+    public string? Name { get; set; }
+    public int Position { get; set; }
+    public string? Comment { get; set; }
+    public string? LstPath { get; set; }
 }

@@ -3,7 +3,9 @@ using System;
 namespace beldaLor.Application.GraphQL.Settings;
 public class DashboardSettingRequest : SettingRequest
 {
-    public Guid DashboardId { get; }
-    public bool AutoRefresh { get; }
-    public int AutoRefreshSeconds { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<DashboardSettingRequest, beldaLor.Domain.Entities.Settings.DashboardSetting>();
+
+    public Guid DashboardId { get; set; }
+    public bool AutoRefresh { get; set; }
+    public int AutoRefreshSeconds { get; set; }
 }

@@ -1,5 +1,5 @@
 namespace beldaLor.Application.GraphQL.Settings;
 public abstract class SettingRequest : EntityRequest
 {
-    public int UserId { get; }
+    public int UserId { get; set; }
 }

@@ -3,7 +3,9 @@ using System;
 namespace beldaLor.Application.GraphQL.SignalGroupSignalGroupItems;
 public class SignalGroupSignalGroupItemRequest : EntityRequest
 {
-    public Guid SignalGroupId { get; }
-    public int Position { get; }
-    public Guid SignalGroupItemId { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<SignalGroupSignalGroupItemRequest, beldaLor.Domain.Entities.SignalGroupSignalGroupItem>();
+
+    public Guid SignalGroupId { get; set; }
+    public int Position { get; set; }
+    public Guid SignalGroupItemId { get; set; }
 }

@@ -5,7 +5,9 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class BulletTileRequest : TileRequest
 {
-    public bool ShowLastValue { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<BulletTileRequest, beldaLor.Domain.Entities.Tiles.BulletTile>();
+
+    public bool ShowLastValue { get; set; }
 }
 
 public sealed class BulletTileRequestInputObjectType : TileRequestInputObjectType<BulletTileRequest>

@@ -7,7 +7,9 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class DocumentTileRequest : TileRequest
 {
-    public ArrangementMode ArrangementMode { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<DocumentTileRequest, beldaLor.Domain.Entities.Tiles.DocumentTile>();
+
+    public ArrangementMode ArrangementMode { get; set; }
 }
 
 public sealed class DocumentTileRequestInputObjectType : TileRequestInputObjectType<DocumentTileRequest>

@@ -1,5 +1,4 @@
 using HotChocolate.Types;
-using beldaLor.Application.GraphQL.Computations;
 using beldaLor.Domain.Entities.Filters;
 using beldaLor.Application.GraphQL.Filters;
 
@@ -19,8 +18,8 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
             // FilterMutation.
             descriptor.Name(nameof(FilterMutation));
 
-            // The null and 0 inside these lambdas only pick the resolver method. They are never
-            // passed as values; the real arguments come from the GraphQL request.
+            // The null and default inside these lambdas only pick the resolver method. They are
+            // never passed as values; the real arguments come from the GraphQL request.
             descriptor.Field(_ => _.CreateAndFilter(null))
                 .Type<NonNullType<DataObjectType<AndFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<AndFilterRequestInputObjectType>>())
@@ -35,7 +34,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
 
             // Remove declares no explicit argument, so its argument name and type come from the
             // method parameter. The result is still non-null.
-            descriptor.Field(_ => _.RemoveAndFilter(0))
+            descriptor.Field(_ => _.RemoveAndFilter(default))
                 .Type<NonNullType<DataObjectType<AndFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -49,7 +48,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<StringEqFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<StringEqFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveStringEqFilter(0))
+            descriptor.Field(_ => _.RemoveStringEqFilter(default))
                 .Type<NonNullType<DataObjectType<StringEqFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -61,7 +60,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<StringContainsFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<StringContainsFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveStringContainsFilter(0))
+            descriptor.Field(_ => _.RemoveStringContainsFilter(default))
                 .Type<NonNullType<DataObjectType<StringContainsFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -73,7 +72,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<NumberBetweenFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<NumberBetweenFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveNumberBetweenFilter(0))
+            descriptor.Field(_ => _.RemoveNumberBetweenFilter(default))
                 .Type<NonNullType<DataObjectType<NumberBetweenFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -86,7 +85,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<XRangeFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<XRangeFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveXRangeFilter(0))
+            descriptor.Field(_ => _.RemoveXRangeFilter(default))
                 .Type<NonNullType<DataObjectType<XRangeFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -98,7 +97,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<DateTimeBetweenFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<DateTimeBetweenFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveDateTimeBetweenFilter(0))
+            descriptor.Field(_ => _.RemoveDateTimeBetweenFilter(default))
                 .Type<NonNullType<DataObjectType<DateTimeBetweenFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -110,7 +109,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<TimeSpanBetweenFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<TimeSpanBetweenFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveTimeSpanBetweenFilter(0))
+            descriptor.Field(_ => _.RemoveTimeSpanBetweenFilter(default))
                 .Type<NonNullType<DataObjectType<TimeSpanBetweenFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -122,7 +121,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<BoolEqFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<BoolEqFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveBoolEqFilter(0))
+            descriptor.Field(_ => _.RemoveBoolEqFilter(default))
                 .Type<NonNullType<DataObjectType<BoolEqFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -135,7 +134,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<WorkShiftFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<WorkShiftFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveWorkShiftFilter(0))
+            descriptor.Field(_ => _.RemoveWorkShiftFilter(default))
                 .Type<NonNullType<DataObjectType<WorkShiftFilter>>>()
                 .ConfigureOperationHandler();
 
@@ -148,22 +147,8 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<EventFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<EventFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveEventFilter(0))
+            descriptor.Field(_ => _.RemoveEventFilter(default))
                 .Type<NonNullType<DataObjectType<EventFilter>>>()
-                .ConfigureOperationHandler();
-
-            // Computation expressions live in this mutation type but take an argument named
-            // "computation", not "filter". Clients must use that name.
-            descriptor.Field(_ => _.CreateComputationExpression(null))
-                .Type<NonNullType<DataObjectType<ComputationExpression>>>()
-                .Argument("computation", a => a.Type<NonNullType<ComputationExpressionInputObjectType>>())
-                .ConfigureOperationHandler();
-            descriptor.Field(_ => _.UpdateComputationExpression(null))
-                .Type<NonNullType<DataObjectType<ComputationExpression>>>()
-                .Argument("computation", a => a.Type<NonNullType<ComputationExpressionInputObjectType>>())
-                .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveComputationExpression(0))
-                .Type<NonNullType<DataObjectType<ComputationExpression>>>()
                 .ConfigureOperationHandler();
 
             // OrFilter is registered last. Field order here only affects the order in which the
@@ -176,7 +161,7 @@ public sealed class FilterMutationObjectType : ObjectTypeExtension<FilterMutatio
                 .Type<NonNullType<DataObjectType<OrFilter>>>()
                 .Argument("filter", a => a.Type<NonNullType<OrFilterRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveOrFilter(0))
+            descriptor.Field(_ => _.RemoveOrFilter(default))
                 .Type<NonNullType<DataObjectType<OrFilter>>>()
                 .ConfigureOperationHandler();
         })

@@ -8,9 +8,11 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class GaugeTileRequest : TileRequest
 {
-    public bool AbsoluteRanges { get; }
-    public bool ShowPointer { get; }
-    public AggregationType AggregationType { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<GaugeTileRequest, beldaLor.Domain.Entities.Tiles.GaugeTile>();
+
+    public bool AbsoluteRanges { get; set; }
+    public bool ShowPointer { get; set; }
+    public AggregationType AggregationType { get; set; }
 }
 
 public sealed class GaugeTileRequestInputObjectType : TileRequestInputObjectType<GaugeTileRequest>

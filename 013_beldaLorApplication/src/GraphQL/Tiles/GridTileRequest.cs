@@ -5,7 +5,9 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class GridTileRequest : TileRequest
 {
-    public bool TableMode { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<GridTileRequest, beldaLor.Domain.Entities.Tiles.GridTile>();
+
+    public bool TableMode { get; set; }
 }
 
 public sealed class GridTileRequestInputObjectType : TileRequestInputObjectType<GridTileRequest>

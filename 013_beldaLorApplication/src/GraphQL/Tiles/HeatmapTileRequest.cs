@@ -5,12 +5,14 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class HeatmapTileRequest : TileRequest
 {
-    public int ColumnNumber { get; }
-    public bool ColorGradient { get; }
-    public bool CrossProfile { get; }
-    public bool AbsoluteColorLimits { get; }
-    public bool UseEvents { get; }
-    public int RowNumber { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<HeatmapTileRequest, beldaLor.Domain.Entities.Tiles.HeatmapTile>();
+
+    public int ColumnNumber { get; set; }
+    public bool ColorGradient { get; set; }
+    public bool CrossProfile { get; set; }
+    public bool AbsoluteColorLimits { get; set; }
+    public bool UseEvents { get; set; }
+    public int RowNumber { get; set; }
 }
 
 public sealed class HeatmapTileRequestInputObjectType : TileRequestInputObjectType<HeatmapTileRequest>

@@ -7,10 +7,12 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class HistogramTileRequest : TileRequest
 {
-    public BinMode BinMode { get; }
-    public double BinValue { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<HistogramTileRequest, beldaLor.Domain.Entities.Tiles.HistogramTile>();
 
-    public bool PercentageMode { get; }
+    public BinMode BinMode { get; set; }
+    public double BinValue { get; set; }
+
+    public bool PercentageMode { get; set; }
 }
 
 public sealed class HistogramTileRequestInputObjectType : TileRequestInputObjectType<HistogramTileRequest>

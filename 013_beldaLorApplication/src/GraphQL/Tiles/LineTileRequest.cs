@@ -5,10 +5,12 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class LineTileRequest : TileRequest
 {
-    public bool LastFileSignals { get; }
-    public bool UseReferenceSignals { get; }
-    public bool HideRepeatedTextMarks { get; }
-    public bool UseEvents { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<LineTileRequest, beldaLor.Domain.Entities.Tiles.LineTile>();
+
+    public bool LastFileSignals { get; set; }
+    public bool UseReferenceSignals { get; set; }
+    public bool HideRepeatedTextMarks { get; set; }
+    public bool UseEvents { get; set; }
 }
 
 public sealed class LineTileRequestInputObjectType : TileRequestInputObjectType<LineTileRequest>

@@ -8,10 +8,12 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class PieTileRequest : TileRequest
 {
-    public int CategoryLimit { get; }
-    public bool ShowOthersCategory { get; }
-    public AggregationType AggregationType { get; }
-    public SortMode SortMode { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<PieTileRequest, beldaLor.Domain.Entities.Tiles.PieTile>();
+
+    public int CategoryLimit { get; set; }
+    public bool ShowOthersCategory { get; set; }
+    public AggregationType AggregationType { get; set; }
+    public SortMode SortMode { get; set; }
 }
 
 public sealed class PieTileRequestInputObjectType : TileRequestInputObjectType<PieTileRequest>

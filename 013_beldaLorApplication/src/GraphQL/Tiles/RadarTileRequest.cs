@@ -7,7 +7,9 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class RadarTileRequest : TileRequest
 {
-    public AggregationType[] AggregationTypes { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<RadarTileRequest, beldaLor.Domain.Entities.Tiles.RadarTile>();
+
+    public AggregationType[] AggregationTypes { get; set; }
 }
 
 public sealed class RadarTileRequestInputObjectType : TileRequestInputObjectType<RadarTileRequest>

@@ -5,7 +5,9 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class ScatterTileRequest : TileRequest
 {
-    public bool ShowLines { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<ScatterTileRequest, beldaLor.Domain.Entities.Tiles.ScatterTile>();
+
+    public bool ShowLines { get; set; }
 }
 
 public sealed class ScatterTileRequestInputObjectType : TileRequestInputObjectType<ScatterTileRequest>

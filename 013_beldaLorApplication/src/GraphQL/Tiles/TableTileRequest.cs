@@ -7,16 +7,18 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class TableTileRequest : TileRequest
 {
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<TableTileRequest, beldaLor.Domain.Entities.Tiles.TableTile>();
+
     /// <summary>
     /// Row cap as a plain int, with no bounds checked in this type.
     /// </summary>
-    public int RowLimit { get; }
-    public bool DownloadableHdq { get; }
-    public bool DownloadableDat { get; }
-    public bool UniformFont { get; }
-    public CheckboxPosition CheckboxPosition { get; }
-    public bool DownloadablePdf { get; }
-    public bool DirectPrint { get; }
+    public int RowLimit { get; set; }
+    public bool DownloadableHdq { get; set; }
+    public bool DownloadableDat { get; set; }
+    public bool UniformFont { get; set; }
+    public CheckboxPosition CheckboxPosition { get; set; }
+    public bool DownloadablePdf { get; set; }
+    public bool DirectPrint { get; set; }
 }
 
 public sealed class TableTileRequestInputObjectType : TileRequestInputObjectType<TableTileRequest>

@@ -4,8 +4,82 @@ using beldaLor.Domain.Entities.Tiles;
 
 namespace beldaLor.Application.GraphQL.Tiles;
 
-public sealed partial class TileMutation
+/// <summary>
+/// Tile mutations: update acts on the tile the request's id names, remove on the tile with the id.
+/// </summary>
+public sealed partial class TileMutation(TileResolver resolver)
 {
+    public Task<BarTile> CreateBarTile(BarTileRequest tile) => resolver.CreateAsync<BarTile>(tile);
+
+    public Task<BarTile?> UpdateBarTile(BarTileRequest tile) => resolver.UpdateAsync<BarTile>(tile.Id, tile);
+
+    public Task<BarTile?> RemoveBarTile(Guid id) => resolver.DeleteAsync<BarTile>(id);
+
+    public Task<GridTile> CreateGridTile(GridTileRequest tile) => resolver.CreateAsync<GridTile>(tile);
+
+    public Task<GridTile?> UpdateGridTile(GridTileRequest tile) => resolver.UpdateAsync<GridTile>(tile.Id, tile);
+
+    public Task<GridTile?> RemoveGridTile(Guid id) => resolver.DeleteAsync<GridTile>(id);
+
+    public Task<DocumentTile> CreateDocumentTile(DocumentTileRequest tile) => resolver.CreateAsync<DocumentTile>(tile);
+
+    public Task<DocumentTile?> UpdateDocumentTile(DocumentTileRequest tile) => resolver.UpdateAsync<DocumentTile>(tile.Id, tile);
+
+    public Task<DocumentTile?> RemoveDocumentTile(Guid id) => resolver.DeleteAsync<DocumentTile>(id);
+
+    public Task<BulletTile> CreateBulletTile(BulletTileRequest tile) => resolver.CreateAsync<BulletTile>(tile);
+
+    public Task<BulletTile?> UpdateBulletTile(BulletTileRequest tile) => resolver.UpdateAsync<BulletTile>(tile.Id, tile);
+
+    public Task<BulletTile?> RemoveBulletTile(Guid id) => resolver.DeleteAsync<BulletTile>(id);
+
+    public Task<LineTile> CreateLineTile(LineTileRequest tile) => resolver.CreateAsync<LineTile>(tile);
+
+    public Task<LineTile?> UpdateLineTile(LineTileRequest tile) => resolver.UpdateAsync<LineTile>(tile.Id, tile);
+
+    public Task<LineTile?> RemoveLineTile(Guid id) => resolver.DeleteAsync<LineTile>(id);
+
+    public Task<HeatmapTile> CreateHeatmapTile(HeatmapTileRequest tile) => resolver.CreateAsync<HeatmapTile>(tile);
+
+    public Task<HeatmapTile?> UpdateHeatmapTile(HeatmapTileRequest tile) => resolver.UpdateAsync<HeatmapTile>(tile.Id, tile);
+
+    public Task<HeatmapTile?> RemoveHeatmapTile(Guid id) => resolver.DeleteAsync<HeatmapTile>(id);
+
+    public Task<ValueTile> CreateValueTile(ValueTileRequest tile) => resolver.CreateAsync<ValueTile>(tile);
+
+    public Task<ValueTile?> UpdateValueTile(ValueTileRequest tile) => resolver.UpdateAsync<ValueTile>(tile.Id, tile);
+
+    public Task<ValueTile?> RemoveValueTile(Guid id) => resolver.DeleteAsync<ValueTile>(id);
+
+    public Task<ScatterTile> CreateScatterTile(ScatterTileRequest tile) => resolver.CreateAsync<ScatterTile>(tile);
+
+    public Task<ScatterTile?> UpdateScatterTile(ScatterTileRequest tile) => resolver.UpdateAsync<ScatterTile>(tile.Id, tile);
+
+    public Task<ScatterTile?> RemoveScatterTile(Guid id) => resolver.DeleteAsync<ScatterTile>(id);
+
+    public Task<TableTile> CreateTableTile(TableTileRequest tile) => resolver.CreateAsync<TableTile>(tile);
+
+    public Task<TableTile?> UpdateTableTile(TableTileRequest tile) => resolver.UpdateAsync<TableTile>(tile.Id, tile);
+
+    public Task<TableTile?> RemoveTableTile(Guid id) => resolver.DeleteAsync<TableTile>(id);
+
+    public Task<HistogramTile> CreateHistogramTile(HistogramTileRequest tile) => resolver.CreateAsync<HistogramTile>(tile);
+
+    public Task<HistogramTile?> UpdateHistogramTile(HistogramTileRequest tile) => resolver.UpdateAsync<HistogramTile>(tile.Id, tile);
+
+    public Task<HistogramTile?> RemoveHistogramTile(Guid id) => resolver.DeleteAsync<HistogramTile>(id);
+
+    public Task<PieTile> CreatePieTile(PieTileRequest tile) => resolver.CreateAsync<PieTile>(tile);
+
+    public Task<PieTile?> UpdatePieTile(PieTileRequest tile) => resolver.UpdateAsync<PieTile>(tile.Id, tile);
+
+    public Task<PieTile?> RemovePieTile(Guid id) => resolver.DeleteAsync<PieTile>(id);
+
+    public Task<GaugeTile> CreateGaugeTile(GaugeTileRequest tile) => resolver.CreateAsync<GaugeTile>(tile);
+
+    public Task<GaugeTile?> UpdateGaugeTile(GaugeTileRequest tile) => resolver.UpdateAsync<GaugeTile>(tile.Id, tile);
+
+    public Task<GaugeTile?> RemoveGaugeTile(Guid id) => resolver.DeleteAsync<GaugeTile>(id);
 }
 
 /// <summary>
@@ -20,7 +94,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
             // type.
             descriptor.Name(nameof(TileMutation));
 
-            // The null and 0 only select the resolver method. Tile mutations return the concrete
+            // The null and default only select the resolver method. Tile mutations return the concrete
             // tile object type directly, with no DataObjectType wrapper.
             descriptor.Field(_ => _.CreateBarTile(null))
                 .Type<NonNullType<BarTileObjectType>>()
@@ -32,7 +106,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .ConfigureOperationHandler();
             // Remove takes its argument from the method parameter and returns the tile as a
             // non-null result.
-            descriptor.Field(_ => _.RemoveBarTile(0))
+            descriptor.Field(_ => _.RemoveBarTile(default))
                 .Type<NonNullType<BarTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -46,7 +120,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<GridTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<GridTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveGridTile(0))
+            descriptor.Field(_ => _.RemoveGridTile(default))
                 .Type<NonNullType<GridTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -58,7 +132,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<DocumentTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<DocumentTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveDocumentTile(0))
+            descriptor.Field(_ => _.RemoveDocumentTile(default))
                 .Type<NonNullType<DocumentTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -70,7 +144,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<BulletTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<BulletTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveBulletTile(0))
+            descriptor.Field(_ => _.RemoveBulletTile(default))
                 .Type<NonNullType<BulletTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -82,7 +156,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<LineTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<LineTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveLineTile(0))
+            descriptor.Field(_ => _.RemoveLineTile(default))
                 .Type<NonNullType<LineTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -94,7 +168,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<HeatmapTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<HeatmapTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveHeatmapTile(0))
+            descriptor.Field(_ => _.RemoveHeatmapTile(default))
                 .Type<NonNullType<HeatmapTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -107,7 +181,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<ValueTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<ValueTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveValueTile(0))
+            descriptor.Field(_ => _.RemoveValueTile(default))
                 .Type<NonNullType<ValueTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -119,7 +193,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<ScatterTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<ScatterTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveScatterTile(0))
+            descriptor.Field(_ => _.RemoveScatterTile(default))
                 .Type<NonNullType<ScatterTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -131,7 +205,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<TableTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<TableTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveTableTile(0))
+            descriptor.Field(_ => _.RemoveTableTile(default))
                 .Type<NonNullType<TableTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -143,7 +217,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<HistogramTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<HistogramTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveHistogramTile(0))
+            descriptor.Field(_ => _.RemoveHistogramTile(default))
                 .Type<NonNullType<HistogramTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -155,7 +229,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<PieTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<PieTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemovePieTile(0))
+            descriptor.Field(_ => _.RemovePieTile(default))
                 .Type<NonNullType<PieTileObjectType>>()
                 .ConfigureOperationHandler();
 
@@ -168,7 +242,7 @@ public sealed class TileMutationObjectType : ObjectTypeExtension<TileMutation>
                 .Type<NonNullType<GaugeTileObjectType>>()
                 .Argument("tile", a => a.Type<NonNullType<GaugeTileRequestInputObjectType>>())
                 .ConfigureOperationHandler();
-            descriptor.Field(_ => _.RemoveGaugeTile(0))
+            descriptor.Field(_ => _.RemoveGaugeTile(default))
                 .Type<NonNullType<GaugeTileObjectType>>()
                 .ConfigureOperationHandler();
         })

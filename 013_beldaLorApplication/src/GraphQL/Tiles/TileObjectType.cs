@@ -1,4 +1,3 @@
-using beldaLor.Application.GraphQL.Common;
 using beldaLor.Domain.Entities.Tiles;
 
 namespace beldaLor.Application.GraphQL.Tiles

@@ -1,7 +1,6 @@
 using System;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.Tiles;
-using beldaLor.qualelia.GraphQL;
 
 namespace beldaLor.Application.GraphQL.Tiles;
 
@@ -10,24 +9,24 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public abstract class TileRequest : EntityRequest
 {
-    public bool ShowLegendOnDashboard { get; }
+    public bool ShowLegendOnDashboard { get; set; }
     /// <summary>
     /// X, Y, W and H are grid position and size as ints, with no range check in this type.
     /// </summary>
-    public int X { get; }
-    public int W { get; }
+    public int X { get; set; }
+    public int W { get; set; }
     /// <summary>
     /// The nullable ids let a request leave dashboard, grid tile or datasource unset.
     /// </summary>
-    public Guid? DashboardId { get; }
-    public string Name { get; }
-    public ViewMode ViewMode { get; }
-    public string ReferenceCursor { get; }
-    public int CursorLimit { get; }
-    public bool ShowInSequentialOrder { get; }
-    public bool FillGaps { get; }
-    public Guid? GridTileId { get; }
-    public int Y { get; }
-    public int H { get; }
-    public Guid? DatasourceId { get; }
+    public Guid? DashboardId { get; set; }
+    public string Name { get; set; }
+    public ViewMode ViewMode { get; set; }
+    public string ReferenceCursor { get; set; }
+    public int CursorLimit { get; set; }
+    public bool ShowInSequentialOrder { get; set; }
+    public bool FillGaps { get; set; }
+    public Guid? GridTileId { get; set; }
+    public int Y { get; set; }
+    public int H { get; set; }
+    public Guid? DatasourceId { get; set; }
 }

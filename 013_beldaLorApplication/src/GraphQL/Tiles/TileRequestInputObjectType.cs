@@ -1,4 +1,3 @@
-using beldaLor.Application.GraphQL.Common;
 using beldaLor.Domain.Entities.Tiles;
 using beldaLor.Application.GraphQL.Filters;
 

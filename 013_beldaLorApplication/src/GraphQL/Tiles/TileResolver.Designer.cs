@@ -2,9 +2,13 @@ using beldaLor.Domain.Entities.Tiles;
 
 namespace beldaLor.Application.GraphQL.Tiles
 {
-    public sealed class TileResolver
+    /// <summary>
+    /// Resolver for tiles: the create, update and delete steps of EntityResolver.
+    /// </summary>
+    public sealed class TileResolver : EntityResolver
     {
-        public TileResolver()
+        public TileResolver(beldaLor.Infrastructure.BeldaLorDbContext davisDbContext, AutoMapper.IMapper mapper)
+            : base(davisDbContext, mapper)
         {
         }
     }

@@ -7,13 +7,15 @@ namespace beldaLor.Application.GraphQL.Tiles;
 /// </summary>
 public class ValueTileRequest : TileRequest
 {
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<ValueTileRequest, beldaLor.Domain.Entities.Tiles.ValueTile>();
+
     /// <summary>
     /// DecimalPlaces is a plain int, with no bounds checked in this type.
     /// </summary>
-    public int DecimalPlaces { get; }
-    public AggregationType[] AggregationTypes { get; }
-    public AggregationType AggregationType { get; }
-    public Alignment Alignment { get; }
+    public int DecimalPlaces { get; set; }
+    public AggregationType[] AggregationTypes { get; set; }
+    public AggregationType AggregationType { get; set; }
+    public Alignment Alignment { get; set; }
 }
 
 public sealed class ValueTileRequestInputObjectType : TileRequestInputObjectType<ValueTileRequest>

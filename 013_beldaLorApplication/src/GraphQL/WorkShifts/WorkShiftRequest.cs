@@ -1,9 +1,11 @@
 namespace beldaLor.Application.GraphQL.WorkShifts;
 public sealed class WorkShiftRequest : EntityRequest
 {
-    public long StartTime { get; }
-    public string? Name { get; }
-    public long Duration { get; }
-    public int NumberShifts { get; }
-    public int Position { get; }
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<WorkShiftRequest, beldaLor.Domain.Entities.WorkShift>();
+
+    public long StartTime { get; set; }
+    public string? Name { get; set; }
+    public long Duration { get; set; }
+    public int NumberShifts { get; set; }
+    public int Position { get; set; }
 }
