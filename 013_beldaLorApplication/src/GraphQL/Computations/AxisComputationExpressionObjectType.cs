@@ -4,7 +4,6 @@ using beldaLor.Application;
 using beldaLor.Computation;
 using beldaLor.Computation.Results;
 using beldaLor.Domain.Entities;
-using qualelia.Computations.Descriptors;
 using Microsoft.Extensions.Options;
 
 namespace beldaLor.Application.GraphQL.Computations;

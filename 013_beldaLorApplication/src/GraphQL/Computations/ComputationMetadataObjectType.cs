@@ -1,6 +1,5 @@
 using HotChocolate.Types;
 using beldaLor.Computation;
-using qualelia.Computations.Descriptors;
 
 namespace beldaLor.Application.GraphQL.Computations;
 

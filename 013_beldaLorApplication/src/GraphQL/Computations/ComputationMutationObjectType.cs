@@ -2,7 +2,6 @@ using HotChocolate;
 using HotChocolate.Types;
 using beldaLor.Domain.Entities;
 using beldaLor.Infrastructure;
-using qualelia.Computations.ChartScaleTypes;
 using beldaLor.Domain.Entities.SignalGroupItems;
 
 namespace beldaLor.Application.GraphQL.Computations;

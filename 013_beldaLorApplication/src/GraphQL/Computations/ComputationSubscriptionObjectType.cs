@@ -7,8 +7,6 @@ using beldaLor.Computation;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
-using qualelia.Computations.ChartScaleTypes;
-using qualelia.Computations.Descriptors;
 using beldaLor.Computation.Results;
 
 namespace beldaLor.Application.GraphQL.Computations;

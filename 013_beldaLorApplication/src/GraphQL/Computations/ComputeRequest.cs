@@ -3,7 +3,6 @@ using HotChocolate.Language;
 using HotChocolate.Types;
 using beldaLor.Computation;
 using beldaLor.Domain.Entities;
-using qualelia.Computations.Databases;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json.Linq;
 

@@ -4,7 +4,6 @@ using HotChocolate.Types;
 using beldaLor.Computation;
 using beldaLor.Computation.Results;
 using beldaLor.Domain.Entities;
-using qualelia.Computations.Descriptors;
 using Microsoft.AspNetCore.Mvc;
 using System.Linq.Expressions;
 

@@ -2,11 +2,9 @@ using HotChocolate;
 using HotChocolate.Resolvers;
 using HotChocolate.Types;
 using beldaLor.Computation;
-using beldaLor.Computation.Caching;
 using beldaLor.Domain.Entities;
 using beldaLor.Application.Licensing;
 using beldaLor.Infrastructure;
-using qualelia.Computations.Descriptors;
 
 namespace beldaLor.Application.GraphQL.Computations;
 

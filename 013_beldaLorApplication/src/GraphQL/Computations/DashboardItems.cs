@@ -8,7 +8,6 @@ using beldaLor.Domain.Entities.Filters;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Domain.Entities.Tiles;
 using beldaLor.Infrastructure;
-using qualelia.Computations.Descriptors;
 
 namespace beldaLor.Application.GraphQL.Computations;
 

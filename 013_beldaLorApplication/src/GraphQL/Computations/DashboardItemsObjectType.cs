@@ -3,12 +3,10 @@ using HotChocolate.Resolvers;
 using HotChocolate.Subscriptions;
 using HotChocolate.Types;
 using beldaLor.Computation;
-using beldaLor.Computation.Caching;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.Filters;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
-using qualelia.Computations.Descriptors;
 using beldaLor.Domain.Entities.Tiles;
 
 namespace beldaLor.Application.GraphQL.Computations;

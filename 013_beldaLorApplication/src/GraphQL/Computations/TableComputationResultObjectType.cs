@@ -1,4 +1,3 @@
-using qualelia.Computations.Descriptors;
 using beldaLor.Computation.Results;
 using Microsoft.Extensions.Primitives;
 using System.ComponentModel.Design;

@@ -6,7 +6,6 @@ using beldaLor.Application.GraphQL.SignalGroupItems;
 using beldaLor.Computation.Parser;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
-using qualelia.Computations.Descriptors;
 
 namespace beldaLor.Application.GraphQL.SignalGroupItems;
 
