@@ -29,6 +29,7 @@ public static class GraphQLRegistration
             {
                 MaxPageSize = 1000000
             })
+            .AddAuthorization()
             .AddExceptionFilter()
             .ModifyRequestOptions(opt => opt.IncludeExceptionDetails = development)
             .DisableIntrospection(false)

@@ -3,11 +3,13 @@ using System.Text.Json;
 using beldaLor.Infrastructure;
 using beldaLor.Tests.Web;
 using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Storage;
 
 namespace beldaLor.Tests.GraphQL;
 
 /// <summary>
-/// Starts the back end on a folder whose database has the new model's tables, and posts GraphQL
+/// Starts the back end on a folder whose database has the tables of both models, and posts GraphQL
 /// operations to its /graphql.
 /// </summary>
 public static class GraphQlClient
@@ -23,6 +25,10 @@ public static class GraphQlClient
             db.Database.EnsureCreated();
             seed?.Invoke(db);
             db.SaveChanges();
+        }
+        using (OldBeldaLorDbContext db = DbContextHelper.NewOldDbContext($"Data Source={path}", true))
+        {
+            db.GetService<IRelationalDatabaseCreator>().CreateTables();
         }
         SqliteConnection.ClearAllPools();
         return await BackEndHost.StartAsync(folder);

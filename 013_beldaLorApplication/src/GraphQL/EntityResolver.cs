@@ -69,3 +69,25 @@ public abstract class EntityResolver
         where TEntity : Entity =>
         entity ?? throw new DavisException(nameof(GraphQlErrorCode.EntityNotFound), $"{typeof(TEntity).Name} not found.");
 }
+
+public static class EntityRemoval
+{
+    /// <summary>
+    /// Removes the entity the request's id names, if there is one; gives the number of entities
+    /// removed.
+    /// </summary>
+    public static async Task<int> RemoveAsync<TEntity, TRequest>(this BeldaLorDbContext beldaLorDbContext, TRequest request)
+        where TEntity : Entity
+        where TRequest : EntityRequest
+    {
+        var entity = await beldaLorDbContext.FindAsync<TEntity>(request.Id);
+
+        if (entity == null)
+        {
+            return 0;
+        }
+
+        beldaLorDbContext.RemoveEntity(entity);
+        return await beldaLorDbContext.SaveChangesAsync();
+    }
+}

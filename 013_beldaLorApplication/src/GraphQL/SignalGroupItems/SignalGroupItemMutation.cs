@@ -28,7 +28,7 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems
                                    $"{nameof(BeldaLorRole.Administrator)}"})]
         public async Task<GraphQlResponse> DeleteVirtualGroupAsync(
                 VirtualGroupRequest virtualGroupRequest,
-                [ScopedService] BeldaLorDbContext beldaLorDbContext,
+                [Service] BeldaLorDbContext beldaLorDbContext,
                 CancellationToken cancellationToken
             )
         {
@@ -50,7 +50,7 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems
                                    $"{nameof(BeldaLorRole.Administrator)}"})]
         public async Task<GraphQlResponse> DeleteDatFileVectorAsync(
                 DatFileVectorRequest datFileVectorRequest,
-                [ScopedService] BeldaLorDbContext beldaLorDbContext,
+                [Service] BeldaLorDbContext beldaLorDbContext,
                 CancellationToken cancellationToken
             )
         {

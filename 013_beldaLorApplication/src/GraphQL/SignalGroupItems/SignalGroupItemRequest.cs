@@ -1,4 +1,4 @@
-using beldaLor.Domain.Requests;
+using beldaLor.Domain.Entities.SignalGroupItems;
 
 namespace beldaLor.Application.GraphQL.SignalGroupItems
 {
@@ -24,5 +24,19 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems
 
         public string Alias { get; }
 
+        /// <summary>
+        /// Copies the fields every signal group item has onto the given item.
+        /// </summary>
+        protected SignalGroupItem Update(SignalGroupItem signalGroupItem)
+        {
+            signalGroupItem.SyncKey = SyncKey;
+            signalGroupItem.DatasourceId = DatasourceId;
+            signalGroupItem.Name = Name;
+            signalGroupItem.Hidden = Hidden;
+            signalGroupItem.Key = Key;
+            signalGroupItem.Storable = Storable;
+            signalGroupItem.Alias = Alias;
+            return signalGroupItem;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using beldaLor.Domain.Entities.SignalGroupItems;
+
 namespace beldaLor.Application.GraphQL.SignalGroupItems;
 
 /// <summary>
@@ -7,4 +9,12 @@ public abstract class SignalGroupSignalRequest : SignalGroupItemRequest
 {
     public Guid SignalId { get; }
     public Guid SignalGroupId { get; }
+
+    protected SignalGroupSignal Update(SignalGroupSignal signalGroupSignal)
+    {
+        base.Update(signalGroupSignal);
+        signalGroupSignal.SignalId = SignalId;
+        signalGroupSignal.SignalGroupId = SignalGroupId;
+        return signalGroupSignal;
+    }
 }

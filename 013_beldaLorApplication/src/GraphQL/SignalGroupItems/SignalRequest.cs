@@ -1,3 +1,4 @@
+using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Domain.Entities;
 
 namespace beldaLor.Application.GraphQL.SignalGroupItems;
@@ -17,4 +18,19 @@ public abstract class SignalRequest : SignalGroupItemRequest
     public int? DecimalPlaces { get; }
     public bool Active { get; }
     public string Unit { get; }
+
+    protected Signal Update(Signal signal)
+    {
+        base.Update(signal);
+        signal.Comment1 = Comment1;
+        signal.Comment2 = Comment2;
+        signal.XType = XType;
+        signal.Updatable = Updatable;
+        signal.ColorId = ColorId;
+        signal.DataType = DataType;
+        signal.DecimalPlaces = DecimalPlaces;
+        signal.Active = Active;
+        signal.Unit = Unit;
+        return signal;
+    }
 }
