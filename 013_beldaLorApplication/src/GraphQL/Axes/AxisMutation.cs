@@ -3,9 +3,6 @@ using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.Axes;
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.Axes;
 

@@ -1,5 +1,4 @@
 using HotChocolate.Types;
-using beldaLor.Application.GraphQL.SignalTileItems;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.Axes;

@@ -2,9 +2,6 @@ using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.Axes;
 using beldaLor.Domain.Entities.Tiles;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.Axes;
 
@@ -27,4 +24,19 @@ public abstract class AxisRequest : EntityRequest
 	/// </summary>
 	public bool Order { get; }
 	public int Position { get; }
+
+	protected Axis Update(Axis axis)
+	{
+		axis.Relative = Relative;
+		axis.TileId = TileId;
+		axis.Unit = Unit;
+		axis.Name = Name;
+		axis.XType = XType;
+		axis.AutoScale = AutoScale;
+		axis.AxisPosition = AxisPosition;
+		axis.DataType = DataType;
+		axis.Order = Order;
+		axis.Position = Position;
+		return axis;
+	}
 }

@@ -1,7 +1,4 @@
 using beldaLor.Domain.Entities.Axes;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.Axes;
 

@@ -1,8 +1,5 @@
 using AutoMapper;
 using beldaLor.Domain.Entities.Axes;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.Axes;
 

@@ -1,9 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.Axes;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Domain.ValueObjects.Nullable;
 
 namespace beldaLor.Application.GraphQL.Axes;
 

@@ -1,14 +1,9 @@
 using AutoMapper;
 using beldaLor.Application.GraphQL.Axes;
 using beldaLor.Application.GraphQL.SignalGroupItems;
-using beldaLor.Application.GraphQL.SignalTileItems;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Entities.SignalTileItems;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.AxisSignalGroupItems;
 

@@ -1,11 +1,9 @@
 using HotChocolate.Types;
 using beldaLor.Application.GraphQL.Axes;
 using beldaLor.Application.GraphQL.SignalGroupItems;
-using beldaLor.Application.GraphQL.SignalTileItems;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Entities.SignalTileItems;
 using beldaLor.Domain.Entities.Tiles;
 
 namespace beldaLor.Application.GraphQL.AxisSignalGroupItems;

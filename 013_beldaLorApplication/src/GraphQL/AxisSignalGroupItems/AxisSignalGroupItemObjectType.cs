@@ -2,11 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using beldaLor.Application.GraphQL.Axes;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.Tiles;
-using beldaLor.Domain.ValueObjects;
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.AxisSignalGroupItems;
 

@@ -1,8 +1,5 @@
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
 using beldaLor.Domain.Entities.SignalGroupItems;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.AxisSignalGroupItems;
 
@@ -13,4 +10,11 @@ public abstract class AxisSignalGroupItemRequest : EntityRequest
 {
 	public Guid AxisId { get; }
 	public Guid SignalGroupItemId { get; }
+
+	protected AxisSignalGroupItem Update(AxisSignalGroupItem axisSignalGroupItem)
+	{
+		axisSignalGroupItem.AxisId = AxisId;
+		axisSignalGroupItem.SignalGroupItemId = SignalGroupItemId;
+		return axisSignalGroupItem;
+	}
 }

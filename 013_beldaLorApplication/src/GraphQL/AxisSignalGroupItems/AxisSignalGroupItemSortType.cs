@@ -1,8 +1,5 @@
 using HotChocolate.Data.Sorting;
 using beldaLor.Domain.Entities.AxisSignalGroupItems;
-using beldaLor.Domain.Repositories;
-using beldaLor.Domain.Services;
-using beldaLor.Infrastructure.Authentication.Authentication;
 
 namespace beldaLor.Application.GraphQL.AxisSignalGroupItems;
 

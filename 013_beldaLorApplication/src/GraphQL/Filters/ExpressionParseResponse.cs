@@ -1,4 +1,3 @@
-using beldaLor.Domain.HdServices;
 
 namespace beldaLor.Application.GraphQL.Filters;
 

@@ -1,16 +1,12 @@
 using AutoMapper;
 using AutoMapper.QueryableExtensions;
 using beldaLor.Domain.Entities;
-using beldaLor.Domain.Entities.Connections;
 using beldaLor.Domain.Entities.FolderItems;
 using beldaLor.Domain.Entities.Settings;
 using beldaLor.Application.GraphQL.Tiles;
 using beldaLor.Application.Services;
-using beldaLor.Computation.DataProcessing;
 using beldaLor.Infrastructure;
 using beldaLor.Domain.OldEntities;
-using beldaLor.Infrastructure.Analysis;
-using beldaLor.Infrastructure.FileConversion;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;

@@ -1,6 +1,5 @@
 using HotChocolate.Types;
 
-using beldaLor.Domain.Descriptors;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.SignalGroupItems;
 

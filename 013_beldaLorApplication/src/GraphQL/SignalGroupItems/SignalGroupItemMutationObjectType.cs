@@ -1,7 +1,5 @@
 using HotChocolate.Types;
 using beldaLor.Application.GraphQL.Computations;
-using beldaLor.Domain.Requests.SignalGroupItems;
-using beldaLor.Domain.Requests.SignalGroupItems.SegmentFileUnits;
 
 namespace beldaLor.Application.GraphQL.SignalGroupItems
 {

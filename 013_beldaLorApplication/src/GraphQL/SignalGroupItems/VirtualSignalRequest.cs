@@ -3,7 +3,6 @@ using HotChocolate.Language;
 using HotChocolate.Types;
 using beldaLor.Application;
 using beldaLor.Application.GraphQL.SignalGroupItems;
-using beldaLor.Computation.Parser;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
 

@@ -47,4 +47,26 @@ public abstract class ManagedTileSignalGroupItemRequest : TileSignalGroupItemReq
     public DashStyle DashStyle { get; }
 
     public bool Hidden { get; }
+
+    protected ManagedTileSignalGroupItem Update(ManagedTileSignalGroupItem managedTileSignalGroupItem)
+    {
+        base.Update(managedTileSignalGroupItem);
+        managedTileSignalGroupItem.XAxisId = XAxisId;
+        managedTileSignalGroupItem.XAxisPosition = XAxisPosition;
+        managedTileSignalGroupItem.YAxisId = YAxisId;
+        managedTileSignalGroupItem.YAxisPosition = YAxisPosition;
+        managedTileSignalGroupItem.ZAxisId = ZAxisId;
+        managedTileSignalGroupItem.ZAxisPosition = ZAxisPosition;
+        managedTileSignalGroupItem.ColorAxisId = ColorAxisId;
+        managedTileSignalGroupItem.ColorAxisPosition = ColorAxisPosition;
+        managedTileSignalGroupItem.Hidden = Hidden;
+        managedTileSignalGroupItem.ColorId = ColorId;
+        managedTileSignalGroupItem.DecimalPlaces = DecimalPlaces;
+        managedTileSignalGroupItem.AggregationType = AggregationType;
+        managedTileSignalGroupItem.DashStyle = DashStyle;
+        managedTileSignalGroupItem.IdentStyle = IdentStyle;
+        managedTileSignalGroupItem.ColorSignalGroupItemId = ColorSignalGroupItemId;
+        managedTileSignalGroupItem.ConditionalColoring = ConditionalColoring;
+        return managedTileSignalGroupItem;
+    }
 }

@@ -1,3 +1,4 @@
+using beldaLor.Domain.Entities.TileSignalGroupItems;
 using System;
 
 namespace beldaLor.Application.GraphQL.TileSignalGroupItems;
@@ -14,4 +15,13 @@ public abstract class TileSignalGroupItemRequest : EntityRequest
     public Guid SignalGroupItemId { get; }
         
     public int Position { get; }
+
+    protected TileSignalGroupItem Update(TileSignalGroupItem tileSignalGroupItem)
+    {
+        tileSignalGroupItem.TileId = TileId;
+        tileSignalGroupItem.Deprecated = Deprecated;
+        tileSignalGroupItem.SignalGroupItemId = SignalGroupItemId;
+        tileSignalGroupItem.Position = Position;
+        return tileSignalGroupItem;
+    }
 }
