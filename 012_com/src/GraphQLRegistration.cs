@@ -19,6 +19,7 @@ public static class GraphQLRegistration
         var server = builder.AddQueryType<QueryObjectType>()
             .AddMutationType<MutationObjectType>()
             .AddMutationConventions()
+            .AddSubscriptionType<SubscriptionObjectType>()
             .AddRootFields()
             .TryAddTypeInterceptor<EntityFieldsInterceptor>()
             .AddInMemorySubscriptions()

@@ -45,20 +45,12 @@ public static class RootFieldsRegistration
         return null;
     }
 
-    /// <summary>
-    /// Adds the root extensions, and the subscription root once a feature holds subscription
-    /// fields: a root without fields is no valid type.
-    /// </summary>
     public static IRequestExecutorBuilder AddRootFields(this IRequestExecutorBuilder builder)
     {
         foreach (Type rootFields in RootFieldClasses)
         {
             builder.AddTypeExtension(GraphQlTypes.FirstOrDefault(t => RootFieldsOf(t) == rootFields)
                                      ?? typeof(ObjectTypeExtension<>).MakeGenericType(rootFields));
-        }
-        if (RootFieldClasses.Any(t => RootOf(t.Name) == OperationTypeNames.Subscription))
-        {
-            builder.AddSubscriptionType<SubscriptionObjectType>();
         }
         return builder.TryAddTypeInterceptor<RootTypeInterceptor>();
     }
