@@ -10,6 +10,12 @@ namespace beldaLor.Infrastructure
     public class BeldaLorMigrationsAssembly : MigrationsAssembly
     {
         private readonly IServiceProvider _serviceProvider;
+        /// <summary>
+        /// Migrations that take an IServiceProvider rewrite data in their Up, through a context of
+        /// their own. One instance is kept per migration, so the rewrite runs once even when the
+        /// migration is created again (see DbContextHelper.Migrate).
+        /// </summary>
+        private readonly Dictionary<TypeInfo, Migration> _serviceProviderMigrations = new();
 
         public BeldaLorMigrationsAssembly(
             ICurrentDbContext currentContext,
@@ -36,7 +42,13 @@ namespace beldaLor.Infrastructure
 
             if (migrationClass.GetConstructor(new[] { typeof(IServiceProvider) }) != null)
             {
+                if (_serviceProviderMigrations.TryGetValue(migrationClass, out var created))
+                {
+                    return created;
+                }
+
                 var migration = (Migration)Activator.CreateInstance(migrationClass.AsType(), [_serviceProvider])!;
+                _serviceProviderMigrations.Add(migrationClass, migration);
                 // ActiveProvider is set here because this path bypasses the base factory that
                 // would otherwise assign it.
                 migration.ActiveProvider = activeProvider;

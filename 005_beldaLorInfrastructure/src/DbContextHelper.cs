@@ -1,5 +1,6 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Storage;
 
@@ -48,13 +49,51 @@ namespace beldaLor.Infrastructure
         {
             using (var db = NewOldDbContext(connectionString, true))
             {
-                db.Database.Migrate();
+                Migrate(db);
             }
 
             using (var newDb = NewDbContext(connectionString, true))
             {
-                newDb.Database.Migrate();
+                Migrate(newDb);
             }
+        }
+
+        /// <summary>
+        /// Applies the pending migrations of the context up to targetMigrationId (all when null).
+        /// The migrator runs all of them in one transaction, while a migration that takes an
+        /// IServiceProvider rewrites data in its Up through a connection of its own, which SQLite
+        /// would block. So the schema is first brought up to just before such a migration and its
+        /// Up is run then, outside the migrator's transaction; the migrator then records it.
+        /// </summary>
+        public static void Migrate(DbContext dbContext, string? targetMigrationId = null)
+        {
+            var migrator = dbContext.GetService<IMigrator>();
+            var migrationsAssembly = dbContext.GetService<IMigrationsAssembly>();
+            var applied = dbContext.Database.GetAppliedMigrations().ToHashSet();
+            var target = targetMigrationId is null ? null : migrationsAssembly.GetMigrationId(targetMigrationId);
+            string? previous = null;
+
+            foreach (var (id, migrationClass) in migrationsAssembly.Migrations)
+            {
+                if (target is not null && string.CompareOrdinal(id, target) > 0)
+                {
+                    break;
+                }
+
+                if (!applied.Contains(id) && migrationClass.GetConstructor(new[] { typeof(IServiceProvider) }) != null)
+                {
+                    if (previous is not null)
+                    {
+                        migrator.Migrate(previous);
+                    }
+
+                    _ = migrationsAssembly.CreateMigration(migrationClass, dbContext.Database.ProviderName!).UpOperations;
+                }
+
+                previous = id;
+            }
+
+            migrator.Migrate(targetMigrationId);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using beldaLor.Domain.OldEntities;
-using beldaLor.Domain.Settings;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;

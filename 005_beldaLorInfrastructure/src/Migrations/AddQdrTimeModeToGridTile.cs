@@ -26,6 +26,94 @@ namespace beldaLor.Infrastructure.Migrations
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.CreateTable(
+                name: "GridTile",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TileId = table.Column<int>(type: "INTEGER", nullable: false),
+                    AutoRefresh = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_GridTile", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_GridTile_Tiles_TileId",
+                        column: x => x.TileId,
+                        principalTable: "Tiles",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_GridTile_TileId",
+                table: "GridTile",
+                column: "TileId",
+                unique: true);
+
+            migrationBuilder.CreateTable(
+                name: "GridTileItem",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    GridId = table.Column<int>(type: "INTEGER", nullable: true),
+                    Aggregator = table.Column<string>(type: "TEXT", nullable: true),
+                    DecimalPlaces = table.Column<int>(type: "INTEGER", nullable: true),
+                    H = table.Column<int>(type: "INTEGER", nullable: false),
+                    Key = table.Column<string>(type: "TEXT", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    W = table.Column<int>(type: "INTEGER", nullable: false),
+                    X = table.Column<int>(type: "INTEGER", nullable: false),
+                    Y = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_GridTileItem", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_GridTileItem_GridTile_GridId",
+                        column: x => x.GridId,
+                        principalTable: "GridTile",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_GridTileItem_GridId",
+                table: "GridTileItem",
+                column: "GridId");
+
+            migrationBuilder.CreateTable(
+                name: "PdcConfigurations",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Comment = table.Column<string>(type: "TEXT", nullable: true),
+                    LstPath = table.Column<string>(type: "TEXT", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    PdoPath = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PdcConfigurations", x => x.Id);
+                });
+
+            migrationBuilder.AddColumn<bool>(
+                name: "LastFileSignals",
+                table: "LinechartTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<int>(
+                name: "GridId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
             migrationBuilder.AddColumn<bool>(
                 name: "QdrTimeMode",
                 table: "GridTile",

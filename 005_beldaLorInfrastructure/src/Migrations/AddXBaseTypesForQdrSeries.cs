@@ -6,6 +6,32 @@ namespace beldaLor.Infrastructure.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.AddColumn<int>(
+                name: "DatasourceId",
+                table: "EventDefs",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "UseEvents",
+                table: "HeatmapTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "QdrTimeMode",
+                table: "LinechartTiles",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "UseEvents",
+                table: "LinechartTiles",
+                type: "INTEGER",
+                nullable: false);
+
             // Nullable text column, so existing series keep working with no value set.
             migrationBuilder.AddColumn<string>(
                 name: "XBaseTypes",

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace beldaLor.Infrastructure.Migrations
 {
-    [DbContext(typeof(OldBeldaLorDbContext))]
-    [Migration("20210130235006_AddedDashboardState")]
     public partial class AddedDashboardState : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

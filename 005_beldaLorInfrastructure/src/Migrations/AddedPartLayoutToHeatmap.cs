@@ -1,7 +1,5 @@
 using System;
 using beldaLor.Domain.OldEntities;
-using Infrastructure.OldEntities;
-using Infrastructure.Persistence;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

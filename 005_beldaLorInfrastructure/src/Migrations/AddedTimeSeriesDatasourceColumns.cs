@@ -22,6 +22,82 @@ namespace beldaLor.Infrastructure.Migrations
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.CreateTable(
+                name: "DatasourceRolePermissions",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Access = table.Column<string>(type: "TEXT", nullable: false),
+                    DatasourceId = table.Column<int>(type: "INTEGER", nullable: false),
+                    RoleId = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DatasourceRolePermissions", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_DatasourceRolePermissions_AspNetRoles_RoleId",
+                        column: x => x.RoleId,
+                        principalTable: "AspNetRoles",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_DatasourceRolePermissions_Datasources_DatasourceId",
+                        column: x => x.DatasourceId,
+                        principalTable: "Datasources",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DatasourceRolePermissions_DatasourceId",
+                table: "DatasourceRolePermissions",
+                column: "DatasourceId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DatasourceRolePermissions_RoleId",
+                table: "DatasourceRolePermissions",
+                column: "RoleId");
+
+            migrationBuilder.CreateTable(
+                name: "DatasourceUserPermissions",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Access = table.Column<string>(type: "TEXT", nullable: false),
+                    DatasourceId = table.Column<int>(type: "INTEGER", nullable: false),
+                    UserId = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DatasourceUserPermissions", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_DatasourceUserPermissions_AspNetUsers_UserId",
+                        column: x => x.UserId,
+                        principalTable: "AspNetUsers",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_DatasourceUserPermissions_Datasources_DatasourceId",
+                        column: x => x.DatasourceId,
+                        principalTable: "Datasources",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DatasourceUserPermissions_DatasourceId",
+                table: "DatasourceUserPermissions",
+                column: "DatasourceId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DatasourceUserPermissions_UserId",
+                table: "DatasourceUserPermissions",
+                column: "UserId");
+
             // Nullable, so existing rows get NULL and no default is needed; a source without a
             // timestamp column simply keeps NULL here.
             migrationBuilder.AddColumn<string>(

@@ -1,7 +1,7 @@
 using System;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using beldaLor.Persistence.Contexts;
 
 namespace beldaLor.Infrastructure.Migrations
 {

@@ -18,6 +18,14 @@ namespace beldaLor.Infrastructure.Migrations
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.AddColumn<string>(
+                name: "AxisKey",
+                table: "Series",
+                type: "TEXT",
+                nullable: true);
+
             // this is necessary, since old references will trigger a deserialization error
             migrationBuilder.Sql("update Filters set ReferenceData = null where ReferenceData is not null");
         }

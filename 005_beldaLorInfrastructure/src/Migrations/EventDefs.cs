@@ -21,6 +21,425 @@ namespace beldaLor.Infrastructure.Migrations
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.CreateTable(
+                name: "BarchartTiles",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TileId = table.Column<int>(type: "INTEGER", nullable: false),
+                    Aggregator = table.Column<string>(type: "TEXT", nullable: true),
+                    AutoRefresh = table.Column<bool>(type: "INTEGER", nullable: false),
+                    CategoryLimit = table.Column<int>(type: "INTEGER", nullable: true),
+                    DisplayMode = table.Column<int>(type: "INTEGER", nullable: false),
+                    LegendInTiledMode = table.Column<bool>(type: "INTEGER", nullable: false),
+                    PercentageMode = table.Column<bool>(type: "INTEGER", nullable: false),
+                    ShowOthers = table.Column<bool>(type: "INTEGER", nullable: false),
+                    SortMode = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_BarchartTiles", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_BarchartTiles_Tiles_TileId",
+                        column: x => x.TileId,
+                        principalTable: "Tiles",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_BarchartTiles_TileId",
+                table: "BarchartTiles",
+                column: "TileId",
+                unique: true);
+
+            migrationBuilder.CreateTable(
+                name: "BulletchartTiles",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TileId = table.Column<int>(type: "INTEGER", nullable: false),
+                    AutoRefresh = table.Column<bool>(type: "INTEGER", nullable: false),
+                    LegendInTiledMode = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Max = table.Column<double>(type: "REAL", nullable: true),
+                    Min = table.Column<double>(type: "REAL", nullable: true),
+                    MostRecentValue = table.Column<bool>(type: "INTEGER", nullable: false),
+                    ScaleAuto = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_BulletchartTiles", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_BulletchartTiles_Tiles_TileId",
+                        column: x => x.TileId,
+                        principalTable: "Tiles",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_BulletchartTiles_TileId",
+                table: "BulletchartTiles",
+                column: "TileId",
+                unique: true);
+
+            migrationBuilder.CreateTable(
+                name: "DashboardSettings",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DashboardId = table.Column<int>(type: "INTEGER", nullable: false),
+                    UserId = table.Column<int>(type: "INTEGER", nullable: false),
+                    AutoRefresh = table.Column<bool>(type: "INTEGER", nullable: false),
+                    AutoRefreshSeconds = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DashboardSettings", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_DashboardSettings_AspNetUsers_UserId",
+                        column: x => x.UserId,
+                        principalTable: "AspNetUsers",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_DashboardSettings_Dashboards_DashboardId",
+                        column: x => x.DashboardId,
+                        principalTable: "Dashboards",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DashboardSettings_DashboardId",
+                table: "DashboardSettings",
+                column: "DashboardId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DashboardSettings_UserId",
+                table: "DashboardSettings",
+                column: "UserId");
+
+            migrationBuilder.CreateTable(
+                name: "DatasourceColumns",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DatasourceId = table.Column<int>(type: "INTEGER", nullable: false),
+                    DecimalPlaces = table.Column<int>(type: "INTEGER", nullable: true),
+                    Hidden = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Key = table.Column<string>(type: "TEXT", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Unit = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DatasourceColumns", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_DatasourceColumns_Datasources_DatasourceId",
+                        column: x => x.DatasourceId,
+                        principalTable: "Datasources",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DatasourceColumns_DatasourceId",
+                table: "DatasourceColumns",
+                column: "DatasourceId");
+
+            migrationBuilder.CreateTable(
+                name: "HeatmapTiles",
+                columns: table => new
+                {
+                    Id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TileId = table.Column<int>(type: "INTEGER", nullable: false),
+                    AutoRefresh = table.Column<bool>(type: "INTEGER", nullable: false),
+                    LegendInTiledMode = table.Column<bool>(type: "INTEGER", nullable: false),
+                    ReverseColoring = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_HeatmapTiles", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_HeatmapTiles_Tiles_TileId",
+                        column: x => x.TileId,
+                        principalTable: "Tiles",
+                        principalColumn: "Id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_HeatmapTiles_TileId",
+                table: "HeatmapTiles",
+                column: "TileId",
+                unique: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "DataEncoderOptions",
+                table: "AspNetUsers",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Language",
+                table: "AspNetUsers",
+                type: "TEXT",
+                nullable: false);
+
+            migrationBuilder.AddColumn<string>(
+                name: "UnitSystem",
+                table: "AspNetUsers",
+                type: "TEXT",
+                nullable: false);
+
+            migrationBuilder.AddColumn<int>(
+                name: "HeatmapId",
+                table: "Axis",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "IntegratedSecurity",
+                table: "DatasourceConnections",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Type",
+                table: "DatasourceConnections",
+                type: "TEXT",
+                nullable: false);
+
+            migrationBuilder.AddColumn<int>(
+                name: "ConnectionId",
+                table: "Datasources",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<string>(
+                name: "DatPassword",
+                table: "Datasources",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "DatPathFrom",
+                table: "Datasources",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "DatPathReplace",
+                table: "Datasources",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<string>(
+                name: "DatPathTo",
+                table: "Datasources",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "PdfPathFrom",
+                table: "Datasources",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "PdfPathReplace",
+                table: "Datasources",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<string>(
+                name: "PdfPathTo",
+                table: "Datasources",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "DatasourceId",
+                table: "Filters",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "FileCount",
+                table: "Filters",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "IsRelative",
+                table: "Filters",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Key",
+                table: "Filters",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Name",
+                table: "Filters",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<double>(
+                name: "NumMultiRangeEnd",
+                table: "Filters",
+                type: "REAL",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "RelativeDate",
+                table: "Filters",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Text",
+                table: "Filters",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "TileId",
+                table: "Filters",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Values",
+                table: "Filters",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "LegendInTiledMode",
+                table: "GaugeTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "LegendInTiledMode",
+                table: "HistogramTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "RangeAuto",
+                table: "HistogramTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<double>(
+                name: "RangeEnd",
+                table: "HistogramTiles",
+                type: "REAL",
+                nullable: true);
+
+            migrationBuilder.AddColumn<double>(
+                name: "RangeStart",
+                table: "HistogramTiles",
+                type: "REAL",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "DatFileMode",
+                table: "LinechartTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "LegendInTiledMode",
+                table: "LinechartTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<int>(
+                name: "CategoryLimit",
+                table: "PiechartTiles",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "LegendInTiledMode",
+                table: "PiechartTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "ShowOthers",
+                table: "PiechartTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "LegendInTiledMode",
+                table: "ScatterchartTiles",
+                type: "INTEGER",
+                nullable: false);
+
+            migrationBuilder.AddColumn<int>(
+                name: "BarchartId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "BulletchartId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "CategorizedBarchartId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "HeatmapId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "LegendedHeatmapId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "LegendedLinechartId",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "Ordinal",
+                table: "Series",
+                type: "INTEGER",
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "XBaseType",
+                table: "Series",
+                type: "TEXT",
+                nullable: true);
+
             ( migrationBuilder ).AddColumn<int>(
                 name: "EndEventId",
                 table: "Filters",

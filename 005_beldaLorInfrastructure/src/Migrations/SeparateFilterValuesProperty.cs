@@ -13,6 +13,14 @@ namespace beldaLor.Infrastructure.Migrations { [DbContext(typeof(OldBeldaLorDbCo
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.AddColumn<string>(
+                name: "Timezone",
+                table: "AspNetUsers",
+                type: "TEXT",
+                nullable: true);
+
             // TimestampEnd and TimestampStart are nullable long columns. Existing filter rows get
             // NULL, so no default value or data copy is needed when the columns are added.
             migrationBuilder.AddColumn<long>(

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore;
-using beldaLor.Infrastructure.Persistence.DbContext.BeldaLorDbContext;
 
 #nullable disable
 

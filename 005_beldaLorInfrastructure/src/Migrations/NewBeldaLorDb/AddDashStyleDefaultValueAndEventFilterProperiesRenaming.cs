@@ -2,8 +2,6 @@ using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using beldaLor.Infrastructure.Persistence.NewBeldaLorDb;
-using beldaLor.Domain.Enums;
 
 #nullable disable
 

@@ -1,5 +1,4 @@
 using beldaLor.Domain.Entities;
-using beldaLor.Infrastructure.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

@@ -1,7 +1,6 @@
 #nullable disable
 
 using System;
-using beldaLor.Infrastructure.Persistence;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

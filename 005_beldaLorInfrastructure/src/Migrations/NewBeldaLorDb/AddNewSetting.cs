@@ -1,7 +1,7 @@
 using System;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore;
-using beldaLor.Infrastructure.Persistence;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 
 #nullable disable
 

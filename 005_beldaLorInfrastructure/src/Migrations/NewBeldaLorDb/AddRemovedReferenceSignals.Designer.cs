@@ -8,7 +8,6 @@ using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.Filters;
 using beldaLor.Domain.Entities.FolderItems;
 using beldaLor.Domain.Entities.Settings;
-using beldaLor.Domain.Entities.Settings.DownloadSetting;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Domain.Entities.Tiles;
 

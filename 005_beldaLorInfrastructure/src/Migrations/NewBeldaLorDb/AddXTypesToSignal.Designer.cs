@@ -16,6 +16,14 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // On a new database: the tables and columns that this migration's target model holds and no
+            // earlier Up creates (their own migrations are not part of this history) are created first.
+            migrationBuilder.AddColumn<string>(
+                name: "TileId",
+                table: "NewAxes",
+                type: "TEXT",
+                nullable: false);
+
             migrationBuilder.AddColumn<string>(
                 name: "SupportedXTypes",
                 table: "NewSignalGroupItems",

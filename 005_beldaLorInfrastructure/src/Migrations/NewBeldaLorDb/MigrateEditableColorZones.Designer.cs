@@ -1,5 +1,4 @@
 using System;
-using beldaLor.Infrastructure.Persistence.NewDbContext;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using beldaLor.Infrastructure.Data;
 
 #nullable disable
 

@@ -15,6 +15,14 @@ public class MigrateSignalStructureEntities : Migration
     /// <inheritdoc />
     protected override void Up(MigrationBuilder migrationBuilder)
     {
+        // On a new database: the discriminator column that AddSignalStructureEntities created as
+        // AxisDiscriminator carries its later name in this migration's target model and in the
+        // inserts below (the migration that renamed it is not part of this history).
+        migrationBuilder.RenameColumn(
+            name: "AxisDiscriminator",
+            table: "NewAxisSignalGroupItems",
+            newName: "AxisSignalGroupItemDiscriminator");
+
         // The whole migration runs as one SQL batch, and its steps depend on each other's order.
         // Virtual signals get their groups and functions before any data type is converted, so the
         // functions copy the old DataType codes and those codes are converted together with

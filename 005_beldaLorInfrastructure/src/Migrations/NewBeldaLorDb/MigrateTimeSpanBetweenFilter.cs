@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
 {
-    [DbContext(typeof(BeldaLorDbContext))]
-    [Migration("20230706091510_MigrateTimeSpanBetweenFilter")]
     public partial class MigrateTimeSpanBetweenFilter : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
 {
-    [DbContext(typeof(BeldaLorDbContext))]
-    [Migration("20240215162070_RemoveOutdatedSignalStructureEntities")]
     public partial class RemoveOutdatedSignalStructureEntities : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

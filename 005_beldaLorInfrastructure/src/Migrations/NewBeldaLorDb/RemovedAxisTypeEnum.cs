@@ -1,7 +1,7 @@
 using System;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
-using beldaLor.Infrastructure.Persistence.BeldaLorDatabase;
 
 #nullable disable
 

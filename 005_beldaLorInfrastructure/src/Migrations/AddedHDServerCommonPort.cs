@@ -1,17 +1,16 @@
 using System;
-using beldaLor.Database;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
-namespace beldaLor.Database.Migrations
+namespace beldaLor.Infrastructure.Migrations
 {
     /// <summary>
     /// These attributes bind this migration to BeldaLorDbContext and give it its id. The timestamp
     /// prefix of the id decides where this step runs among the other migrations, so the id must
     /// stay unchanged once the step has been applied to a database.
     /// </summary>
-    [DbContext(typeof(BeldaLorDbContext))]
+    [DbContext(typeof(OldBeldaLorDbContext))]
     [Migration("20210224072738_AddedHDServerCommonPort")]
     public class AddedHDServerCommonPort : Migration
     {

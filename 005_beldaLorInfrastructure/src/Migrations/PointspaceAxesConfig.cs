@@ -1,8 +1,10 @@
 #pragma warning disable 1591
 
-namespace beldaLor.Database.Migrations
+using Microsoft.EntityFrameworkCore;
+
+namespace beldaLor.Infrastructure.Migrations
 {
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(global::beldaLor.Database.BeldaLorDbContext))]
+    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(global::beldaLor.Infrastructure.OldBeldaLorDbContext))]
     [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20180507172252_PointspaceAxesConfig")]
     public class PointspaceAxesConfig : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {

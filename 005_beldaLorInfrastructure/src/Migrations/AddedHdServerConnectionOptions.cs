@@ -2,10 +2,9 @@ using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using beldaLor.Database;
 
-namespace beldaLor.Database.Migrations {
-    [DbContext(typeof(BeldaLorDbContext))]
+namespace beldaLor.Infrastructure.Migrations {
+    [DbContext(typeof(OldBeldaLorDbContext))]
     [Migration("20200923075058_AddedHdServerConnectionOptions")]
     public class AddedHdServerConnectionOptions : Migration {
         /// <summary>

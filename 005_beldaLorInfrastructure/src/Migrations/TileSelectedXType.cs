@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 
-namespace beldaLor.Database.Migrations
+namespace beldaLor.Infrastructure.Migrations
 {
     public partial class TileSelectedXType : Migration
     {

@@ -1,13 +1,12 @@
 using System;
-using beldaLor.Database;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 
-namespace beldaLor.Database.Migrations
+namespace beldaLor.Infrastructure.Migrations
 {
-    [DbContext(typeof(BeldaLorDbContext))]
+    [DbContext(typeof(OldBeldaLorDbContext))]
     [Migration("20210415153512_TileSelectedXType")]
     partial class TileSelectedXType
     {

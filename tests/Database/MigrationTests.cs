@@ -1,0 +1,66 @@
+using beldaLor.Domain.Entities;
+using beldaLor.Infrastructure;
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace beldaLor.Tests.Database;
+
+public class MigrationTests
+{
+    [Fact]
+    public void FreshDatabaseIsCreatedThroughBothChainsAndASecondStartMigratesNothing()
+    {
+        string connectionString = MigratedDatabase.NewCopy();
+        try
+        {
+            List<string> oldIds, newIds;
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                oldIds = db.GetService<IMigrationsAssembly>().Migrations.Keys.ToList();
+                newIds = newDb.GetService<IMigrationsAssembly>().Migrations.Keys.ToList();
+                Assert.Empty(db.Database.GetPendingMigrations());
+                Assert.Empty(newDb.Database.GetPendingMigrations());
+                Assert.False(db.Database.HasPendingModelChanges());
+
+                // The old chain ran first: its ids stand before the new chain's in the history.
+                Assert.Equal(oldIds.Concat(newIds), HistoryInOrder(newDb));
+
+                // The new chain's data migrations seed the colours.
+                Assert.NotEmpty(newDb.Colors);
+                newDb.WorkShifts.Add(new WorkShift(Guid.NewGuid(), 3600, "Night", 1, 0, 0));
+                newDb.SaveChanges();
+            }
+
+            DbContextHelper.MigrateDatabase(connectionString);
+
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                Assert.Equal(oldIds.Count + newIds.Count, HistoryInOrder(newDb).Count);
+                Assert.Equal("Night", newDb.WorkShifts.Single().Name);
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    private static List<string> HistoryInOrder(DbContext db)
+    {
+        var connection = (SqliteConnection)db.Database.GetDbConnection();
+        db.Database.OpenConnection();
+        using var command = connection.CreateCommand();
+        command.CommandText = "select MigrationId from __EFMigrationsHistory order by rowid";
+        using var reader = command.ExecuteReader();
+        var ids = new List<string>();
+        while (reader.Read())
+        {
+            ids.Add(reader.GetString(0));
+        }
+
+        return ids;
+    }
+}
