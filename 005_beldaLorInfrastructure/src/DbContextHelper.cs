@@ -47,6 +47,9 @@ namespace beldaLor.Infrastructure
         /// </summary>
         public static void MigrateDatabase(string connectionString)
         {
+            // SQLite creates the file, not the folders above it (db/ of a fresh data folder).
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(new SqliteConnectionStringBuilder(connectionString).DataSource))!);
+
             using (var db = NewOldDbContext(connectionString, true))
             {
                 Migrate(db);

@@ -11,7 +11,8 @@ public static class MigratedDatabase
 {
     private static readonly Lazy<string> Template = new(() =>
     {
-        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "template.db");
+        // The db folder does not exist yet, as in a fresh data folder.
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "db", "template.db");
         DbContextHelper.MigrateDatabase($"Data Source={path}");
         SqliteConnection.ClearAllPools();
         return path;
