@@ -6,8 +6,9 @@ namespace beldaLor.Infrastructure.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // On a new database: the tables and columns that this migration's target model holds and no
-            // earlier Up creates (their own migrations are not part of this history) are created first.
+            // On a new database: the tables and columns that this migration's target model holds
+            // and no earlier Up creates (their own migrations are not part of this history) are
+            // created first.
             migrationBuilder.AddColumn<int>(
                 name: "DatasourceId",
                 table: "EventDefs",

@@ -22,8 +22,9 @@ namespace beldaLor.Infrastructure.Migrations
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // On a new database: the tables and columns that this migration's target model holds and no
-            // earlier Up creates (their own migrations are not part of this history) are created first.
+            // On a new database: the tables and columns that this migration's target model holds
+            // and no earlier Up creates (their own migrations are not part of this history) are
+            // created first.
             migrationBuilder.CreateTable(
                 name: "DatasourceRolePermissions",
                 columns: table => new

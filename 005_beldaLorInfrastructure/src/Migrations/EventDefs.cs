@@ -21,8 +21,9 @@ namespace beldaLor.Infrastructure.Migrations
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // On a new database: the tables and columns that this migration's target model holds and no
-            // earlier Up creates (their own migrations are not part of this history) are created first.
+            // On a new database: the tables and columns that this migration's target model holds
+            // and no earlier Up creates (their own migrations are not part of this history) are
+            // created first.
             migrationBuilder.CreateTable(
                 name: "BarchartTiles",
                 columns: table => new

@@ -28,8 +28,9 @@ namespace beldaLor.Infrastructure.Migrations
                     ExactValue = table.Column<double>(nullable: true),
                     HeatmapScalingFromId = table.Column<int>(nullable: true),
                     HeatmapScalingToId = table.Column<int>(nullable: true),
-                    // These three come from the later model (see the end of Up): SQLite takes the
-                    // foreign keys of a table created in the same migration only in its CREATE TABLE.
+                    // These three come from the later model (see the end of Up): SQLite takes
+                    // the foreign keys of a table created in the same migration only in its
+                    // CREATE TABLE.
                     GaugeMaxId = table.Column<int>(type: "INTEGER", nullable: true),
                     GaugeMinId = table.Column<int>(type: "INTEGER", nullable: true),
                     Guid = table.Column<string>(type: "TEXT", nullable: true)

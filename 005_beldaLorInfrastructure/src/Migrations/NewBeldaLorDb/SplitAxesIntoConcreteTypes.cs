@@ -9,8 +9,9 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // On a new database: the tables and columns that this migration's target model holds and no
-            // earlier Up creates (their own migrations are not part of this history) are created first.
+            // On a new database: the tables and columns that this migration's target model holds
+            // and no earlier Up creates (their own migrations are not part of this history) are
+            // created first.
             // NewAxes, as it stood before this migration (with the TileId that Down restores), is
             // created by SQL: the foreign keys that this Up adds to it would otherwise be put into its
             // CREATE TABLE ahead of their columns.
