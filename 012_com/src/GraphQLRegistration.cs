@@ -19,8 +19,8 @@ public static class GraphQLRegistration
         var server = builder.AddQueryType<QueryObjectType>()
             .AddMutationType<MutationObjectType>()
             .AddMutationConventions()
-            .AddSubscriptionType<SubscriptionObjectType>()
             .AddRootFields()
+            .TryAddTypeInterceptor<EntityFieldsInterceptor>()
             .AddInMemorySubscriptions()
             .AddFiltering()
             .AddSorting()
@@ -29,8 +29,10 @@ public static class GraphQLRegistration
             {
                 MaxPageSize = 1000000
             })
+            .AddAuthorization()
             .AddExceptionFilter()
             .ModifyRequestOptions(opt => opt.IncludeExceptionDetails = development)
+            .DisableIntrospection(false)
             .ModifyCostOptions(opt => opt.EnforceCostLimits = false);
 
         return builder;
