@@ -1,16 +1,15 @@
 using System.Net.Http.Json;
 using System.Text.Json;
 using beldaLor.Infrastructure;
+using beldaLor.Tests.Database;
 using beldaLor.Tests.Web;
 using Microsoft.Data.Sqlite;
-using Microsoft.EntityFrameworkCore.Infrastructure;
-using Microsoft.EntityFrameworkCore.Storage;
 
 namespace beldaLor.Tests.GraphQL;
 
 /// <summary>
-/// Starts the back end on a folder whose database has the tables of both models, and posts GraphQL
-/// operations to its /graphql.
+/// Starts the back end on a folder whose database was created through both migration chains, and
+/// posts GraphQL operations to its /graphql.
 /// </summary>
 public static class GraphQlClient
 {
@@ -20,15 +19,11 @@ public static class GraphQlClient
         string folder = Directory.CreateTempSubdirectory("beldaLor").FullName;
         string path = Path.Combine(folder, "db", beldaLor.Configuration.DatabaseName);
         Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.Copy(MigratedDatabase.TemplatePath, path);
         using (BeldaLorDbContext db = DbContextHelper.NewDbContext($"Data Source={path}", true))
         {
-            db.Database.EnsureCreated();
             seed?.Invoke(db);
             db.SaveChanges();
-        }
-        using (OldBeldaLorDbContext db = DbContextHelper.NewOldDbContext($"Data Source={path}", true))
-        {
-            db.GetService<IRelationalDatabaseCreator>().CreateTables();
         }
         SqliteConnection.ClearAllPools();
         return await BackEndHost.StartAsync(folder);

@@ -42,11 +42,11 @@ public class MutationTests
         Guid id = (await host.MutateAsync("createWorkShift", new { request = Request(early) }, "workShift { id }"))
                   .GetProperty("workShift").GetProperty("id").GetGuid();
         await host.MutateAsync("updateWorkShift", new { id, request = Request(early with { name = "Late" }, id) }, "workShift { id }");
-        JsonElement shifts = (await host.PostAsync("{ workShifts { name } }")).Data().GetProperty("workShifts");
+        JsonElement shifts = (await host.PostAsync("{ workShifts { id name } }")).Data().GetProperty("workShifts");
         await host.MutateAsync("deleteWorkShift", new { id, request = Request(early, id) }, "workShift { id }");
 
-        Assert.Equal("Late", shifts.EnumerateArray().Single().GetProperty("name").GetString());
-        Assert.Empty((await host.PostAsync("{ workShifts { name } }")).Data().GetProperty("workShifts").EnumerateArray());
+        Assert.Equal("Late", shifts.EnumerateArray().Single(w => w.GetProperty("id").GetGuid() == id).GetProperty("name").GetString());
+        Assert.DoesNotContain(id, (await host.PostAsync("{ workShifts { id } }")).Data().GetProperty("workShifts").EnumerateArray().Select(w => w.GetProperty("id").GetGuid()));
     }
 
     [Fact]
@@ -80,7 +80,9 @@ public class MutationTests
 
         Assert.Equal(60, updated.GetProperty("dashboardSetting").GetProperty("autoRefreshSeconds").GetInt32());
         Assert.Equal("Line 3", updated.GetProperty("dashboardSetting").GetProperty("dashboard").GetProperty("name").GetString());
-        Assert.Equal(new[] { "Line 1" }, (await host.PostAsync("{ folderItems { name } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()));
+        var folderItems = (await host.PostAsync("{ folderItems { name } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString());
+        Assert.Contains("Line 1", folderItems);
+        Assert.DoesNotContain("Line 3", folderItems);
     }
 
     [Fact]
@@ -92,11 +94,11 @@ public class MutationTests
         Guid id = (await host.MutateAsync("createPdcConfiguration", new { request = Request(press) }, "pdcConfiguration { id }"))
                   .GetProperty("pdcConfiguration").GetProperty("id").GetGuid();
         await host.MutateAsync("updatePdcConfiguration", new { id, request = Request(press with { pdoPath = "press2.pdo" }, id) }, "pdcConfiguration { id }");
-        JsonElement stored = (await host.PostAsync("{ pdcConfigurations { pdoPath } }")).Data().GetProperty("pdcConfigurations");
+        JsonElement stored = (await host.PostAsync("{ pdcConfigurations { id pdoPath } }")).Data().GetProperty("pdcConfigurations");
         await host.MutateAsync("deletePdcConfiguration", new { id, request = Request(press, id) }, "pdcConfiguration { id }");
 
-        Assert.Equal("press2.pdo", stored.EnumerateArray().Single().GetProperty("pdoPath").GetString());
-        Assert.Empty((await host.PostAsync("{ pdcConfigurations { pdoPath } }")).Data().GetProperty("pdcConfigurations").EnumerateArray());
+        Assert.Equal("press2.pdo", stored.EnumerateArray().Single(p => p.GetProperty("id").GetGuid() == id).GetProperty("pdoPath").GetString());
+        Assert.DoesNotContain(id, (await host.PostAsync("{ pdcConfigurations { id } }")).Data().GetProperty("pdcConfigurations").EnumerateArray().Select(p => p.GetProperty("id").GetGuid()));
     }
 
     [Fact]
@@ -112,15 +114,15 @@ public class MutationTests
         var zone = new { axisId = AxisId, value = 2.5, editable = true, colorId, category = "high", position = 0 };
         Guid zoneId = (await host.MutateAsync("createAxisColorZone", new { axisColorZoneRequest = Request(zone) }, "axisColorZone { id }")).GetProperty("axisColorZone").GetProperty("id").GetGuid();
         JsonElement updatedZone = await host.MutateAsync("updateAxisColorZone", new { axisColorZoneRequest = Request(zone with { value = 7.5 }, zoneId) }, "axisColorZone { value color { dark } }");
-        JsonElement schemes = (await host.PostAsync("{ colorSchemes { color { code } } }")).Data().GetProperty("colorSchemes");
+        JsonElement schemes = (await host.PostAsync("{ colorSchemes { id color { code } } }")).Data().GetProperty("colorSchemes");
         await host.MutateAsync("deleteAxisColorZone", new { axisColorZoneRequest = Request(zone, zoneId) }, "axisColorZone { id }");
         await host.MutateAsync("deleteColorScheme", new { request = Request(scheme, schemeId) }, "colorScheme { id }");
         await host.MutateAsync("deleteColor", new { colorRequest = Request(red, colorId) }, "color { id }");
 
         Assert.Equal(7.5, updatedZone.GetProperty("axisColorZone").GetProperty("value").GetDouble());
         Assert.True(updatedZone.GetProperty("axisColorZone").GetProperty("color").GetProperty("dark").GetBoolean());
-        Assert.Equal("#ff0000", schemes.EnumerateArray().Single().GetProperty("color").GetProperty("code").GetString());
-        Assert.Equal(new[] { "#00ff00" }, (await host.PostAsync("{ colors { code } }")).Data().GetProperty("colors").EnumerateArray().Select(c => c.GetProperty("code").GetString()));
+        Assert.Equal("#ff0000", schemes.EnumerateArray().Single(s => s.GetProperty("id").GetGuid() == schemeId).GetProperty("color").GetProperty("code").GetString());
+        Assert.DoesNotContain(colorId, (await host.PostAsync("{ colors { id } }")).Data().GetProperty("colors").EnumerateArray().Select(c => c.GetProperty("id").GetGuid()));
     }
 
     [Fact]

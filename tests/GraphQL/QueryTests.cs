@@ -38,15 +38,19 @@ public class QueryTests
             "signalGroupItems { name } signalGroupSignalGroupItems { position signalGroupItemId } }")).Data();
 
         Assert.Equal("Line 1", data.GetProperty("folderItem").GetProperty("name").GetString());
-        Assert.Equal(new[] { "Line 1", "Plant" }, data.GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
-        Assert.Equal(6 * 3600, data.GetProperty("workShifts")[0].GetProperty("startTime").GetInt64());
-        Assert.Equal("#00ff00", data.GetProperty("colors")[0].GetProperty("code").GetString());
-        Assert.Equal("#00ff00", data.GetProperty("colorSchemes")[0].GetProperty("color").GetProperty("code").GetString());
-        Assert.Equal("press.pdo", data.GetProperty("pdcConfigurations")[0].GetProperty("pdoPath").GetString());
-        Assert.Equal(new[] { "Force", "Measurements" }, data.GetProperty("datasources").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
-        Assert.Equal(new[] { "Force", "Measurements" }, data.GetProperty("signalGroupItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
-        Assert.Equal(itemId, data.GetProperty("signalGroupSignalGroupItems")[0].GetProperty("signalGroupItemId").GetGuid());
+        Assert.Subset(Names(data, "folderItems", "name"), new HashSet<string> { "Line 1", "Plant" });
+        Assert.Contains(6 * 3600L, data.GetProperty("workShifts").EnumerateArray().Select(w => w.GetProperty("startTime").GetInt64()));
+        Assert.Contains("#00ff00", Names(data, "colors", "code"));
+        Assert.Contains(data.GetProperty("colorSchemes").EnumerateArray(),
+                        s => s.GetProperty("position").GetInt32() == 2 && s.GetProperty("color").GetProperty("code").GetString() == "#00ff00");
+        Assert.Contains("press.pdo", Names(data, "pdcConfigurations", "pdoPath"));
+        Assert.Subset(Names(data, "datasources", "name"), new HashSet<string> { "Force", "Measurements" });
+        Assert.Subset(Names(data, "signalGroupItems", "name"), new HashSet<string> { "Force", "Measurements" });
+        Assert.Contains(itemId, data.GetProperty("signalGroupSignalGroupItems").EnumerateArray().Select(l => l.GetProperty("signalGroupItemId").GetGuid()));
     }
+
+    private static HashSet<string> Names(JsonElement data, string field, string property) =>
+        data.GetProperty(field).EnumerateArray().Select(e => e.GetProperty(property).GetString()).ToHashSet();
 
     [Fact]
     public async Task AnUnknownFolderItemIdGivesAnError()
