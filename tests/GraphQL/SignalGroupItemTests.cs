@@ -18,7 +18,7 @@ public class SignalGroupItemTests
     {
         var groupId = Guid.NewGuid();
         await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync(db => db.Add(new VirtualGroup(groupId, "Derived")));
-        object input = new { virtualGroupRequest = new { id = groupId, guid = Guid.NewGuid() } };
+        object input = new { virtualGroupRequest = new { id = groupId, guid = Guid.NewGuid(), name = "Derived", syncKey = "", key = "", alias = "", hidden = false, storable = true } };
 
         JsonElement anonymous = await host.PostAsync(DeleteVirtualGroup, new { input });
         await SignInAsync(host, "viewer", role: null);
@@ -31,6 +31,26 @@ public class SignalGroupItemTests
         Assert.Equal("AUTH_NOT_AUTHORIZED", viewer.ErrorCode());
         Assert.Equal("SUCCESS", deleted.Data().GetProperty("deleteVirtualGroup").GetProperty("graphQlResponse").GetProperty("severity").GetString());
         Assert.Equal("FAIL", again.Data().GetProperty("deleteVirtualGroup").GetProperty("graphQlResponse").GetProperty("severity").GetString());
+    }
+
+    [Fact]
+    public async Task SignalGroupItemsAreCreatedFromTheirRequests()
+    {
+        await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync();
+        var request = new
+        {
+            id = Guid.Empty, guid = Guid.NewGuid(), name = "Line 4", syncKey = "line-4", key = "L4", alias = "Fourth line", hidden = false,
+            storable = true, access = "UNKNOWN", displayOnlyFileNames = true, downloadableCsvPaths = false, downloadablePdfPaths = false,
+            downloadableParquetPaths = false, downloadableZipPaths = true
+        };
+
+        JsonElement created = await host.MutateAsync("createDatFileSet", new Dictionary<string, object> { ["DatFileSetRequest"] = request }, "datFileSet { id name displayOnlyFileNames }");
+
+        JsonElement datFileSet = created.GetProperty("datFileSet");
+        Assert.NotEqual(Guid.Empty, datFileSet.GetProperty("id").GetGuid());
+        Assert.True(datFileSet.GetProperty("displayOnlyFileNames").GetBoolean());
+        Assert.Contains("Line 4", (await host.PostAsync("{ datasources(position: 0) { name } }")).Data().GetProperty("datasources")
+                                                                                             .EnumerateArray().Select(d => d.GetProperty("name").GetString()));
     }
 
     /// <summary>Stores a user (in the role, if any) through the Identity stores and signs in as it.</summary>

@@ -70,8 +70,20 @@ public abstract class EntityResolver
         entity ?? throw new DavisException(nameof(GraphQlErrorCode.EntityNotFound), $"{typeof(TEntity).Name} not found.");
 }
 
-public static class EntityRemoval
+public static class EntityStore
 {
+    /// <summary>
+    /// Stores a new entity under a new id.
+    /// </summary>
+    public static async Task<TEntity> AddEntityAsync<TEntity>(this BeldaLorDbContext beldaLorDbContext, TEntity entity)
+        where TEntity : Entity
+    {
+        entity.Id = Guid.NewGuid();
+        beldaLorDbContext.Add(entity);
+        await beldaLorDbContext.SaveChangesAsync();
+        return entity;
+    }
+
     /// <summary>
     /// Removes the entity the request's id names, if there is one; gives the number of entities
     /// removed.

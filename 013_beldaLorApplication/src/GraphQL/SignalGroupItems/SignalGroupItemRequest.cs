@@ -7,22 +7,22 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems
     /// </summary>
     public abstract class SignalGroupItemRequest : EntityRequest
     {
-        public string SyncKey { get; }
+        public string SyncKey { get; set; }
 
         /// <summary>
         /// Nullable. Null means no data source id was supplied.
         /// </summary>
-        public Guid? DatasourceId { get; }
+        public Guid? DatasourceId { get; set; }
         
-        public string Name { get; }
+        public string Name { get; set; }
 
-        public bool Hidden { get; }
+        public bool Hidden { get; set; }
 
-        public string Key { get; }
+        public string Key { get; set; }
 
-        public bool Storable { get; }
+        public bool Storable { get; set; }
 
-        public string Alias { get; }
+        public string Alias { get; set; }
 
         /// <summary>
         /// Copies the fields every signal group item has onto the given item.

@@ -7,8 +7,8 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems;
 /// </summary>
 public abstract class SignalGroupSignalRequest : SignalGroupItemRequest
 {
-    public Guid SignalId { get; }
-    public Guid SignalGroupId { get; }
+    public Guid SignalId { get; set; }
+    public Guid SignalGroupId { get; set; }
 
     protected SignalGroupSignal Update(SignalGroupSignal signalGroupSignal)
     {

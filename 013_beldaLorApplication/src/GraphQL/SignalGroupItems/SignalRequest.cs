@@ -9,15 +9,15 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems;
 /// </summary>
 public abstract class SignalRequest : SignalGroupItemRequest
 {
-    public string Comment2 { get; }
-    public XType XType { get; }
-    public string Comment1 { get; }
-    public bool Updatable { get; }
-    public Guid? ColorId { get; }
-    public DataType DataType { get; }
-    public int? DecimalPlaces { get; }
-    public bool Active { get; }
-    public string Unit { get; }
+    public string Comment2 { get; set; }
+    public XType XType { get; set; }
+    public string Comment1 { get; set; }
+    public bool Updatable { get; set; }
+    public Guid? ColorId { get; set; }
+    public DataType DataType { get; set; }
+    public int? DecimalPlaces { get; set; }
+    public bool Active { get; set; }
+    public string Unit { get; set; }
 
     protected Signal Update(Signal signal)
     {
