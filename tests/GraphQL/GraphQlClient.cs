@@ -9,7 +9,7 @@ using Microsoft.EntityFrameworkCore.Storage;
 namespace beldaLor.Tests.GraphQL;
 
 /// <summary>
-/// Starts the back end on a folder whose database has the tables of both models, and posts GraphQL
+/// Starts the back end on a folder whose database was created through both migration chains, and posts GraphQL
 /// operations to its /graphql.
 /// </summary>
 public static class GraphQlClient
@@ -20,15 +20,11 @@ public static class GraphQlClient
         string folder = Directory.CreateTempSubdirectory("beldaLor").FullName;
         string path = Path.Combine(folder, "db", beldaLor.Configuration.DatabaseName);
         Directory.CreateDirectory(Path.GetDirectoryName(path));
+        DbContextHelper.MigrateDatabase($"Data Source={path}");
         using (BeldaLorDbContext db = DbContextHelper.NewDbContext($"Data Source={path}", true))
         {
-            db.Database.EnsureCreated();
             seed?.Invoke(db);
             db.SaveChanges();
-        }
-        using (OldBeldaLorDbContext db = DbContextHelper.NewOldDbContext($"Data Source={path}", true))
-        {
-            db.GetService<IRelationalDatabaseCreator>().CreateTables();
         }
         SqliteConnection.ClearAllPools();
         return await BackEndHost.StartAsync(folder);

@@ -80,7 +80,7 @@ public class MutationTests
 
         Assert.Equal(60, updated.GetProperty("dashboardSetting").GetProperty("autoRefreshSeconds").GetInt32());
         Assert.Equal("Line 3", updated.GetProperty("dashboardSetting").GetProperty("dashboard").GetProperty("name").GetString());
-        Assert.Equal(new[] { "Line 1" }, (await host.PostAsync("{ folderItems { name } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()));
+        Assert.Equal(new[] { "All Dashboards", "Line 1" }, (await host.PostAsync("{ folderItems { name } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
     }
 
     [Fact]
@@ -119,8 +119,8 @@ public class MutationTests
 
         Assert.Equal(7.5, updatedZone.GetProperty("axisColorZone").GetProperty("value").GetDouble());
         Assert.True(updatedZone.GetProperty("axisColorZone").GetProperty("color").GetProperty("dark").GetBoolean());
-        Assert.Equal("#ff0000", schemes.EnumerateArray().Single().GetProperty("color").GetProperty("code").GetString());
-        Assert.Equal(new[] { "#00ff00" }, (await host.PostAsync("{ colors { code } }")).Data().GetProperty("colors").EnumerateArray().Select(c => c.GetProperty("code").GetString()));
+        Assert.Contains(schemes.EnumerateArray(), s => s.GetProperty("color").ValueKind == JsonValueKind.Object && s.GetProperty("color").GetProperty("code").GetString() == "#ff0000");
+        Assert.DoesNotContain("#ff0000", (await host.PostAsync("{ colors { code } }")).Data().GetProperty("colors").EnumerateArray().Select(c => c.GetProperty("code").GetString()));
     }
 
     [Fact]

@@ -38,13 +38,13 @@ public class QueryTests
             "signalGroupItems { name } signalGroupSignalGroupItems { position signalGroupItemId } }")).Data();
 
         Assert.Equal("Line 1", data.GetProperty("folderItem").GetProperty("name").GetString());
-        Assert.Equal(new[] { "Line 1", "Plant" }, data.GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
+        Assert.Equal(new[] { "All Dashboards", "Line 1", "Plant" }, data.GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
         Assert.Equal(6 * 3600, data.GetProperty("workShifts")[0].GetProperty("startTime").GetInt64());
-        Assert.Equal("#00ff00", data.GetProperty("colors")[0].GetProperty("code").GetString());
-        Assert.Equal("#00ff00", data.GetProperty("colorSchemes")[0].GetProperty("color").GetProperty("code").GetString());
+        Assert.Contains("#00ff00", data.GetProperty("colors").EnumerateArray().Select(c => c.GetProperty("code").GetString()));
+        Assert.Contains(data.GetProperty("colorSchemes").EnumerateArray(), c => c.GetProperty("color").ValueKind == JsonValueKind.Object && c.GetProperty("color").GetProperty("code").GetString() == "#00ff00");
         Assert.Equal("press.pdo", data.GetProperty("pdcConfigurations")[0].GetProperty("pdoPath").GetString());
-        Assert.Equal(new[] { "Force", "Measurements" }, data.GetProperty("datasources").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
-        Assert.Equal(new[] { "Force", "Measurements" }, data.GetProperty("signalGroupItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
+        Assert.Equal(new[] { "File System", "Force", "Measurements" }, data.GetProperty("datasources").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
+        Assert.Equal(new[] { "File System", "Force", "Measurements" }, data.GetProperty("signalGroupItems").EnumerateArray().Select(f => f.GetProperty("name").GetString()).Order());
         Assert.Equal(itemId, data.GetProperty("signalGroupSignalGroupItems")[0].GetProperty("signalGroupItemId").GetGuid());
     }
 
