@@ -136,7 +136,6 @@ public static class Program
 
         WebApplication app = builder.Build();
         // The database is created or upgraded at start, before anything reads it.
-        Directory.CreateDirectory(System.IO.Path.GetDirectoryName(databasePath));
         DbContextHelper.MigrateDatabase(connectionString);
         using (IServiceScope scope = app.Services.CreateScope())
         {
