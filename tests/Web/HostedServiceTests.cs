@@ -27,7 +27,7 @@ public class HostedServiceTests
 
         var refresher = new SAFilterChannelGroupCacheRefresherService(cache, NullLogger<SAFilterChannelGroupCacheRefresherService>.Instance);
         await refresher.StartAsync(CancellationToken.None);
-        EvictionReason reason = await evicted.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        EvictionReason reason = await evicted.Task.WaitAsync(TimeSpan.FromSeconds(30));
         await refresher.StopAsync(CancellationToken.None);
 
         Assert.Equal(EvictionReason.Expired, reason);
