@@ -45,6 +45,19 @@ public sealed class BackEndHost : IAsyncDisposable
         return host;
     }
 
+    /// <summary>
+    /// A fresh folder holding a copy of a database already created through both migration chains,
+    /// so the back end starts on it without migrating again.
+    /// </summary>
+    public static string FolderWithMigratedDatabase()
+    {
+        string folder = Directory.CreateTempSubdirectory("beldaLor").FullName;
+        string path = Path.Combine(folder, "db", beldaLor.Configuration.DatabaseName);
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.Copy(beldaLor.Tests.Database.MigratedDatabase.TemplatePath, path);
+        return folder;
+    }
+
     private static int FreePort()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);

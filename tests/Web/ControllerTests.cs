@@ -9,7 +9,7 @@ public class ControllerTests
     [Fact]
     public async Task EveryControllerAndServiceFilterIsCreatedWithWhatItInjects()
     {
-        await using BackEndHost host = await BackEndHost.StartAsync();
+        await using BackEndHost host = await BackEndHost.StartAsync(BackEndHost.FolderWithMigratedDatabase());
         using IServiceScope scope = host.App.Services.CreateScope();
         Type[] controllers = typeof(Program).Assembly.GetTypes()
             .Where(t => typeof(ControllerBase).IsAssignableFrom(t) && !t.IsAbstract).ToArray();

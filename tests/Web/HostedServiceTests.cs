@@ -13,7 +13,7 @@ public class HostedServiceTests
     [Fact]
     public async Task CacheRefresherRunsInTheBackEndAndPrunesExpiredChannelGroupsAtOnce()
     {
-        await using BackEndHost host = await BackEndHost.StartAsync();
+        await using BackEndHost host = await BackEndHost.StartAsync(BackEndHost.FolderWithMigratedDatabase());
         var hosted = host.App.Services.GetServices<IHostedService>().OfType<SAFilterChannelGroupCacheRefresherService>().Single();
         Assert.False(hosted.ExecuteTask.IsCompleted);
 

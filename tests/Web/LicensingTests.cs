@@ -8,7 +8,7 @@ public class LicensingTests
     [Fact]
     public async Task WithoutLicenseLicensingIsInactiveAndTilesGetNotEnoughLicenses()
     {
-        await using BackEndHost host = await BackEndHost.StartAsync();
+        await using BackEndHost host = await BackEndHost.StartAsync(BackEndHost.FolderWithMigratedDatabase());
         var licensing = host.App.Services.GetRequiredService<LicensingService>();
 
         LicensingState state = licensing.GetLicensingState();

@@ -43,7 +43,7 @@ public class SignInTests
     [Fact]
     public async Task SignedInUserReadsAStoredDashboardWithItsTilesAndAnUnknownOneIsNotFound()
     {
-        await using BackEndHost host = await BackEndHost.StartAsync();
+        await using BackEndHost host = await BackEndHost.StartAsync(BackEndHost.FolderWithMigratedDatabase());
         int id = await StoreUserAndDashboard(host);
         Assert.Equal(HttpStatusCode.Unauthorized, (await host.Client.GetAsync($"/api/dashboard/{id}")).StatusCode);
 
@@ -72,7 +72,7 @@ public class SignInTests
     [Fact]
     public async Task UserNamesStayUniqueAndRepeatedWrongPasswordsLockTheUserOut()
     {
-        await using BackEndHost host = await BackEndHost.StartAsync();
+        await using BackEndHost host = await BackEndHost.StartAsync(BackEndHost.FolderWithMigratedDatabase());
         int id = await StoreUserAndDashboard(host);
         using (IServiceScope scope = host.App.Services.CreateScope())
         {
