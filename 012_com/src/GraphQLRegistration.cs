@@ -21,6 +21,7 @@ public static class GraphQLRegistration
             .AddMutationConventions()
             .AddSubscriptionType<SubscriptionObjectType>()
             .AddRootFields()
+            .TryAddTypeInterceptor<EntityFieldsInterceptor>()
             .AddInMemorySubscriptions()
             .AddFiltering()
             .AddSorting()
@@ -29,8 +30,10 @@ public static class GraphQLRegistration
             {
                 MaxPageSize = 1000000
             })
+            .AddAuthorization()
             .AddExceptionFilter()
             .ModifyRequestOptions(opt => opt.IncludeExceptionDetails = development)
+            .DisableIntrospection(false)
             .ModifyCostOptions(opt => opt.EnforceCostLimits = false);
 
         return builder;

@@ -1,3 +1,5 @@
+using beldaLor.Domain.Entities.SignalGroupItems;
+
 namespace beldaLor.Application.GraphQL.SignalGroupItems;
 
 /// <summary>
@@ -5,6 +7,14 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems;
 /// </summary>
 public abstract class SignalGroupSignalRequest : SignalGroupItemRequest
 {
-    public Guid SignalId { get; }
-    public Guid SignalGroupId { get; }
+    public Guid SignalId { get; set; }
+    public Guid SignalGroupId { get; set; }
+
+    protected SignalGroupSignal Update(SignalGroupSignal signalGroupSignal)
+    {
+        base.Update(signalGroupSignal);
+        signalGroupSignal.SignalId = SignalId;
+        signalGroupSignal.SignalGroupId = SignalGroupId;
+        return signalGroupSignal;
+    }
 }

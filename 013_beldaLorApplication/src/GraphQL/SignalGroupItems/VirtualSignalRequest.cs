@@ -3,10 +3,8 @@ using HotChocolate.Language;
 using HotChocolate.Types;
 using beldaLor.Application;
 using beldaLor.Application.GraphQL.SignalGroupItems;
-using beldaLor.Computation.Parser;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
-using qualelia.Computations.Descriptors;
 
 namespace beldaLor.Application.GraphQL.SignalGroupItems;
 
