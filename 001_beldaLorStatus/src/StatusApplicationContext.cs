@@ -28,8 +28,7 @@ namespace beldaLor.Status
 
         /// <summary>
         /// Creates the tray context. The start and stop arguments first run that service action in
-        /// FormServiceControl. The start-mode change of opadmin only lengthens the mutex wait in
-        /// Program.Main. Returns whether the tray is to run.
+        /// FormServiceControl. Returns whether the tray is to run.
         /// </summary>
         public static bool InitSingleton(bool stop, bool start, AdminOperation adminOperation, string[] args)
         {
