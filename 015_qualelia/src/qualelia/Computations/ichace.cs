@@ -7,7 +7,7 @@ namespace qualelia.Computations
 	/// <summary>
 	/// Range filter; each bound carries its own inclusive flag.
 	/// </summary>
-	public sealed class ichace : ichabb
+	public sealed class ichace : HdApiFilterElement
 	{
 		private readonly DateTime start;
 		private readonly DateTime end;

@@ -6,7 +6,7 @@ namespace qualelia.Computations
 	/// <summary>
 	/// Filter bound to a single point in time.
 	/// </summary>
-	public sealed class ichacg : ichabb
+	public sealed class ichacg : HdApiFilterElement
 	{
 		private readonly DateTime time;
 

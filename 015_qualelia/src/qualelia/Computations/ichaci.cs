@@ -6,7 +6,7 @@ namespace qualelia.Computations
 	/// <summary>
 	/// Filter bound to a single point in time.
 	/// </summary>
-	public sealed class ichaci : ichabb
+	public sealed class ichaci : HdApiFilterElement
 	{
 		private readonly DateTime time;
 

@@ -6,7 +6,7 @@ namespace qualelia.Computations
 	/// <summary>
 	/// Filter bound to a single point in time.
 	/// </summary>
-	public sealed class ichacj : ichabb
+	public sealed class ichacj : HdApiFilterElement
 	{
 		private readonly DateTime time;
 

@@ -6,7 +6,7 @@ namespace qualelia.Computations
 	/// <summary>
 	/// Filter bound to a single point in time.
 	/// </summary>
-	public sealed class ichack : ichabb
+	public sealed class ichack : HdApiFilterElement
 	{
 		private readonly DateTime time;
 

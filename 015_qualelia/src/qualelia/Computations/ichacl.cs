@@ -4,7 +4,7 @@ namespace qualelia.Computations
     /// Range over decimal numbers; each include flag decides independently whether its bound
     /// counts.
     /// </summary>
-    public sealed class ichacl : ichabb
+    public sealed class ichacl : HdApiFilterElement
     {
         private readonly double lower;
         private readonly double upper;

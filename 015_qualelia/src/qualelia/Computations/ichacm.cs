@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacm : ichabb
+    public sealed class ichacm : HdApiFilterElement
     {
         /// <summary>
         /// Single decimal value the criterion compares against; fixed after construction.

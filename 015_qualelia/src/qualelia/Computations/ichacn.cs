@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacn : ichabb
+    public sealed class ichacn : HdApiFilterElement
     {
         private readonly double value;
 

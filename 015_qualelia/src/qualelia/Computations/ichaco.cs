@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaco : ichabb
+    public sealed class ichaco : HdApiFilterElement
     {
         private readonly double value;
 

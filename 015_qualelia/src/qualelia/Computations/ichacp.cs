@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacp : ichabb
+    public sealed class ichacp : HdApiFilterElement
     {
         /// <summary>
         /// Value list; the array is exposed as is, not copied.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacq : ichabb
+    public sealed class ichacq : HdApiFilterElement
     {
         private readonly double value;
 

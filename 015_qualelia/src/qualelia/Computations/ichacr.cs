@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacr : ichabb
+    public sealed class ichacr : HdApiFilterElement
     {
         private readonly double value;
 

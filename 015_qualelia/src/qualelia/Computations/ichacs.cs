@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacs : ichabb
+    public sealed class ichacs : HdApiFilterElement
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacu : ichabb
+    public sealed class ichacu : HdApiFilterElement
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacv : ichabb
+    public sealed class ichacv : HdApiFilterElement
     {
         /// <summary>
         /// Single text value the criterion compares against; fixed after construction.

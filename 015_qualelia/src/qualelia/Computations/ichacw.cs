@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacw : ichabb
+    public sealed class ichacw : HdApiFilterElement
     {
         /// <summary>
         /// Value list; the array is exposed as is, not copied.

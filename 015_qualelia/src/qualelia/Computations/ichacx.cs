@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacx : ichabb
+    public sealed class ichacx : HdApiFilterElement
     {
         private readonly string value;
 

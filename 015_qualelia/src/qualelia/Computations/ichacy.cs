@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichacy : ichabb
+    public sealed class ichacy : HdApiFilterElement
     {
         private readonly string value;
 

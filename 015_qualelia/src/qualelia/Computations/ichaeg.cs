@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeg : ichaba
+    public sealed class ichaeg : HdApiValueFilterElement
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

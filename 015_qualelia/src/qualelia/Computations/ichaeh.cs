@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeh : ichaba
+    public sealed class ichaeh : HdApiValueFilterElement
     {
         /// <summary>
         /// Optional flag, so the compared value may be true, false or absent.

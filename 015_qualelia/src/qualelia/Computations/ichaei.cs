@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaei : ichaba
+    public sealed class ichaei : HdApiValueFilterElement
     {
         /// <summary>
         /// Optional flag, so the compared value may be true, false or absent.

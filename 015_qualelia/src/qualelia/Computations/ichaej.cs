@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaej : ichaba
+    public sealed class ichaej : HdApiValueFilterElement
     {
         /// <summary>
         /// Decimal range; the include flags set whether each bound itself counts.

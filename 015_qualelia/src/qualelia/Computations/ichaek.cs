@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaek : ichaba
+    public sealed class ichaek : HdApiValueFilterElement
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichael : ichaba
+    public sealed class ichael : HdApiValueFilterElement
     {
         private readonly double value;
 

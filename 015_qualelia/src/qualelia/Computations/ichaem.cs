@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaem : ichaba
+    public sealed class ichaem : HdApiValueFilterElement
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaen : ichaba
+    public sealed class ichaen : HdApiValueFilterElement
     {
         private readonly double value;
 

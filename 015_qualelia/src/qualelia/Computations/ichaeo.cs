@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeo : ichaba
+    public sealed class ichaeo : HdApiValueFilterElement
     {
         /// <summary>
         /// Value list; the array is exposed as is, not copied.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaep : ichaba
+    public sealed class ichaep : HdApiValueFilterElement
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaeq : ichaba
+    public sealed class ichaeq : HdApiValueFilterElement
     {
         private readonly double value;
 

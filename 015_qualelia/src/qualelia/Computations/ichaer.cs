@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaer : ichaba
+    public sealed class ichaer : HdApiValueFilterElement
     {
         private readonly double value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafj : ichaba
+    public sealed class ichafj : HdApiValueFilterElement
     {
         /// <summary>
         /// Both bounds are optional whole numbers, so either may hold no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafk : ichaba
+    public sealed class ichafk : HdApiValueFilterElement
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

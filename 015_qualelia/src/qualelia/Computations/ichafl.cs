@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafl : ichaba
+    public sealed class ichafl : HdApiValueFilterElement
     {
         /// <summary>
         /// Optional whole number; the compared value may be absent.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafm : ichaba
+    public sealed class ichafm : HdApiValueFilterElement
     {
         private readonly int? value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafn : ichaba
+    public sealed class ichafn : HdApiValueFilterElement
     {
         private readonly int? value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafo : ichaba
+    public sealed class ichafo : HdApiValueFilterElement
     {
         /// <summary>
         /// Entries are optional, so the list may contain elements with no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafp : ichaba
+    public sealed class ichafp : HdApiValueFilterElement
     {
         private readonly int? value;
 

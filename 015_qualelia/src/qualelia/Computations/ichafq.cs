@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafq : ichaba
+    public sealed class ichafq : HdApiValueFilterElement
     {
         private readonly int? value;
 

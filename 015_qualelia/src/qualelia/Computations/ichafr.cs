@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafr : ichaba
+    public sealed class ichafr : HdApiValueFilterElement
     {
         private readonly int? value;
 

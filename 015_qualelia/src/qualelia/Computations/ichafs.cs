@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafs : ichaba
+    public sealed class ichafs : HdApiValueFilterElement
     {
         /// <summary>
         /// Both bounds are optional whole numbers, so either may hold no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaft : ichaba
+    public sealed class ichaft : HdApiValueFilterElement
     {
         /// <summary>
         /// Text values held as a first entry plus the remaining entries.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafu : ichaba
+    public sealed class ichafu : HdApiValueFilterElement
     {
         /// <summary>
         /// Optional whole number; the compared value may be absent.

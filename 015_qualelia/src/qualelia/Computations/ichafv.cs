@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafv : ichaba
+    public sealed class ichafv : HdApiValueFilterElement
     {
         private readonly long? value;
 

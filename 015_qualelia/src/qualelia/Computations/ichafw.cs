@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafw : ichaba
+    public sealed class ichafw : HdApiValueFilterElement
     {
         private readonly long? value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafx : ichaba
+    public sealed class ichafx : HdApiValueFilterElement
     {
         /// <summary>
         /// Entries are optional, so the list may contain elements with no value.

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafy : ichaba
+    public sealed class ichafy : HdApiValueFilterElement
     {
         private readonly long? value;
 

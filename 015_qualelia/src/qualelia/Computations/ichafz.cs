@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichafz : ichaba
+    public sealed class ichafz : HdApiValueFilterElement
     {
         private readonly long? value;
 

@@ -1,6 +1,6 @@
 namespace qualelia.Computations
 {
-    public sealed class ichaga : ichaba
+    public sealed class ichaga : HdApiValueFilterElement
     {
         private readonly long? value;
 
