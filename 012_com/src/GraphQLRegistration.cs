@@ -21,6 +21,7 @@ public static class GraphQLRegistration
             .AddMutationConventions()
             .AddSubscriptionType<SubscriptionObjectType>()
             .AddRootFields()
+            .AddEntityUnions()
             .TryAddTypeInterceptor<EntityFieldsInterceptor>()
             .AddInMemorySubscriptions()
             .AddFiltering()

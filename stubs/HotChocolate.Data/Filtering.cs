@@ -2,8 +2,8 @@
 // members the back end calls: the filter and sort input types (FilterInputType<T>,
 // SortInputType<T>, their descriptors' Name and Ignore), [UseProjection], and the builder calls
 // AddFiltering, AddSorting and AddProjections. A filter or sort type here is an input object over
-// T's properties, less the ignored ones. Projection selects nothing away: a [UseProjection] field
-// returns its whole query, which gives the same values a projection gives, with more columns read.
+// T's properties, less the ignored ones. A [UseProjection] field selects from its query what the
+// GraphQL selection asks (see Projections.cs).
 using System.Linq.Expressions;
 using HotChocolate.Types;
 

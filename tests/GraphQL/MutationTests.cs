@@ -80,7 +80,7 @@ public class MutationTests
 
         Assert.Equal(60, updated.GetProperty("dashboardSetting").GetProperty("autoRefreshSeconds").GetInt32());
         Assert.Equal("Line 3", updated.GetProperty("dashboardSetting").GetProperty("dashboard").GetProperty("name").GetString());
-        var folderItems = (await host.PostAsync("{ folderItems { name } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.GetProperty("name").GetString());
+        var folderItems = (await host.PostAsync("{ folderItems { ... on Dashboard { name } } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.TryGetProperty("name", out JsonElement name) ? name.GetString() : null);
         Assert.Contains("Line 1", folderItems);
         Assert.DoesNotContain("Line 3", folderItems);
     }
@@ -155,7 +155,7 @@ public class MutationTests
                         .GetProperty("stringEqFilter").GetProperty("id").GetGuid();
         await host.MutateAsync("updateStringEqFilter", new { filter = Request(filter with { text = "nok" }, filterId) }, "stringEqFilter { id }");
         JsonElement updated = await host.MutateAsync("updateBarTile", new { tile = Request(bar with { categoryLimit = 9 }, tileId) },
-                                                     "barTile { categoryLimit dashboardId filters { text } }");
+                                                     "barTile { categoryLimit dashboardId filters { ... on StringEqFilter { text } } }");
         await host.MutateAsync("removeStringEqFilter", new { id = filterId }, "stringEqFilter { id }");
         await host.MutateAsync("removeBarTile", new { id = tileId }, "barTile { id }");
         JsonElement removedAgain = await host.PostAsync("mutation($input: RemoveBarTileInput!) { removeBarTile(input: $input) { barTile { id } } }",

@@ -33,9 +33,10 @@ public class QueryTests
         });
 
         JsonElement data = (await host.PostAsync(
-            $"{{ folderItem(id: \"{dashboardId}\") {{ name }} folderItems {{ name }} workShifts {{ name startTime }} colors {{ code }} " +
-            "colorSchemes { position color { code } } pdcConfigurations { pdoPath } datasources(position: 0) { name } " +
-            "signalGroupItems { name } signalGroupSignalGroupItems { position signalGroupItemId } }")).Data();
+            $"{{ folderItem(id: \"{dashboardId}\") {{ ... on Dashboard {{ name }} }} folderItems {{ ... on Dashboard {{ name }} ... on Folder {{ name }} }} " +
+            "workShifts { name startTime } colors { code } colorSchemes { position color { code } } pdcConfigurations { pdoPath } " +
+            "datasources(position: 0) { ... on DatFileSet { name } } signalGroupItems { ... on DatFileSet { name } } " +
+            "signalGroupSignalGroupItems { position signalGroupItemId } }")).Data();
 
         Assert.Equal("Line 1", data.GetProperty("folderItem").GetProperty("name").GetString());
         Assert.Subset(Names(data, "folderItems", "name"), new HashSet<string> { "Line 1", "Plant" });
@@ -49,15 +50,51 @@ public class QueryTests
         Assert.Contains(itemId, data.GetProperty("signalGroupSignalGroupItems").EnumerateArray().Select(l => l.GetProperty("signalGroupItemId").GetGuid()));
     }
 
+    [Fact]
+    public async Task TheSchemesTheMigrationsStoreAreReadWithTheirColours()
+    {
+        await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync();
+
+        JsonElement schemes = (await host.PostAsync("{ colorSchemes { color { code } } }")).Data().GetProperty("colorSchemes");
+
+        Assert.NotEmpty(schemes.EnumerateArray());
+        Assert.All(schemes.EnumerateArray(), s => Assert.StartsWith("#", s.GetProperty("color").GetProperty("code").GetString()));
+    }
+
+    [Fact]
+    public async Task TheKindsOfAnAbstractBaseAreReadThroughItsUnion()
+    {
+        var dashboardId = Guid.NewGuid();
+        await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync(db =>
+        {
+            // The folder item queries load the tiles of the dashboards in a folder.
+            var dashboard = new Dashboard(dashboardId, "Line 1") { Folder = new Folder(Guid.NewGuid(), "Plant") };
+            dashboard.Tiles.Add(new ValueTile(Guid.NewGuid(), "Speed") { AggregationTypes = new[] { AggregationType.Max } });
+            var measurements = new DatFileSet(Guid.NewGuid(), "Measurements");
+            db.AddRange(dashboard, new DatFileSignal(Guid.NewGuid(), "Force", "force", XType.Time, DataType.Double, "F", 1, 2) { Datasource = measurements });
+        });
+
+        JsonElement data = (await host.PostAsync(
+            $"{{ folderItem(id: \"{dashboardId}\") {{ __typename ... on Dashboard {{ tiles {{ __typename ... on ValueTile {{ name }} }} }} }} " +
+            "signalGroupItems { __typename ... on DatFileSignal { name datasource { __typename ... on DatFileSet { name } } } } }")).Data();
+
+        JsonElement dashboard = data.GetProperty("folderItem");
+        Assert.Equal("Dashboard", dashboard.GetProperty("__typename").GetString());
+        Assert.Equal("ValueTile Speed", string.Join(" ", dashboard.GetProperty("tiles").EnumerateArray().Single().EnumerateObject().Select(p => p.Value.GetString())));
+        JsonElement force = data.GetProperty("signalGroupItems").EnumerateArray().Single(i => i.TryGetProperty("name", out JsonElement name) && name.GetString() == "Force");
+        Assert.Equal("DatFileSignal", force.GetProperty("__typename").GetString());
+        Assert.Equal("DatFileSet Measurements", string.Join(" ", force.GetProperty("datasource").EnumerateObject().Select(p => p.Value.GetString())));
+    }
+
     private static HashSet<string> Names(JsonElement data, string field, string property) =>
-        data.GetProperty(field).EnumerateArray().Select(e => e.GetProperty(property).GetString()).ToHashSet();
+        data.GetProperty(field).EnumerateArray().Where(e => e.TryGetProperty(property, out _)).Select(e => e.GetProperty(property).GetString()).ToHashSet();
 
     [Fact]
     public async Task AnUnknownFolderItemIdGivesAnError()
     {
         await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync();
 
-        JsonElement answer = await host.PostAsync($"{{ folderItem(id: \"{Guid.NewGuid()}\") {{ name }} }}");
+        JsonElement answer = await host.PostAsync($"{{ folderItem(id: \"{Guid.NewGuid()}\") {{ ... on Dashboard {{ name }} }} }}");
 
         Assert.Equal("Exception", answer.ErrorCode());
     }

@@ -49,8 +49,8 @@ public class SignalGroupItemTests
         JsonElement datFileSet = created.GetProperty("datFileSet");
         Assert.NotEqual(Guid.Empty, datFileSet.GetProperty("id").GetGuid());
         Assert.True(datFileSet.GetProperty("displayOnlyFileNames").GetBoolean());
-        Assert.Contains("Line 4", (await host.PostAsync("{ datasources(position: 0) { name } }")).Data().GetProperty("datasources")
-                                                                                             .EnumerateArray().Select(d => d.GetProperty("name").GetString()));
+        Assert.Contains("Line 4", (await host.PostAsync("{ datasources(position: 0) { ... on DatFileSet { name } } }")).Data().GetProperty("datasources")
+                                                                                             .EnumerateArray().Select(d => d.TryGetProperty("name", out JsonElement name) ? name.GetString() : null));
     }
 
     /// <summary>Stores a user (in the role, if any) through the Identity stores and signs in as it.</summary>

@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Data;
 using beldaLor.Domain.Entities;
 using beldaLor.Infrastructure;
 
@@ -9,6 +10,7 @@ public sealed class ColorSchemeQuery
     /// <summary>
     /// Returns the query without running it, so filters and sorting become database queries.
     /// </summary>
+    [UseProjection]
     public IQueryable<ColorScheme> GetColorSchemes([Service] BeldaLorDbContext beldaLorDbContext)
     {
         return beldaLorDbContext.ColorSchemes;

@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Data;
 using beldaLor.Domain.Entities;
 using beldaLor.Infrastructure;
 
@@ -10,6 +11,7 @@ public sealed class ColorQuery
     /// Returns the query without running it, so HotChocolate filtering and sorting run in the
     /// database.
     /// </summary>
+    [UseProjection]
     public IQueryable<Color> GetColors([Service] BeldaLorDbContext beldaLorDbContext)
     {
         return beldaLorDbContext.Colors;

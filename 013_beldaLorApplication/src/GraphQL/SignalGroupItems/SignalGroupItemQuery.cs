@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Data;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
 
@@ -12,6 +13,7 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems
         /// <summary>
         /// The DbContext is resolved from the service container for each call through [Service].
         /// </summary>
+        [UseProjection]
         public IQueryable<SignalGroupItem> GetSignalGroupItems(
             [Service] BeldaLorDbContext beldaLorDbContext
         )

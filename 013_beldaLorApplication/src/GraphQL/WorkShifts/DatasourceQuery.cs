@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Data;
 using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Linq;
 namespace beldaLor.Application.GraphQL.WorkShifts;
 public sealed class DatasourceQuery
 {
+    [UseProjection]
     public IQueryable<Datasource> GetDatasources([Service] BeldaLorDbContext beldaLorDbContext) =>
         beldaLorDbContext.Datasources;
 }

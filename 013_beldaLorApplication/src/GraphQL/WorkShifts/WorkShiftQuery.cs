@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Data;
 using HotChocolate.Data.Filters;
 using HotChocolate.Data.Sorting;
 using HotChocolate.Types;
@@ -9,6 +10,7 @@ using System.Linq;
 namespace beldaLor.Application.GraphQL.WorkShifts;
 public sealed class WorkShiftQuery
 {
+    [UseProjection]
     public IQueryable<WorkShift> GetWorkShifts([Service] BeldaLorDbContext beldaLorDbContext) =>
         beldaLorDbContext.WorkShifts;
 }
