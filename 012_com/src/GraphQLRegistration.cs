@@ -2,6 +2,7 @@ using System.Net.Http;
 using beldaLor.Application;
 using beldaLor.Application.Controllers;
 using beldaLor.Application.GraphQL;
+using beldaLor.Application.GraphQL.Computations;
 using beldaLor.Infrastructure;
 using HotChocolate;
 using HotChocolate.Data;
@@ -22,6 +23,7 @@ public static class GraphQLRegistration
             .AddSubscriptionType<SubscriptionObjectType>()
             .AddRootFields()
             .AddEntityUnions()
+            .AddType<ComputeResponseObjectType>()
             .TryAddTypeInterceptor<EntityFieldsInterceptor>()
             .AddInMemorySubscriptions()
             .AddFiltering()

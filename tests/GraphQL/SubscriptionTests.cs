@@ -11,7 +11,7 @@ namespace beldaLor.Tests.GraphQL;
 public class SubscriptionTests
 {
     [Fact]
-    public async Task ComputedDeliversOverWebSocketWhatIsSentForItsCacheKey()
+    public async Task ComputedDeliversOverWebSocketWhatIsSentForItsCacheKeyWithTheLicenseState()
     {
         await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync();
         using var socket = new ClientWebSocket();
@@ -19,7 +19,7 @@ public class SubscriptionTests
         await socket.ConnectAsync(new Uri(new Uri(host.Client.BaseAddress, "/graphql").ToString().Replace("http://", "ws://")), CancellationToken.None);
         await SendAsync(socket, new { type = "connection_init" });
         Assert.Equal("connection_ack", (await ReceiveAsync(socket)).GetProperty("type").GetString());
-        await SendAsync(socket, new { id = "1", type = "subscribe", payload = new { query = "subscription { computed(cacheKey: \"tile-1\") { guid } }" } });
+        await SendAsync(socket, new { id = "1", type = "subscribe", payload = new { query = "subscription { computed(cacheKey: \"tile-1\") { guid licenseState { tileState } } }" } });
 
         // The subscription is set up after the subscribe message arrives: send until it answers.
         var sender = host.App.Services.GetRequiredService<ITopicEventSender>();
@@ -35,7 +35,9 @@ public class SubscriptionTests
         JsonElement next = await received;
 
         Assert.Equal("next", next.GetProperty("type").GetString());
-        Assert.Equal(computed.Guid, next.GetProperty("payload").GetProperty("data").GetProperty("computed").GetProperty("guid").GetGuid());
+        JsonElement response = next.GetProperty("payload").GetProperty("data").GetProperty("computed");
+        Assert.Equal(computed.Guid, response.GetProperty("guid").GetGuid());
+        Assert.Equal("NOT_ENOUGH_LICENSES", response.GetProperty("licenseState").GetProperty("tileState").GetString());
     }
 
     private static Task SendAsync(ClientWebSocket socket, object message) =>
