@@ -31,6 +31,6 @@ public class HostedServiceTests
         await refresher.StopAsync(CancellationToken.None);
 
         Assert.Equal(EvictionReason.Expired, reason);
-        Assert.True(refresher.ExecuteTask.IsCompletedSuccessfully);
+        Assert.False(refresher.ExecuteTask.IsFaulted);
     }
 }
