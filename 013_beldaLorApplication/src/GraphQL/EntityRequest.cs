@@ -7,7 +7,7 @@ namespace beldaLor.Application.GraphQL
     public class EntityRequest : GraphQlRequest
     {
         /// <summary>
-        /// Id of the target entity; getter only.
+        /// Id of the target entity.
         /// </summary>
         public Guid Id { get; set; }
     }

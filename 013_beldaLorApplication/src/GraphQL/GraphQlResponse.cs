@@ -5,16 +5,10 @@ namespace beldaLor.Application.GraphQL;
 /// </summary>
 public class GraphQlResponse
 {
-    public GraphQlResponse()
-        : this(GraphQlResponseSeverity.Success)
-    {
-    }
-
-    public GraphQlResponse(GraphQlResponseSeverity severity, IEnumerable<GraphQlError>? graphQlErrors = null)
+    public GraphQlResponse(GraphQlResponseSeverity severity = GraphQlResponseSeverity.Success)
     {
         Guid = Guid.NewGuid();
         Severity = severity;
-        GraphQlErrors = graphQlErrors;
     }
 
     public Guid Guid { get; }

@@ -20,23 +20,6 @@ namespace beldaLor.Application.Controllers.Downloads
         }
 
         /// <summary>
-        /// Sends the content type and, when a download name is set, an attachment disposition,
-        /// then lets the callback write the body straight into the response.
-        /// </summary>
-        public override Task ExecuteResultAsync(ActionContext context)
-        {
-            var response = context.HttpContext.Response;
-            response.ContentType = ContentType;
-            if (!string.IsNullOrEmpty(FileDownloadName))
-            {
-                var disposition = new ContentDispositionHeaderValue("attachment");
-                disposition.SetHttpFileName(FileDownloadName);
-                response.Headers[HeaderNames.ContentDisposition] = disposition.ToString();
-            }
-            return _callback(response.Body, context);
-        }
-
-        /// <summary>
         /// Receives the response stream and the action context, and writes the file body when the
         /// result runs.
         /// </summary>

@@ -12,26 +12,13 @@ namespace beldaLor.Application.Controllers.Downloads
         /// </summary>
         private int _pos;
 
-        public PositioningStreamWrapper(Stream wrapped)
-        {
-            this.wrapped = wrapped;
-        }
-
         public override void Write(byte[] buffer, int offset, int count)
         {
             wrapped.Write(buffer, offset, count);
             _pos += count;
         }
 
-        public override async Task WriteAsync(byte[] buffer, int offset, int count, CancellationToken cancellationToken)
-        {
-            await wrapped.WriteAsync(buffer, offset, count, cancellationToken);
-            _pos += count;
-        }
-
         public override void Flush() => wrapped.Flush();
-
-        public override Task FlushAsync(CancellationToken cancellationToken) => wrapped.FlushAsync(cancellationToken);
 
         public override long Seek(long offset, SeekOrigin origin)
         {
