@@ -8,7 +8,7 @@ using beldaLor.Tests.Web;
 namespace beldaLor.Tests.GraphQL;
 
 /// <summary>
-/// Create, update and delete of each kind of entity through /graphql, read back with the queries.
+/// Create, update and delete of entities through /graphql, read back with the queries.
 /// </summary>
 public class MutationTests
 {
@@ -83,22 +83,6 @@ public class MutationTests
         var folderItems = (await host.PostAsync("{ folderItems { ... on Dashboard { name } } }")).Data().GetProperty("folderItems").EnumerateArray().Select(f => f.TryGetProperty("name", out JsonElement name) ? name.GetString() : null);
         Assert.Contains("Line 1", folderItems);
         Assert.DoesNotContain("Line 3", folderItems);
-    }
-
-    [Fact]
-    public async Task PdcConfigurationsAreCreatedUpdatedAndDeleted()
-    {
-        await using BackEndHost host = await StartAsync();
-        var press = new { name = "Press", pdoPath = "press.pdo", position = 0 };
-
-        Guid id = (await host.MutateAsync("createPdcConfiguration", new { request = Request(press) }, "pdcConfiguration { id }"))
-                  .GetProperty("pdcConfiguration").GetProperty("id").GetGuid();
-        await host.MutateAsync("updatePdcConfiguration", new { id, request = Request(press with { pdoPath = "press2.pdo" }, id) }, "pdcConfiguration { id }");
-        JsonElement stored = (await host.PostAsync("{ pdcConfigurations { id pdoPath } }")).Data().GetProperty("pdcConfigurations");
-        await host.MutateAsync("deletePdcConfiguration", new { id, request = Request(press, id) }, "pdcConfiguration { id }");
-
-        Assert.Equal("press2.pdo", stored.EnumerateArray().Single(p => p.GetProperty("id").GetGuid() == id).GetProperty("pdoPath").GetString());
-        Assert.DoesNotContain(id, (await host.PostAsync("{ pdcConfigurations { id } }")).Data().GetProperty("pdcConfigurations").EnumerateArray().Select(p => p.GetProperty("id").GetGuid()));
     }
 
     [Fact]

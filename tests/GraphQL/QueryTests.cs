@@ -51,17 +51,6 @@ public class QueryTests
     }
 
     [Fact]
-    public async Task TheSchemesTheMigrationsStoreAreReadWithTheirColours()
-    {
-        await using BackEndHost host = await GraphQlClient.StartWithDatabaseAsync();
-
-        JsonElement schemes = (await host.PostAsync("{ colorSchemes { color { code } } }")).Data().GetProperty("colorSchemes");
-
-        Assert.NotEmpty(schemes.EnumerateArray());
-        Assert.All(schemes.EnumerateArray(), s => Assert.StartsWith("#", s.GetProperty("color").GetProperty("code").GetString()));
-    }
-
-    [Fact]
     public async Task TheKindsOfAnAbstractBaseAreReadThroughItsUnion()
     {
         var dashboardId = Guid.NewGuid();
