@@ -43,8 +43,7 @@ public partial class RoleManagementService
     private RoleViewModel ToViewModel(Role role) => RoleToModel(role, false);
 
     /// <summary>
-    /// Copies the role's data and claims into a model; with includeUsers also the ids of its users
-    /// (its user-role links must be loaded).
+    /// Copies the role's data and claims into a model (no caller asks for its users).
     /// </summary>
     private RoleViewModel RoleToModel(Role role, bool includeUsers)
     {
@@ -56,10 +55,6 @@ public partial class RoleManagementService
             Domain = role.Domain,
             Claims = role.Claims.Select(c => c.ClaimType).ToList()
         };
-        if (includeUsers && role.UserRoles != null)
-        {
-            model.UserIds = role.UserRoles.Select(ur => ur.UserId).ToList();
-        }
         return model;
     }
 }

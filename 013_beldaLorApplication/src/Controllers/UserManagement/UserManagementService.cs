@@ -51,13 +51,12 @@ public partial class UserManagementService
     /// </summary>
     private UserViewModel ToViewModel(User u) => UserToModel(u, false);
 
-    private UserViewModel UserToModel(User u, bool includeRoles) => UserToModel(new UserViewModel(), u, includeRoles);
+    private UserViewModel UserToModel(User u, bool includeRoles) => UserToModel(new UserViewModel(), u);
 
     /// <summary>
-    /// Copies the user's own data into the model; with includeRoles also the roles it is in
-    /// (their user-role links must be loaded).
+    /// Copies the user's own data and claims into the model (no caller asks for its roles).
     /// </summary>
-    private static TModel UserToModel<TModel>(TModel model, User u, bool includeRoles) where TModel : UserViewModel
+    private static TModel UserToModel<TModel>(TModel model, User u) where TModel : UserViewModel
     {
         model.Id = u.Id;
         model.UserName = u.UserName;
@@ -70,12 +69,6 @@ public partial class UserManagementService
         model.Mode = u.Mode;
         model.DataEncoderOptions = u.DataEncoderOptions;
         model.Claims = u.Claims.Select(c => c.ClaimType).ToList();
-        if (includeRoles && u.UserRoles != null)
-        {
-            model.Roles = u.UserRoles.Where(ur => ur.Role != null)
-                .Select(ur => new RoleViewModel { Id = ur.Role.Id, Name = ur.Role.Name, Description = ur.Role.Description })
-                .ToList();
-        }
         return model;
     }
 
@@ -96,7 +89,7 @@ public partial class UserManagementService
         }
 
         var user = await _signInManager.UserManager.FindByNameAsync(request.UserName);
-        UserToModel(response, user, false);
+        UserToModel(response, user);
         var principal = await _signInManager.CreateUserPrincipalAsync(user);
         response.Claims = principal.Claims.Where(c => c.Value == "true").Select(c => c.Type).Distinct().ToList();
         return response;
