@@ -70,8 +70,6 @@ public static class Program
         builder.Configuration.AddConfiguration(configuration);
         builder.Logging.ClearProviders();
         builder.Host.UseNLog();
-        if (!string.IsNullOrEmpty(configuration["Urls"]))
-            builder.WebHost.UseUrls(configuration["Urls"]);
 
         builder.Services.AddControllers(options => options.Filters.Add<HttpErrorResponseActionFilter>())
             .AddNewtonsoftJson();
