@@ -16,5 +16,5 @@ namespace beldaLor.Application.GraphQL.DatasourcePdcConfigurations
 
         public async Task<DatasourcePdcConfiguration> DeleteDatasourcePdcConfiguration(DatasourcePdcConfigurationRequest datasourcePdcConfigurationRequest) =>
             EntityResolver.Found(await resolver.DeleteAsync<DatasourcePdcConfiguration>(datasourcePdcConfigurationRequest.Id));
-}
+    }
 }
