@@ -15,9 +15,9 @@ namespace beldaLor.Infrastructure.OldEntityConfigurations
                 .IsRequired()
                 .HasConversion<string>();
 
-            // The database fills in "Light" only when the insert omits Mode.
             builder.Property(y => y.UnitSystem)
                 .HasConversion<string>();
+            // The database fills in "Light" only when the insert omits Mode.
             builder.Property(y => y.Mode)
                 .IsRequired()
                 .HasDefaultValue("Light");

@@ -16,7 +16,7 @@ namespace beldaLor.Domain.OldEntities
         public bool AutoRefresh { get; set; }
         public virtual Series Series { get; set; }
         /// <summary>
-        /// Both bounds are optional so that an unset scale can be stored alongside the
+        /// Both bounds are nullable so that an unset scale can be stored alongside the
         /// ColorScaleAuto flag.
         /// </summary>
         public virtual BoundConfig ScaleFromConfig { get; set; }
