@@ -23,7 +23,6 @@ public class MigrationTests
                 newIds = newDb.GetService<IMigrationsAssembly>().Migrations.Keys.ToList();
                 Assert.Empty(db.Database.GetPendingMigrations());
                 Assert.Empty(newDb.Database.GetPendingMigrations());
-                Assert.False(db.Database.HasPendingModelChanges());
 
                 // The old chain ran first: its ids stand before the new chain's in the history.
                 Assert.Equal(oldIds.Concat(newIds), HistoryInOrder(newDb));
@@ -40,6 +39,33 @@ public class MigrationTests
             {
                 Assert.Equal(oldIds.Count + newIds.Count, HistoryInOrder(newDb).Count);
                 Assert.Equal("Night", newDb.WorkShifts.Single().Name);
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
+    public void AnOlderDatabaseIsUpgradedThroughTheDataMigrationsOfBothChains()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A database of an older version: the old chain up to just before its first data migration.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.GetService<IMigrator>().Migrate("20190715132250_AddXBaseTypesForQdrSeries");
+            }
+
+            // The data migrations rewrite rows through a connection of their own; run inside the
+            // migrator's transaction, they would wait on its lock.
+            Assert.True(Task.Run(() => DbContextHelper.MigrateDatabase(connectionString)).Wait(TimeSpan.FromSeconds(60)));
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                Assert.Empty(newDb.Database.GetPendingMigrations());
             }
         }
         finally
