@@ -62,21 +62,27 @@ namespace beldaLor.Infrastructure
         }
 
         /// <summary>
-        /// Applies the pending migrations of the context. The migrator runs all of them in one
-        /// transaction, while a migration that takes an IServiceProvider rewrites data in its Up
-        /// through a connection of its own, which SQLite would block. So the schema is first
-        /// brought up to just before such a migration and its Up is run then, outside the
-        /// migrator's transaction; the migrator then records it.
+        /// Applies the pending migrations of the context up to targetMigrationId (all when null).
+        /// The migrator runs all of them in one transaction, while a migration that takes an
+        /// IServiceProvider rewrites data in its Up through a connection of its own, which SQLite
+        /// would block. So the schema is first brought up to just before such a migration and its
+        /// Up is run then, outside the migrator's transaction; the migrator then records it.
         /// </summary>
-        private static void Migrate(DbContext dbContext)
+        public static void Migrate(DbContext dbContext, string? targetMigrationId = null)
         {
             var migrator = dbContext.GetService<IMigrator>();
             var migrationsAssembly = dbContext.GetService<IMigrationsAssembly>();
             var applied = dbContext.Database.GetAppliedMigrations().ToHashSet();
+            var target = targetMigrationId is null ? null : migrationsAssembly.GetMigrationId(targetMigrationId);
             string? previous = null;
 
             foreach (var (id, migrationClass) in migrationsAssembly.Migrations)
             {
+                if (target is not null && string.CompareOrdinal(id, target) > 0)
+                {
+                    break;
+                }
+
                 if (!applied.Contains(id) && migrationClass.GetConstructor(new[] { typeof(IServiceProvider) }) != null)
                 {
                     if (previous is not null)
@@ -90,7 +96,7 @@ namespace beldaLor.Infrastructure
                 previous = id;
             }
 
-            migrator.Migrate();
+            migrator.Migrate(targetMigrationId);
         }
     }
 }

@@ -178,7 +178,7 @@ namespace beldaLor.Infrastructure
         // Migrate to the specified migration. If migration is omitted - use latest
         private static void MigrateDatabase<T>(this T dbContext, string? targetMigrationId = null) where T:DbContext
         {
-            dbContext.Database.GetService<IMigrator>().Migrate(targetMigrationId);
+            DbContextHelper.Migrate(dbContext, targetMigrationId);
         }
 
         private static void ImportEntities<T>(this T dbContext, JArray jObjects, string migrationId) where T : DbContext
