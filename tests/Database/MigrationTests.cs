@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using beldaLor.Domain.Entities;
 using beldaLor.Infrastructure;
 using Microsoft.Data.Sqlite;
@@ -66,6 +67,52 @@ public class MigrationTests
             using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
             {
                 Assert.Empty(newDb.Database.GetPendingMigrations());
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
+    public void AnUpgradeGivesTheNumMultiRangeFiltersTheirInclusiveFlags()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A database of the version before FilterLeftRightInclusiveData, holding ranges 0..10
+            // and 10..20 whose last end was inclusive.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.GetService<IMigrator>().Migrate("20210727141535_FilterLeftRightInclusive");
+                var connection = (SqliteConnection)db.Database.GetDbConnection();
+                db.Database.OpenConnection();
+                using var command = connection.CreateCommand();
+                command.CommandText = "insert into Dashboards (Name) values ('Line 1'); " +
+                                      "insert into Filters (IsRelative, Operator, NumMultiStart, NumMultiEnd, NumMultiRangeEnd, LeftInclusive, RightInclusive, DashboardId) " +
+                                      "values (0, $operator, $start, $end, $rangeEnd, '', '', last_insert_rowid())";
+                command.Parameters.AddWithValue("$operator", "NumMultiRange");
+                command.Parameters.AddWithValue("$start", "[0,10]");
+                command.Parameters.AddWithValue("$end", "[10,20]");
+                command.Parameters.AddWithValue("$rangeEnd", 20.0);
+                command.ExecuteNonQuery();
+            }
+            SqliteConnection.ClearAllPools();
+
+            DbContextHelper.MigrateDatabase(connectionString);
+
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                var connection = (SqliteConnection)db.Database.GetDbConnection();
+                db.Database.OpenConnection();
+                using var command = connection.CreateCommand();
+                command.CommandText = "select LeftInclusive, RightInclusive from Filters";
+                using var reader = command.ExecuteReader();
+                Assert.True(reader.Read());
+                Assert.Equal(new[] { true, true }, JsonConvert.DeserializeObject<bool[]>(reader.GetString(0)));
+                Assert.Equal(new[] { false, true }, JsonConvert.DeserializeObject<bool[]>(reader.GetString(1)));
             }
         }
         finally

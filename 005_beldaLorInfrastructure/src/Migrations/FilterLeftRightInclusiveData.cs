@@ -1960,13 +1960,18 @@ namespace beldaLor.Infrastructure.Migrations
             { }
 
             /// <summary>
-            /// No extra configuration is added here, so the Filter view uses the default
-            /// conventions.
+            /// The Filter view reads and writes its columns as the old model stores them: the
+            /// operator by name, the arrays as JSON text.
             /// </summary>
             protected override void OnModelCreating(ModelBuilder builder)
             {
                 builder.Entity<Filter>(filter =>
                 {
+                    filter.Property(f => f.Operator).HasConversion<string>();
+                    filter.Property(f => f.NumMultiStart).HasJsonConversion();
+                    filter.Property(f => f.NumMultiEnd).HasJsonConversion();
+                    filter.Property(f => f.LeftInclusive).HasJsonConversion();
+                    filter.Property(f => f.RightInclusive).HasJsonConversion();
                 });
             }
         }
