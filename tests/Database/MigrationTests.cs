@@ -1,3 +1,4 @@
+using beldaLor.Domain;
 using Newtonsoft.Json;
 using beldaLor.Domain.Entities;
 using beldaLor.Infrastructure;
@@ -59,7 +60,12 @@ public class MigrationTests
             using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
             {
                 db.GetService<IMigrator>().Migrate("20190715132250_AddXBaseTypesForQdrSeries");
+                // A time range filter of that version keeps its bounds as date texts in Values.
+                Execute(db, "insert into Dashboards (Name) values ('Line 1'); " +
+                            "insert into Filters (IsRelative, Operator, [Values], DashboardId) values (0, $operator, $values, last_insert_rowid())",
+                        ("$operator", "TimeRange"), ("$values", "[\"2019-07-15 13:00:00\",\"2019-07-15 14:00:00\"]"));
             }
+            SqliteConnection.ClearAllPools();
 
             // The data migrations rewrite rows through a connection of their own; run inside the
             // migrator's transaction, they would wait on its lock.
@@ -67,6 +73,12 @@ public class MigrationTests
             using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
             {
                 Assert.Empty(newDb.Database.GetPendingMigrations());
+            }
+            // MicrosecondTimestamp and MigrateFilterValuesProperty turn the texts into timestamps.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                var filter = db.Filters.Single();
+                Assert.Equal(DateTime.SpecifyKind(new DateTime(2019, 7, 15, 13, 0, 0), DateTimeKind.Local).ToQualeliaTimestamp(), filter.TimestampStart);
             }
         }
         finally
@@ -119,6 +131,19 @@ public class MigrationTests
         {
             MigratedDatabase.Delete(connectionString);
         }
+    }
+
+    private static void Execute(DbContext db, string sql, params (string Name, object Value)[] parameters)
+    {
+        var connection = (SqliteConnection)db.Database.GetDbConnection();
+        db.Database.OpenConnection();
+        using var command = connection.CreateCommand();
+        command.CommandText = sql;
+        foreach (var (name, value) in parameters)
+        {
+            command.Parameters.AddWithValue(name, value);
+        }
+        command.ExecuteNonQuery();
     }
 
     private static List<string> HistoryInOrder(DbContext db)

@@ -22,10 +22,10 @@ public class FilterLeftRightInclusive : Migration {
    /// null in each. Code reading them has to treat null as "not set".
    /// </summary>
    protected override void Up(MigrationBuilder migrationBuilder) {
-      // Only the name and table are given, so the provider picks its default store type for a
-      // string column.
-      migrationBuilder.AddColumn<string>("LeftInclusive", "Filters");
-      migrationBuilder.AddColumn<string>("RightInclusive", "Filters");
+      // The columns are optional, as the target model below has them, so the provider picks its
+      // default store type for a string column and rows already stored keep NULL.
+      migrationBuilder.AddColumn<string>("LeftInclusive", "Filters", nullable: true);
+      migrationBuilder.AddColumn<string>("RightInclusive", "Filters", nullable: true);
    }
 
 

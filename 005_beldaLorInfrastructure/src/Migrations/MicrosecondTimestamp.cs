@@ -1356,12 +1356,12 @@ namespace beldaLor.Infrastructure.Migrations
 
             /// <summary>
             /// Registering the entity explicitly puts it in the model even though the DbSet
-            /// property would usually be enough. No table name or column mapping is configured
-            /// here, so the default conventions apply.
+            /// property would usually be enough. No table name is configured here; the operator
+            /// is read by name, as the old model stores it.
             /// </summary>
             protected override void OnModelCreating(ModelBuilder builder)
             {
-                builder.Entity<Filter>();
+                builder.Entity<Filter>().Property(f => f.Operator).HasConversion<string>();
             }
         }
     }

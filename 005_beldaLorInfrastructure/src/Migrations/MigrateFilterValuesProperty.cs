@@ -1,3 +1,4 @@
+#nullable disable
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -1487,9 +1488,9 @@ namespace beldaLor.Infrastructure.Migrations
 
             protected override void OnModelCreating(ModelBuilder builder)
             {
-                // Registers Filter under the default conventions, with Id as the key from the
-                // [Key] attribute.
-                builder.Entity<Filter>();
+                // Registers Filter with Id as the key from the [Key] attribute; the operator is
+                // read by name, as the old model stores it.
+                builder.Entity<Filter>().Property(f => f.Operator).HasConversion<string>();
             }
         }
     }
