@@ -107,7 +107,8 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "LastFileSignals",
                 table: "LinechartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<int>(
                 name: "GridId",

@@ -13,13 +13,15 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "DatasourceId",
                 table: "EventDefs",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: 0);
 
             migrationBuilder.AddColumn<bool>(
                 name: "UseEvents",
                 table: "HeatmapTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<bool>(
                 name: "QdrTimeMode",
@@ -31,7 +33,8 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "UseEvents",
                 table: "LinechartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             // Nullable text column, so existing series keep working with no value set.
             migrationBuilder.AddColumn<string>(

@@ -193,13 +193,15 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "Language",
                 table: "AspNetUsers",
                 type: "TEXT",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<string>(
                 name: "UnitSystem",
                 table: "AspNetUsers",
                 type: "TEXT",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<int>(
                 name: "HeatmapId",
@@ -211,19 +213,22 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "IntegratedSecurity",
                 table: "DatasourceConnections",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<string>(
                 name: "Type",
                 table: "DatasourceConnections",
                 type: "TEXT",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<int>(
                 name: "ConnectionId",
                 table: "Datasources",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: 0);
 
             migrationBuilder.AddColumn<string>(
                 name: "DatPassword",
@@ -241,7 +246,8 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "DatPathReplace",
                 table: "Datasources",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<string>(
                 name: "DatPathTo",
@@ -259,7 +265,8 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "PdfPathReplace",
                 table: "Datasources",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<string>(
                 name: "PdfPathTo",
@@ -283,7 +290,8 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "IsRelative",
                 table: "Filters",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<string>(
                 name: "Key",
@@ -331,19 +339,22 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "LegendInTiledMode",
                 table: "GaugeTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<bool>(
                 name: "LegendInTiledMode",
                 table: "HistogramTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<bool>(
                 name: "RangeAuto",
                 table: "HistogramTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<double>(
                 name: "RangeEnd",
@@ -361,13 +372,15 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "DatFileMode",
                 table: "LinechartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: 0);
 
             migrationBuilder.AddColumn<bool>(
                 name: "LegendInTiledMode",
                 table: "LinechartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<int>(
                 name: "CategoryLimit",
@@ -379,19 +392,22 @@ namespace beldaLor.Infrastructure.Migrations
                 name: "LegendInTiledMode",
                 table: "PiechartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<bool>(
                 name: "ShowOthers",
                 table: "PiechartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<bool>(
                 name: "LegendInTiledMode",
                 table: "ScatterchartTiles",
                 type: "INTEGER",
-                nullable: false);
+                nullable: false,
+                defaultValue: false);
 
             migrationBuilder.AddColumn<int>(
                 name: "BarchartId",
