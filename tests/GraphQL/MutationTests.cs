@@ -2,6 +2,7 @@ using System.Text.Json;
 using beldaLor.Domain.Entities;
 using beldaLor.Domain.Entities.Axes;
 using beldaLor.Domain.Entities.FolderItems;
+using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Domain.Entities.Tiles;
 using beldaLor.Tests.Web;
 
@@ -15,13 +16,16 @@ public class MutationTests
     private static readonly Guid DashboardId = Guid.NewGuid();
     private static readonly Guid ColorId = Guid.NewGuid();
     private static readonly Guid AxisId = Guid.NewGuid();
+    private static readonly Guid PdcConfigurationId = Guid.NewGuid();
+    private static readonly Guid DatasourceId = Guid.NewGuid();
 
     private static Task<BackEndHost> StartAsync() => GraphQlClient.StartWithDatabaseAsync(db =>
     {
         var dashboard = new Dashboard(DashboardId, "Line 1");
         var tile = new ValueTile(Guid.NewGuid(), "Speed") { Dashboard = dashboard, AggregationTypes = new[] { AggregationType.Max } };
         tile.Axes.Add(new XAxis(AxisId, "Time", DataType.Double, XType.Time));
-        db.AddRange(dashboard, tile, new Color(ColorId, "#00ff00", Palette.Custom, 0, false));
+        db.AddRange(dashboard, tile, new Color(ColorId, "#00ff00", Palette.Custom, 0, false),
+                    new PdcConfiguration(PdcConfigurationId, "Press", "C:/pdc/press.pdo", 0), new HdTimeStore(DatasourceId, "Line 4"));
     });
 
     /// <summary>A request of the given fields, with the id and guid every request carries.</summary>
@@ -34,7 +38,7 @@ public class MutationTests
     }
 
     [Fact]
-    public async Task WorkShiftsAreCreatedUpdatedAndDeleted()
+    public async Task WorkShiftsAndDatasourcePdcConfigurationsAreCreatedUpdatedAndDeleted()
     {
         await using BackEndHost host = await StartAsync();
         var early = new { name = "Early", startTime = 6 * 3600, duration = 8 * 3600, numberShifts = 3, position = 0 };
@@ -45,6 +49,16 @@ public class MutationTests
         JsonElement shifts = (await host.PostAsync("{ workShifts { id name } }")).Data().GetProperty("workShifts");
         await host.MutateAsync("deleteWorkShift", new { id, request = Request(early, id) }, "workShift { id }");
 
+        var link = new { pdcConfigurationId = PdcConfigurationId, datasourceId = DatasourceId };
+        Guid linkId = (await host.MutateAsync("createDatasourcePdcConfiguration", new { datasourcePdcConfigurationRequest = Request(link) }, "datasourcePdcConfiguration { id }"))
+                      .GetProperty("datasourcePdcConfiguration").GetProperty("id").GetGuid();
+        const string linkedNames = "{ datasources(position: 0) { ... on HdTimeStore { datasourcePdcConfigurations { pdcConfiguration { name } } } } }";
+        string linked = (await host.PostAsync(linkedNames)).Data().GetProperty("datasources").ToString();
+        await host.MutateAsync("updateDatasourcePdcConfiguration", new { datasourcePdcConfigurationRequest = Request(link, linkId) }, "datasourcePdcConfiguration { id }");
+        await host.MutateAsync("deleteDatasourcePdcConfiguration", new { datasourcePdcConfigurationRequest = Request(link, linkId) }, "datasourcePdcConfiguration { id }");
+
+        Assert.Contains("Press", linked);
+        Assert.DoesNotContain("Press", (await host.PostAsync(linkedNames)).Data().GetProperty("datasources").ToString());
         Assert.Equal("Late", shifts.EnumerateArray().Single(w => w.GetProperty("id").GetGuid() == id).GetProperty("name").GetString());
         Assert.DoesNotContain(id, (await host.PostAsync("{ workShifts { id } }")).Data().GetProperty("workShifts").EnumerateArray().Select(w => w.GetProperty("id").GetGuid()));
     }

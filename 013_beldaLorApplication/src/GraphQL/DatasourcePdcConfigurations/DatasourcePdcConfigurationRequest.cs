@@ -5,6 +5,8 @@ namespace beldaLor.Application.GraphQL.DatasourcePdcConfigurations;
 /// </summary>
 public sealed class DatasourcePdcConfigurationRequest : EntityRequest
 {
+    public static void ConfigureMapping(AutoMapper.Profile profile) => profile.CreateMap<DatasourcePdcConfigurationRequest, beldaLor.Domain.Entities.DatasourcePdcConfiguration>();
+
     public Guid PdcConfigurationId { get; set; }
     public Guid DatasourceId { get; set; }
 }
