@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
@@ -155,7 +156,7 @@ namespace beldaLor.Status
                             case ServiceControllerStatus.Stopped:
                             case ServiceControllerStatus.StartPending:
                             case ServiceControllerStatus.Paused:
-                                _trayIcon.Icon = new Icon(Resources.beldalor_stopp, new Size(16, 16));
+                                SetTrayIcon(new Icon(Resources.beldalor_stopp, new Size(16, 16)));
                                 _miStartService.Enabled = true;
                                 _miStopService.Enabled = false;
                                 _miRestartService.Enabled = false;
@@ -163,7 +164,7 @@ namespace beldaLor.Status
                             case ServiceControllerStatus.Running:
                             case ServiceControllerStatus.StopPending:
                             case ServiceControllerStatus.PausePending:
-                                _trayIcon.Icon = new Icon(Resources.beldalor_start, new Size(16, 16));
+                                SetTrayIcon(new Icon(Resources.beldalor_start, new Size(16, 16)));
                                 _miStartService.Enabled = false;
                                 _miStopService.Enabled = true;
                                 _miRestartService.Enabled = true;
@@ -191,10 +192,17 @@ namespace beldaLor.Status
         /// </summary>
         private void SetServiceErrorState()
         {
-            _trayIcon.Icon = new Icon(Resources.beldalor_dc, new Size(16, 16));
+            SetTrayIcon(new Icon(Resources.beldalor_dc, new Size(16, 16)));
             _miStartService.Enabled = false;
             _miStopService.Enabled = false;
             _miRestartService.Enabled = false;
+        }
+
+        private void SetTrayIcon(Icon icon)
+        {
+            var oldIcon = _trayIcon.Icon;
+            _trayIcon.Icon = icon;
+            oldIcon?.Dispose();
         }
 
         /// <summary>
@@ -240,7 +248,14 @@ namespace beldaLor.Status
             // and this instance exits so only one tray icon remains.
             if (!pricipal.IsInRole(WindowsBuiltInRole.Administrator))
             {
-                RestartWithUac(_startService);
+                try
+                {
+                    RestartWithUac(_startService);
+                }
+                catch (Win32Exception)
+                {
+                    return;
+                }
                 Application.Exit();
                 return;
             }
@@ -266,7 +281,14 @@ namespace beldaLor.Status
             WindowsPrincipal pricipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
             if (!pricipal.IsInRole(WindowsBuiltInRole.Administrator))
             {
-                RestartWithUac(_restartService);
+                try
+                {
+                    RestartWithUac(_restartService);
+                }
+                catch (Win32Exception)
+                {
+                    return;
+                }
                 Application.Exit();
                 return;
             }
@@ -298,7 +320,14 @@ namespace beldaLor.Status
             WindowsPrincipal pricipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
             if (!pricipal.IsInRole(WindowsBuiltInRole.Administrator))
             {
-                RestartWithUac(_stopService);
+                try
+                {
+                    RestartWithUac(_stopService);
+                }
+                catch (Win32Exception)
+                {
+                    return;
+                }
                 Application.Exit();
                 return;
             }
