@@ -72,6 +72,24 @@ public class SupportArchiveTests : IDisposable
     }
 
     [Fact]
+    public void SaveInformationForSupportSkipsADataFileThatCannotBeRead()
+    {
+        _data.Write(Path.Combine("log", "locked.txt"), "held");
+        var stream = new MemoryStream();
+
+        using (new FileStream(Path.Combine(DataFolder.Path, "log", "locked.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            ZipBuilder.Build(stream);
+
+        using (var zip = new ZipArchive(new MemoryStream(stream.ToArray())))
+        {
+            var dataFiles = zip.Entries.Where(e => e.FullName.Contains("beldaLor")).Select(e => e.FullName.Replace('\\', '/')).ToList();
+            Assert.DoesNotContain(dataFiles, n => n.EndsWith("beldaLor/log/locked.txt"));
+            Assert.Contains(dataFiles, n => n.EndsWith("beldaLor/config.json"));
+            Assert.Contains(dataFiles, n => n.EndsWith("beldaLor/log/beldaLor.txt"));
+        }
+    }
+
+    [Fact]
     public void SupportFileFormReportsTheErrorWhenTheArchiveCannotBeWritten()
     {
         var unwritable = Path.Combine(_zipFile + ".missing", "support.zip");

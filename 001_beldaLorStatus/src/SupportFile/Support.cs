@@ -194,23 +194,28 @@ namespace beldaLor.Status.SupportFile
             if (string.IsNullOrEmpty(fileName))
                 fileName = Path.GetFileName(path);
 
+            var buffer = new MemoryStream();
+            try
+            {
+                // Sharing ReadWrite lets files still held open by other processes, such as
+                // active logs, be read.
+                using (var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    fileStream.CopyTo(buffer);
+                }
+            }
+            catch (Exception)
+            {
+                // Unreadable sources are skipped without adding an entry.
+                return;
+            }
+
             var zipEntry = _zipArchive.CreateEntry(fileName);
 
             using (var entryStream = zipEntry.Open())
             {
-                try
-                {
-                    // Sharing ReadWrite lets files still held open by other processes, such as
-                    // active logs, be read.
-                    using (var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                    {
-                        fileStream.CopyTo(entryStream);
-                    }
-                }
-                catch (Exception)
-                {
-                    zipEntry.Delete();
-                }
+                buffer.Position = 0;
+                buffer.CopyTo(entryStream);
             }
         }
 
