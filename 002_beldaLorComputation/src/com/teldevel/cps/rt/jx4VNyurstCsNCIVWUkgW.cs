@@ -15,9 +15,9 @@ namespace com.teldevel.cps.rt
             var size = Marshal.SizeOf(structure);
             var array = new byte[size];
             var intPtr = Marshal.AllocHGlobal(size);
-            // Passing true here asks the marshaller to release old contents at a memory block that
-            // was freshly allocated and never initialised.
-            Marshal.StructureToPtr(structure, intPtr, fDeleteOld: true);
+            // Passing false here because the memory block was freshly allocated and never
+            // initialised, so there are no old contents to release.
+            Marshal.StructureToPtr(structure, intPtr, fDeleteOld: false);
             Marshal.Copy(intPtr, array, 0, size);
             Marshal.FreeHGlobal(intPtr);
             return array;
