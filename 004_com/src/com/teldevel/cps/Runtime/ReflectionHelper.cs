@@ -41,7 +41,7 @@ namespace com.teldevel.cps.Runtime
             int num = Marshal.SizeOf(structure);
             byte[] array = new byte[num];
             IntPtr intPtr = Marshal.AllocHGlobal(num);
-            Marshal.StructureToPtr(structure, intPtr, true);
+            Marshal.StructureToPtr(structure, intPtr, false);
             Marshal.Copy(intPtr, array, 0, num);
             Marshal.FreeHGlobal(intPtr);
             return array;
