@@ -158,6 +158,10 @@ namespace beldaLor.Infrastructure.Migrations {
                 table: "Colors");
 
             migrationBuilder.DropColumn(
+                name: "DefaultColor",
+                table: "Colors");
+
+            migrationBuilder.DropColumn(
                 name: "ParentId",
                 table: "Colors");
             // All colours are removed after the columns are dropped, including any rows added
