@@ -138,7 +138,8 @@ namespace beldaLor.Infrastructure.Migrations
                      where c.ParentId is not null
                  )
                  UPDATE Colors
-                    SET Position = (select Position from ShadesPrepared where ShadesPrepared.Id = Colors.Id);
+                    SET Position = (select Position from ShadesPrepared where ShadesPrepared.Id = Colors.Id)
+                  WHERE Colors.ParentId is not null;
             ");
         }
 
