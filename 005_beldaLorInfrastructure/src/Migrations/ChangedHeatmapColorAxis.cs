@@ -122,7 +122,7 @@ namespace beldaLor.Infrastructure.Migrations
         {
             // This insert reads the HeatmapTiles colour columns, so it must run before the
             // DropColumn calls below. Once those columns are dropped, the values cannot be
-            // recovered.
+            // recovered. Tiles whose Axis rows Up left in place get no second row.
             migrationBuilder.Sql(@"
                 with HeatmapAxis as (
                     select ht.Id HeatmapId,
@@ -135,8 +135,13 @@ namespace beldaLor.Infrastructure.Migrations
                            'individual' Type,
                            'Vector' Name
                       from HeatmapTiles ht
+                     where not exists(
+                        select 1
+                          from Axis a
+                         where a.HeatmapId = ht.Id
+                     )
                  )
-                 insert into Axis
+                 insert into Axis (HeatmapId, ScaleAuto, ScaleFrom, ScaleTo, ColorAuto, ColorFrom, ColorTo, Type, Name)
                  select HeatmapId,
                         ScaleAuto,
                         ScaleFrom,
