@@ -133,6 +133,58 @@ public class MigrationTests
         }
     }
 
+    [Fact]
+    public void AnUpgradeKeepsCommaDecimalsCustomSeriesColoursAndEveryWorkShift()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                // A number range stored with a comma as decimal separator, before MigrateFilterValuesProperty.
+                db.GetService<IMigrator>().Migrate("20190715132250_AddXBaseTypesForQdrSeries");
+                Execute(db, "insert into Dashboards (Name) values ('Line 1'); " +
+                            "insert into Filters (IsRelative, Operator, [Values], DashboardId) values (0, 'NumRange', $values, 1)",
+                        ("$values", "[\"2,5\",\"7,5\"]"));
+                // A series of a colour outside the palette and a filter of two work shifts (01:00-02:00,
+                // 03:00-04:00), before ChangingSeriesColors and UpdateFiltersAndWorkShifts.
+                DbContextHelper.Migrate(db, "20201013091147_AddEventType");
+                Execute(db, "insert into Series (Type, Color) values ('Channel', 'rgba(1,2,3,1)'); " +
+                            "insert into Filters (IsRelative, Operator, WorkShiftStart, WorkShiftEnd, DashboardId) values (0, 'WorkShift', $start, $end, 1)",
+                        ("$start", $"[{TimeSpan.FromHours(1).Ticks},{TimeSpan.FromHours(3).Ticks}]"),
+                        ("$end", $"[{TimeSpan.FromHours(2).Ticks},{TimeSpan.FromHours(4).Ticks}]"));
+            }
+            SqliteConnection.ClearAllPools();
+
+            DbContextHelper.MigrateDatabase(connectionString);
+
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                var connection = (SqliteConnection)db.Database.GetDbConnection();
+                db.Database.OpenConnection();
+                using var command = connection.CreateCommand();
+                command.CommandText = "select NumStart, NumEnd from Filters where Operator = 'NumRange'; " +
+                                      "select ColorCode from Series; " +
+                                      "select WorkShiftStart from Filters where Operator = 'WorkShift'";
+                using var reader = command.ExecuteReader();
+                Assert.True(reader.Read());
+                Assert.Equal((2.5, 7.5), (reader.GetDouble(0), reader.GetDouble(1)));
+                Assert.True(reader.NextResult() && reader.Read());
+                Assert.Equal("rgba(1,2,3,1)", reader.GetString(0));
+                // The shifts are moved by the server's UTC offset, each on its own.
+                Assert.True(reader.NextResult() && reader.Read());
+                long shift = DateTimeOffset.Now.Offset.Ticks, day = TimeSpan.FromDays(1).Ticks;
+                var expected = new[] { 1, 3 }.Select(h => ((TimeSpan.FromHours(h).Ticks - shift) % day + day) % day);
+                Assert.Equal(expected, JsonConvert.DeserializeObject<long[]>(reader.GetString(0)));
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
     private static void Execute(DbContext db, string sql, params (string Name, object Value)[] parameters)
     {
         var connection = (SqliteConnection)db.Database.GetDbConnection();

@@ -52,7 +52,8 @@ namespace beldaLor.Infrastructure.Migrations
                        and s.HeatmapId IS NULL
                 )
                 update Series
-                   set Color = (select NewColor from SeriesColors where Id = Series.Id);
+                   set Color = (select NewColor from SeriesColors where Id = Series.Id)
+                 where Id in (select Id from SeriesColors);
             ");
         }
 
@@ -91,14 +92,15 @@ namespace beldaLor.Infrastructure.Migrations
                 SeriesColors as (
                     select s.Id,
                            s.Color,
-                           c.NewColor
+                           c.OldColor
                       from Color c, Series s
                      where s.Color = c.NewColor
                        and s.PiechartId IS NULL
                        and s.HeatmapId IS NULL
                 )
                 update Series
-                   set Color = (select OldColor from SeriesColors where Id = Series.Id);
+                   set Color = (select OldColor from SeriesColors where Id = Series.Id)
+                 where Id in (select Id from SeriesColors);
             ");
         }
 
