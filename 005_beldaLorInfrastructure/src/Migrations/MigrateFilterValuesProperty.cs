@@ -63,10 +63,10 @@ namespace beldaLor.Infrastructure.Migrations
                     FilterOperator.StrInlist
                 };
                 // Number strings are tried with a dot decimal separator first and a comma one
-                // second. Only the decimal separator is changed here, so the group separator keeps
-                // its default. The comma format is reached only when parsing with the dot format
+                // second. The dot format has no group separator, so a comma is never read as
+                // grouping there. The comma format is reached only when parsing with the dot format
                 // throws. For example, "2.5" parses to 2.5 on the first try.
-                var enNumberFormat = new NumberFormatInfo {NumberDecimalSeparator = "."};
+                var enNumberFormat = new NumberFormatInfo {NumberDecimalSeparator = ".", NumberGroupSeparator = ""};
                 var deNumberFormat = new NumberFormatInfo {NumberDecimalSeparator = ","};
 
                 // The rows are loaded with ToList before the loop, so changing and updating them
