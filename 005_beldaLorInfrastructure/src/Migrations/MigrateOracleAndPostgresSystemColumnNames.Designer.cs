@@ -77,7 +77,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetSeries ts
-                     where ts.Id = Id
+                     where ts.Id = Series.Id
                  );
 
                 -- Update «Oracle» database related datasource columns.
@@ -114,7 +114,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetDatasourceColumns tdc
-                     where tdc.Id = Id
+                     where tdc.Id = DatasourceColumns.Id
                  );
 
                 -- Update «Postgres» database related series.
@@ -178,7 +178,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetSeries ts
-                     where ts.Id = Id
+                     where ts.Id = Series.Id
                  );
 
                 -- Update «Postgres» database related datasource columns.
@@ -215,7 +215,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetDatasourceColumns tdc
-                     where tdc.Id = Id
+                     where tdc.Id = DatasourceColumns.Id
                  );
 
                 commit;
@@ -288,7 +288,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetSeries ts
-                     where ts.Id = Id
+                     where ts.Id = Series.Id
                  );
 
                 -- Update «Oracle» database related datasource columns.
@@ -325,7 +325,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetDatasourceColumns tdc
-                     where tdc.Id = Id
+                     where tdc.Id = DatasourceColumns.Id
                  );
 
                 -- Update «Postgres» database related series.
@@ -389,7 +389,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetSeries ts
-                     where ts.Id = Id
+                     where ts.Id = Series.Id
                  );
 
                 -- Update «Postgres» database related datasource columns.
@@ -426,7 +426,7 @@ namespace beldaLor.Infrastructure.Migrations
                  where exists (
                     select 1
                       from TargetDatasourceColumns tdc
-                     where tdc.Id = Id
+                     where tdc.Id = DatasourceColumns.Id
                  );
 
                 commit;
