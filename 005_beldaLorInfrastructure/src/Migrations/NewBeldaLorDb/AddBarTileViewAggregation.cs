@@ -13,13 +13,14 @@ public partial class AddBarTileViewAggregation : Migration
             table: "NewTiles",
             newName: "ViewTimeGrouping");
 
-        // Added as nullable, so existing tile rows need no default and keep NULL here, though the
-        // snapshot maps ViewAggregationType as a non-nullable int.
+        // Added as non-nullable with a default, so existing tile rows get 0 here, matching the
+        // snapshot's mapping of ViewAggregationType as a non-nullable int.
         migrationBuilder.AddColumn<int>(
             name: "ViewAggregationType",
             table: "NewTiles",
             type: "INTEGER",
-            nullable: true);
+            nullable: false,
+            defaultValue: 0);
     }
 
     /// <inheritdoc />
