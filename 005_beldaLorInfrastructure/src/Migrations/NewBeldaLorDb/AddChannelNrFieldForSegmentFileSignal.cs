@@ -15,13 +15,16 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         {
             // Nullable at the column level even though SegmentFileSignal declares ChannelNr as a
             // non-nullable long. Every SignalGroupItem subtype shares this one table, so rows of
-            // any other subtype have no channel number. Existing SegmentFileSignal rows also get
-            // NULL here until something writes a value.
+            // any other subtype have no channel number. Existing SegmentFileSignal rows are set
+            // to 0, the default of a long, so they can be loaded.
             migrationBuilder.AddColumn<long>(
                 name: "ChannelNr",
                 table: "NewSignalGroupItems",
                 type: "INTEGER",
                 nullable: true);
+
+            migrationBuilder.Sql(
+                "UPDATE \"NewSignalGroupItems\" SET \"ChannelNr\" = 0 WHERE \"SignalGroupItemDiscriminator\" = 18 AND \"ChannelNr\" IS NULL;");
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)
@@ -1227,9 +1230,8 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     b.HasBaseType("beldaLor.Domain.Entities.SignalGroupItems.Signal");
 
                     // Column name with no type prefix, so ChannelNr means the same thing in every
-                    // row. The column is nullable because the table is shared. Reading a NULL into
-                    // this non-nullable long only happens for SegmentFileSignal rows written
-                    // before the column existed.
+                    // row. The column is nullable because the table is shared. SegmentFileSignal
+                    // rows written before the column existed are given 0 by the migration.
                     b.Property<long>("ChannelNr")
                         .HasColumnType("INTEGER");
 
