@@ -11,20 +11,21 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Both columns go on NewFolderItems because Dashboard shares that table with Folder;
-            // folder rows keep them NULL.
+            // folder rows do not use them.
             migrationBuilder.AddColumn<string>(
                 name: "BackgroundImagePath",
                 table: "NewFolderItems",
                 type: "TEXT",
                 nullable: true);
 
-            // Nullable here although the model maps FreePositioning as a non-null bool, so
-            // dashboards created before this step read NULL rather than false.
+            // Nullable here although the model maps FreePositioning as a non-null bool; the
+            // default gives dashboards created before this step false rather than NULL.
             migrationBuilder.AddColumn<bool>(
                 name: "FreePositioning",
                 table: "NewFolderItems",
                 type: "INTEGER",
-                nullable: true);
+                nullable: true,
+                defaultValue: false);
         }
 
         /// <inheritdoc />
