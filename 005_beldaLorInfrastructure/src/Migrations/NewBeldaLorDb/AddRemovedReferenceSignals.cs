@@ -44,7 +44,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
 
                 -- 2. Insert referred timestamp signal if not exists
                 with refer as (
-                    select d.`ReferenceIdentColumnKey`,
+                    select distinct d.`ReferenceIdentColumnKey`,
                            d2.`Guid` as `ReferenceDatasourceGuid`,
                            nsgi3.`Id` as `ReferenceSignalId`
                     from Datasources d,
