@@ -457,6 +457,14 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb {
             migrationBuilder.DropColumn(
                 name: "TileId",
                 table: "NewAxes" );
+
+            migrationBuilder.AlterColumn<int>(
+                name: "Position",
+                table: "NewColorZones",
+                type: "INTEGER",
+                nullable: true,
+                oldClrType: typeof( int ),
+                oldType: "INTEGER" );
         }
     }
 }
