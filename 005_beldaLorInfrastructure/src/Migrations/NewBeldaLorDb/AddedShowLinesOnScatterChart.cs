@@ -15,7 +15,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         /// <summary>
         /// Adds the flag to NewTiles, the one table every tile type shares. The column has to be
         /// nullable because rows for the other tile types have no value for it. Scatter tiles that
-        /// already exist also read NULL until something writes the column.
+        /// already exist are given false.
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
@@ -26,6 +26,8 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                 table: "NewTiles",
                 type: "INTEGER",
                 nullable: true);
+
+            migrationBuilder.Sql("UPDATE NewTiles SET ShowLines = 0 WHERE TileDiscriminator = 8");
         }
 
         /// <summary>
@@ -1109,8 +1111,8 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                 {
                     b.HasBaseType("beldaLor.Domain.Entities.Tiles.Tile");
 
-                    // Non-nullable in the CLR model. The column itself is nullable, and rows that
-                    // existed before Up hold NULL.
+                    // Non-nullable in the CLR model. The column itself is nullable, and Up sets
+                    // it to false on scatter rows that existed before.
                     b.Property<bool>("ShowLines")
                         .HasColumnType("INTEGER");
 
