@@ -42,7 +42,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                            a.`Id`,
                            a.`Position`,
                            (tsgi.`Position`+ a.`Position`) as `PositionSum`,
-                           row_number() over(partition by tsgi.`TileId`) as `NewPosition`
+                           row_number() over(partition by tsgi.`TileId` order by (tsgi.`Position`+ a.`Position`)) as `NewPosition`
                       from NewTileSignalGroupItems tsgi,
                            NewAxes a
                      where tsgi.`YAxisId` = a.`Id`
