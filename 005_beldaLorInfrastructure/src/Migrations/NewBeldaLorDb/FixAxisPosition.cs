@@ -10,19 +10,23 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Dropping the old column discards any stored axis positions; no values are copied
-            // into the new column, so every existing axis starts at 0.
-            migrationBuilder.DropColumn(
+            // Renaming the old column keeps any stored axis positions.
+            migrationBuilder.RenameColumn(
                 name: "Positon",
-                table: "NewAxes");
+                table: "NewAxes",
+                newName: "Position");
 
-            // NOT NULL needs a default for existing rows, hence 0.
-            migrationBuilder.AddColumn<int>(
+            // NOT NULL needs a value for existing rows that hold null, hence 0.
+            migrationBuilder.Sql("UPDATE \"NewAxes\" SET \"Position\" = 0 WHERE \"Position\" IS NULL;");
+            migrationBuilder.AlterColumn<int>(
                 name: "Position",
                 table: "NewAxes",
                 type: "INTEGER",
                 nullable: false,
-                defaultValue: 0);
+                defaultValue: 0,
+                oldClrType: typeof(int),
+                oldType: "INTEGER",
+                oldNullable: true);
         }
 
         /// <inheritdoc />
