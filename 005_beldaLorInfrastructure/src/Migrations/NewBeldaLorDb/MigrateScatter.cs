@@ -972,7 +972,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                          coalesce(bc.`ScaleFrom`, 0) as `Value`,
                          0 as `XType`
                    from Axis bc
-                  where bc.`ScalingMode` = 'Manual'
+                  where bc.`ScalingMode` <> 'Auto'
                     and bc.`ScatterchartId` is not null;
 
                  -- 21.7. Migrate axis max values.
@@ -999,7 +999,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                          coalesce(bc.`ScaleTo`, 1000) as `Value`,
                          0 as `XType`
                    from Axis bc
-                   where bc.`ScalingMode` = 'Manual'
+                   where bc.`ScalingMode` <> 'Auto'
                    and bc.`ScatterchartId` is not null;
 
                 -- 21.8. Migrate min axis signals.
