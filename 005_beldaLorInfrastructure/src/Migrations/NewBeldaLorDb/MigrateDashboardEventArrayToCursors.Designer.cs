@@ -96,7 +96,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                      from EventParts e
                      join Timestamps t on e.Id = t.Id
                       and e.Idx = t.Idx
-                left join Datasources ds on e.EventId = ds.Id
+                     join Datasources ds on e.EventId = ds.Id
                 left join NewFolderItems nfi on nfi.Id = e.Guid
                  ) 
                  update NewFolderItems 
