@@ -185,6 +185,45 @@ public class MigrationTests
         }
     }
 
+    [Fact]
+    public void AnUpgradeKeepsTheSignalOfATileEventFilterAndTheShiftsOfADashboardWorkShiftFilter()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A bar tile filtered by the events of a column that has no signal yet, and a dashboard
+            // filter on two work shifts.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.GetService<IMigrator>().Migrate("20211130231203_HeatmapDynamicScaling");
+                Execute(db, "insert into DatasourceConnections (Id, IntegratedSecurity, Method, Port, Type) values (1, 0, 'Manual', 0, 'Sqlite'); " +
+                            "insert into Datasources (Id, ConnectionId, DatPathReplace, PdfPathReplace, SegmentDataAvailable, Type, Guid) values (1, 1, 0, 0, 0, 'Default', $datasource); " +
+                            "insert into Dashboards (Id, IsSharedClone, Name, OriginalId, Guid) values (1, 0, 'Line 1', 0, $dashboard); " +
+                            "insert into Tiles (Id, DashboardId, DatasourceId, Name, Level, H, W, X, Y, Guid) values (1, 1, 1, 'Bar', 0, 1, 1, 0, 0, $bar); " +
+                            "insert into BarchartTiles (Id, TileId, AutoRefresh, DisplayMode, LegendInTiledMode, PercentageMode, ShowOthers, SortMode) values (1, 1, 0, 0, 0, 0, 0, 0); " +
+                            "insert into Filters (IsRelative, Operator, TileId, DatasourceId, Key, Name) values (0, $event, 1, 1, 'Speed', 'Speed'); " +
+                            "insert into Filters (IsRelative, Operator, DashboardId, DatasourceId, Key, Name, WorkShiftStart, WorkShiftEnd, ActiveMarks) " +
+                            "values (0, $workShift, 1, 1, 'Shift', 'Shift', '[1,2]', '[3,4]', '[true,true]')",
+                        ("$datasource", Guid.NewGuid().ToString()), ("$dashboard", Guid.NewGuid().ToString()), ("$bar", Guid.NewGuid().ToString()),
+                        ("$event", "EventSelector"), ("$workShift", "WorkShift"));
+            }
+            SqliteConnection.ClearAllPools();
+
+            Assert.True(Task.Run(() => DbContextHelper.MigrateDatabase(connectionString)).Wait(TimeSpan.FromSeconds(60)));
+
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                Assert.Equal("Speed", newDb.EventFilters.Select(f => f.SignalGroupItem!.Name).Single());
+                Assert.Equal(2, newDb.OrFilters.Include(f => f.Filters).Single().Filters.Count);
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
     private static void Execute(DbContext db, string sql, params (string Name, object Value)[] parameters)
     {
         var connection = (SqliteConnection)db.Database.GetDbConnection();

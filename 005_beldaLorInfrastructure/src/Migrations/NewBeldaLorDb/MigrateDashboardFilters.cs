@@ -268,6 +268,19 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                   from sigguids s
                   where s.`SignalId` is null;
 
+                -- 7.2.1. Set signal ids for event filters.
+                update NewFilters
+                   set SignalId = (select nsgi.`Id`
+                                     from Filters f
+                                     join Datasources dc on (f.`DatasourceId` = dc.`Id`)
+                                     join NewSignalGroupItems nsgi on (nsgi.`DatasourceId` = dc.`Guid` and nsgi.`Key` = '[' || f.`Key` || ']')
+                                    where f.`Guid` = NewFilters.`Id`
+                                      and f.`TileId` is not null
+                                      and f.`Operator` = 'EventSelector'
+                                    limit 1)
+                 where SignalId is null
+                   and exists (select 1 from Filters f where f.`Guid` = NewFilters.`Id` and f.`TileId` is not null and f.`Operator` = 'EventSelector');
+
                 -- 7.3. Insert dashboard filters.
                 insert into NewFilters (
                     `Id`,
@@ -336,7 +349,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                            when f.`Operator` = 'NumMultiRange' then 7
                            when f.`Operator` = 'BoolEquals' then 1
                            when f.`Operator` = 'BoolEquals' then 1
-                           when f.`Operator` = 'WorkShift' then 5
+                           when f.`Operator` = 'WorkShift' then 7
                            when f.`Operator` = 'Or' then 7
                        end as `FilterDiscriminator`,
                        case
