@@ -536,6 +536,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     select r.*,
                            row_number() over() as `rownum`
                       from refer r
+                     group by r.`ReferenceDatasourceGuid`, r.`ReferenceIdentColumnKey`
                  ), referguids as (
                   select r.*,
                           (select (substr(u,1,8)||'-'||substr(u,9,4)||'-4'||substr(u,13,3)||
