@@ -457,10 +457,11 @@ public partial class MigrateEventDefs : Migration
                       from evdef e
                 ), sigit as (
                     select e.*,
-                           si.`Id` as `VirtualGroupId`
+                           max(si.`Id`) as `VirtualGroupId`
                       from uniqdatasources e
                       left join NewSignalGroupSignalGroupItems i on (e.`NewDatasourceId` = i.`SignalGroupId`)
                       left join NewSignalGroupItems si on (i.`SignalGroupItemId` = si.`Id` and si.`SignalGroupItemDiscriminator` = 3)
+                     group by e.`NewDatasourceId`
                 ), sigitnum as (
                   select e.*,
                            row_number() over() as `rownum`
@@ -521,8 +522,8 @@ public partial class MigrateEventDefs : Migration
                        nsgi2.`Id` as `SignalGroupItemId`,
                        nsgsgi.`Id` as `SignalGroupSignalGroupItemId`
                   from NewSignalGroupItems nsgi
-                  left join NewSignalGroupSignalGroupItems nsgsgi on (nsgi.`Id` = nsgsgi.`SignalGroupId`)
                   left join NewSignalGroupItems nsgi2 on (nsgi.`Id` = nsgi2.`DatasourceId`)
+                  left join NewSignalGroupSignalGroupItems nsgsgi on (nsgi.`Id` = nsgsgi.`SignalGroupId` and nsgi2.`Id` = nsgsgi.`SignalGroupItemId`)
                  where nsgi.`SignalGroupItemDiscriminator` = 8
                    and nsgi2.`SignalGroupItemDiscriminator` = 3
                 ), linksnum as (
@@ -554,13 +555,14 @@ public partial class MigrateEventDefs : Migration
                 -- 5.7. Attach virtual signals to created virtual groups.
                 with signalgr as (
                 select nsgi.`Id` as `SignalGroupId`,
-                       nsgi2.`Id` as `SignalGroupItemId`,
-                       nsgsgi.`Id` as `SignalGroupSignalGroupItemId`
+                       min(nsgi2.`Id`) as `SignalGroupItemId`,
+                       min(nsgsgi.`Id`) as `SignalGroupSignalGroupItemId`
                   from NewSignalGroupItems nsgi
                   left join NewSignalGroupSignalGroupItems nsgsgi on (nsgi.`Id` = nsgsgi.`SignalGroupId`)
                   left join NewSignalGroupItems nsgi2 on (nsgi.`Id` = nsgi2.`DatasourceId`)
                  where nsgi.`SignalGroupItemDiscriminator` = 8
                    and nsgi2.`SignalGroupItemDiscriminator` = 3
+                 group by nsgi.`Id`
                 ), Fevents as (
                     select ed.*,
                            nsgi.`Id` as `NewDatasourceId`,
