@@ -220,7 +220,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                       from PrSignals s,
                              NewTiles nt2,
                              NewSignalGroupItems nsgi
-                      left join NewSignalGroupItems nsgi2 on (nt2.`DatasourceId` = nsgi2.`DatasourceId` and s.`NewKey` = nsgi2.`Key`)
+                      left join NewSignalGroupItems nsgi2 on (nt2.`DatasourceId` = nsgi2.`DatasourceId` and s.`NewKey` = nsgi2.`Key` and s.`NewXType` = nsgi2.`XType`)
                      where s.`TileGuid` = nt2.`Id`
                        and nt2.`DatasourceId` = nsgi.`Id`
                      group by 1,2,3,4,5,6,7,8,9,10
@@ -524,7 +524,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                                when s.`Type` = 'Vector' then 4
                                else 2
                            end as `SignalDataType`,
-                           nsgi2.`DatasourceId` as `SignalDatasourceId`,
+                           nsgi.`ParentId` as `SignalDatasourceId`,
                            case
                                when nsgi.`SignalGroupItemDiscriminator` = 6 then 7
                                when nsgi.`SignalGroupItemDiscriminator` = 8 then 14
