@@ -51,7 +51,7 @@ public class MigrateMissingDashboardSettingsAndTimeRangeFilters : Migration
                          from NewFolderItems nfi,
                               Dashboards d,
                               DashboardSettings ds
-                              left join DashboardSettings ljds on (ljds.`DashboardId` = d.`Id`)
+                              left join DashboardSettings ljds on (ljds.`Id` = ds.`Id`)
                         where nfi.Id not in (select ns.`DashboardId` from NewSettings ns where ns.`SettingDiscriminator`= 0)
                           and nfi.`Id` = d.`Guid`
                           and d.`Id` = ds.`DashboardId`
@@ -95,7 +95,7 @@ public class MigrateMissingDashboardSettingsAndTimeRangeFilters : Migration
                           from NewFolderItems nfi,
                                Dashboards d,
                                Filters f
-                               left join Filters ljf on (ljf.`DashboardId` = d.`Id`and ljf.`Operator`='TimeRange' and ljf.`Key` is null)
+                               join Filters ljf on (ljf.`Id` = f.`Id` and ljf.`Operator`='TimeRange' and ljf.`Key` is null)
                          where nfi.Id not in (select nf.`DashboardId` from NewFilters nf where nf.`Global`= 1)
                                      and nfi.`Id` = d.`Guid`
                                      and d.`Id` = f.`DashboardId`
