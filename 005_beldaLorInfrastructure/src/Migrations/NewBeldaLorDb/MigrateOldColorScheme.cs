@@ -67,7 +67,7 @@ public partial class MigrateOldColorScheme : Migration
                       from NewSignalGroupItems nsgi,
                            Colors c
                      where nsgi.`ColorId` = c.`Guid`
-                       and nsgi.`ColorCode` is null
+                       and (nsgi.`ColorCode` is null or nsgi.`ColorCode` = '')
                        and c.`ColorCode` is not null
                 )
                 update NewSignalGroupItems
@@ -97,7 +97,7 @@ public partial class MigrateOldColorScheme : Migration
                       from NewColorZones nsgi,
                            Colors c
                      where nsgi.`ColorId` = c.`Guid`
-                       and nsgi.`ColorCode` is null
+                       and (nsgi.`ColorCode` is null or nsgi.`ColorCode` = '')
                        and c.`ColorCode` is not null
                 )
                 update NewColorZones
@@ -142,7 +142,7 @@ public partial class MigrateOldColorScheme : Migration
                       from NewTileSignalGroupItems nsgi,
                            Colors c
                      where nsgi.`ColorId` = c.`Guid`
-                       and nsgi.`ColorCode` is null
+                       and (nsgi.`ColorCode` is null or nsgi.`ColorCode` = '')
                        and c.`ColorCode` is not null
                 )
                 update NewTileSignalGroupItems
