@@ -313,6 +313,7 @@ public class MigrateSignalStructureEntities : Migration
                               nsgi.`DatasourceId`
                          from NewSignalGroupItems nsgi
                         where nsgi.DataType = 10
+                          and nsgi.SignalGroupItemDiscriminator in (14, 22, 18)
                           and nsgi.SignalGroupId is null
                           and nsgi.SignalId is null
                     ), RowNumeration as (
@@ -364,6 +365,7 @@ public class MigrateSignalStructureEntities : Migration
                               nsgi.`XType`
                          from NewSignalGroupItems nsgi
                         where nsgi.DataType = 10
+                          and nsgi.SignalGroupItemDiscriminator in (14, 22, 18)
                           and nsgi.SignalGroupId is null
                           and nsgi.SignalId is null
                     ), RowNumeration as (
@@ -425,6 +427,7 @@ public class MigrateSignalStructureEntities : Migration
                           where nsgi.`Id` = nsgi2.`SignalGroupId`
                             and nsgi.`Id` = nsgi3.`SignalId`
                             and nsgi.DataType = 10
+                            and nsgi.SignalGroupItemDiscriminator in (14, 22, 18)
                            and nsgi.SignalGroupId is null
                            and nsgi.SignalId is null
                      )
