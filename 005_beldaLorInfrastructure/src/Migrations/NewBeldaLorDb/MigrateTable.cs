@@ -802,6 +802,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                      where s.`TileGuid` = nt2.`Id`
                        and nt2.`DatasourceId` = nsgi.`Id`
                        and na.`YTileId` = nt2.`Id`
+                       and na.`Position` = 0
                        and na2.`XTileId` = nt2.`Id`
                        and na3.`ZTileId` = nt2.`Id`
                        and na4.`ColorTileId` = nt2.`Id`
