@@ -94,7 +94,9 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                        from FinalDecimalPlaces fd
                       where fd.Category is not null 
                         and fd.Category != ''
-                        and cast(fd.Category as real) is not null
+                        and trim(fd.Category) glob '*[0-9]*'
+                        and ltrim(trim(fd.Category), '+-') not glob '*[^0-9.]*'
+                        and trim(fd.Category) not glob '*.*.*'
                  )
                  update NewColorZones
                  set Category = (
