@@ -20,8 +20,8 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
             // keeps only tiles that have a cursor and whose data source has a ParentId.
             // NewSignalGroupItems.Id is the key, so each tile yields at most one row. In SQLite,
             // || with a NULL operand gives NULL. So a tile whose parent row is missing (the left
-            // join yields NULL columns), or whose parent has no ReferenceDatasourceId, ends up
-            // with a NULL ReferenceCursor. The EXISTS clause limits the update to tiles found in
+            // join yields NULL columns), or whose parent has no ReferenceDatasourceId, keeps its
+            // current ReferenceCursor. The EXISTS clause limits the update to tiles found in
             // the CTE. Without it, the scalar subquery would set every other tile's cursor to
             // NULL. The update adds the prefix to whatever value is stored when it runs.
             migrationBuilder.Sql("""
@@ -31,6 +31,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                            nsgi2.`Id` as `ParentDatasourceId`,
                            nt.`Id` as `TileId`,
                            case
+                             when nsgi2.`ReferenceDatasourceId` is null then nt.`ReferenceCursor`
                              when nt.`ReferenceCursor` is null then null else (nsgi2.`ReferenceDatasourceId`||'<'||'<'||'<'||'='||'>'||'>'||'>'||nt.`ReferenceCursor`)
                            end as `NewReferenceCursor`
                       from NewSignalGroupItems nsgi,
