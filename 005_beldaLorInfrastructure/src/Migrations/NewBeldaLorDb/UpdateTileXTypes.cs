@@ -35,7 +35,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                         nsgi.Id = nts.`SignalId`
                 )
                 update NewTiles
-                    set XType = (select txt.`NewTileXType` from TileXType txt where txt.`TileId` = NewTiles.`Id`)
+                    set XType = (select max(txt.`NewTileXType`) from TileXType txt where txt.`TileXType` <> txt.`NewTileXType` and txt.`TileId` = NewTiles.`Id`)
                     where exists (select 1 from TileXType txt where txt.`TileXType` <> txt.`NewTileXType` and txt.`TileId`= NewTiles.`Id`);
             ");
         }
