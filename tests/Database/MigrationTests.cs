@@ -224,6 +224,70 @@ public class MigrationTests
         }
     }
 
+    [Fact]
+    public void AnUpgradeKeepsEveryOneOfThreeSelectedTimePeriodsVisibleWithItsAlias()
+    {
+        // An HD server whose datasource selected the time period stores a, b and c.
+        string server = Guid.NewGuid().ToString();
+        string connectionString = OlderDatabase("20250325104137_MigrateEditableColorZones",
+            "insert into Datasources (ConnectionId, DatPathReplace, PdfPathReplace, SegmentDataAvailable, Type, Guid, SelectedTimePeriodStoreNames, SelectedTimePeriodStoreAliases) " +
+            "values (0, 0, 0, 0, 'Hd', $server, '[\"a\",\"b\",\"c\"]', '[\"A\",\"B\",\"C\"]'); " +
+            "insert into NewSignalGroupItems (Id, Hidden, Name, SignalGroupItemDiscriminator, Storable, SyncKey) values ($server, 0, 'Server', 19, 1, ''); " +
+            "insert into NewSignalGroupItems (Id, Hidden, Name, SignalGroupItemDiscriminator, Storable, SyncKey, ParentId) " +
+            "values ($a, 1, 'a', 29, 1, '', $server), ($b, 1, 'b', 29, 1, '', $server), ($c, 1, 'c', 29, 1, '', $server)",
+            ("$server", server), ("$a", Guid.NewGuid().ToString()), ("$b", Guid.NewGuid().ToString()), ("$c", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { "a|0|A", "b|0|B", "c|0|C" },
+                         Rows(newDb, "select Name, Hidden, Alias from NewSignalGroupItems where SignalGroupItemDiscriminator = 29 order by Name"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    /// <summary>
+    /// A database of an older version: the old chain whole and the new one up to lastMigrationId,
+    /// holding the rows that sql adds then; upgraded as at start.
+    /// </summary>
+    private static string OlderDatabase(string lastMigrationId, string sql, params (string Name, object Value)[] parameters)
+    {
+        string connectionString = $"Data Source={Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db")}";
+        using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+        {
+            DbContextHelper.Migrate(db);
+        }
+        using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+        {
+            DbContextHelper.Migrate(newDb, lastMigrationId);
+        }
+        using (var newDb = DbContextHelper.NewDbContext(connectionString, false))
+        {
+            Execute(newDb, sql, parameters);
+        }
+        SqliteConnection.ClearAllPools();
+        DbContextHelper.MigrateDatabase(connectionString);
+        return connectionString;
+    }
+
+    private static List<string> Rows(DbContext db, string sql)
+    {
+        var connection = (SqliteConnection)db.Database.GetDbConnection();
+        db.Database.OpenConnection();
+        using var command = connection.CreateCommand();
+        command.CommandText = sql;
+        using var reader = command.ExecuteReader();
+        var rows = new List<string>();
+        while (reader.Read())
+        {
+            rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader.IsDBNull(i) ? "" : reader.GetValue(i).ToString())));
+        }
+
+        return rows;
+    }
+
     private static void Execute(DbContext db, string sql, params (string Name, object Value)[] parameters)
     {
         var connection = (SqliteConnection)db.Database.GetDbConnection();

@@ -52,7 +52,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                         j.Idx + 1 Idx,
                         case
                             when instr(j.NextName, ',') <> 0
-                            then substr(j.NextName, 0, instr(j.NextName, ','))
+                            then replace(substr(j.NextName, 0, instr(j.NextName, ',')), '""', '')
                             else replace(trim(j.NextName, ']'), '""', '')
                         end CurrName,
                         case
@@ -62,7 +62,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                         end NextName,
                         case
                             when instr(j.NextAlias, ',') <> 0
-                            then substr(j.NextAlias, 0, instr(j.NextAlias, ','))
+                            then replace(substr(j.NextAlias, 0, instr(j.NextAlias, ',')), '""', '')
                             else replace(trim(j.NextAlias, ']'), '""', '')
                         end CurrAlias,
                         case
