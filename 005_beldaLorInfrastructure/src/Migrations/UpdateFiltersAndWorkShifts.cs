@@ -33,7 +33,7 @@ public class UpdateFiltersAndWorkShifts : Migration
       // Filters update runs before the WorkShifts update, and the two share no rows.
       migrationBuilder.Sql($@"
                 WITH RECURSIVE FiltersParsed AS (
-                     SELECT f.*,
+                     SELECT f.Id,
                             0 Idx,
                             CASE
                                 WHEN instr(f.Wss, ',') <> 0
@@ -57,7 +57,7 @@ public class UpdateFiltersAndWorkShifts : Migration
                             END WseNext
                        FROM FiltersPrepared f
                        UNION ALL
-                       SELECT f.*,
+                       SELECT f.Id,
                               j.Idx + 1 Idx,
                               CASE
                                 WHEN instr(j.WssNext, ',') <> 0
@@ -192,7 +192,7 @@ public class UpdateFiltersAndWorkShifts : Migration
       // stored lists.
       migrationBuilder.Sql($@"
                 WITH RECURSIVE FiltersParsed AS (
-                     SELECT f.*,
+                     SELECT f.Id,
                          0 Idx,
                          CASE
                              WHEN instr(f.Wss, ',') <> 0
@@ -216,7 +216,7 @@ public class UpdateFiltersAndWorkShifts : Migration
                          END WseNext
                      FROM FiltersPrepared f
                      UNION ALL
-                     SELECT f.*,
+                     SELECT f.Id,
                             j.Idx + 1 Idx,
                             CASE
                                WHEN instr(j.WssNext, ',') <> 0
