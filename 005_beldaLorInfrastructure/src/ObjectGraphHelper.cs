@@ -122,9 +122,8 @@ namespace beldaLor.Infrastructure
                     if (subVal == null) continue;
                     if (navHelper.IsCollection)
                     {
-                        // A collection navigation is expected to implement IList here. Any other
-                        // collection type throws InvalidCastException.
-                        foreach (var subSubObj in ((IList)subVal))
+                        // A collection navigation is walked as any enumerable of entities.
+                        foreach (var subSubObj in ((IEnumerable)subVal))
                         {
                             BlockUnwantedNavigations((IKeyedEntity)subSubObj);
                         }
@@ -191,7 +190,7 @@ namespace beldaLor.Infrastructure
                 if (navHelper.IsCollection)
                 {
                     IEnumerable<IKeyedEntity> targetColl = (IEnumerable<IKeyedEntity>)navHelper.Getter(target);
-                    IKeyedEntity[] valColl = ((IEnumerable<IKeyedEntity>)navHelper.Getter(value)).ToArray();
+                    IKeyedEntity[] valColl = ((IEnumerable<IKeyedEntity>)navHelper.Getter(value))?.ToArray() ?? Array.Empty<IKeyedEntity>();
                     if (valColl.Length > 0)
                     {
                         //we replicate the foreign key value of the parent in the children
@@ -352,10 +351,13 @@ namespace beldaLor.Infrastructure
                 }
                 else
                 {
-                    // With no principal object, the foreign key is cleared as well, so the new row
-                    // does not point at a principal from the source graph. This setter throws if
-                    // the key property is a non-nullable int.
-                    navBlocker.ParentIdSetter(target, null);
+                    // With no principal object, a nullable foreign key is cleared as well, so the new row
+                    // does not point at a principal from the source graph. A non-nullable key is kept
+                    // as it is.
+                    if (navBlocker.KeyIsNullable)
+                    {
+                        navBlocker.ParentIdSetter(target, null);
+                    }
                     navBlocker.NullSetter(target);
                 }
 
@@ -459,6 +461,7 @@ namespace beldaLor.Infrastructure
                             // Here the foreign key property belongs to this entity, so
                             // ParentIdSetter is called with this entity itself.
                             navBlocker.ParentIdSetter = ReflectionUtil.BuildPropertySetter(fk.PropertyInfo);
+                            navBlocker.KeyIsNullable = fk.IsNullable;
                         }
 
                         //here we build a delegate to null this property used both during sync and just before saving
@@ -504,6 +507,7 @@ namespace beldaLor.Infrastructure
         {
             public string Name;
             public Action<object> NullSetter;
+            public bool KeyIsNullable;
             public Func<object, object> Getter;
             public Action<object, object> ParentIdSetter;
         }
