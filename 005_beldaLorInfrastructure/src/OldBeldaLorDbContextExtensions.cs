@@ -303,9 +303,9 @@ namespace beldaLor.Infrastructure
                 // row. Whether a nested object counts as an entity or as a JSON column depends
                 // only on whether its "$type" is in the model.
                 var isEntity = jProperty.Value.Type == JTokenType.Object && jProperty.Value is JObject objectValue && model.FindEntityType(objectValue) is not null;
-                // An empty array satisfies All, so it counts as an entity array and adds no column
+                // An empty array does not count as an entity array, so it is handled as a column
                 // value.
-                var isEntityArray = jProperty.Value.Type == JTokenType.Array && jProperty.Value is JArray arrayValue && arrayValue.All(i => i is JObject obj && model.FindEntityType(obj) is not null);
+                var isEntityArray = jProperty.Value.Type == JTokenType.Array && jProperty.Value is JArray arrayValue && arrayValue.Count > 0 && arrayValue.All(i => i is JObject obj && model.FindEntityType(obj) is not null);
                 
                 if (isEntity)
                 {
@@ -346,6 +346,8 @@ namespace beldaLor.Infrastructure
                     } else
                     {
                         value = jProperty.Value.ToObject<object>();
+                        if (value is string text)
+                            value = FormatSqlJson(text);
                     }
 
                     // Update insert data

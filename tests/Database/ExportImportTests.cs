@@ -48,4 +48,36 @@ public class ExportImportTests
             MigratedDatabase.Delete(connectionString);
         }
     }
+
+    [Fact]
+    public void ExportedDashboardWithABraceInItsNameIsImported()
+    {
+        string connectionString = MigratedDatabase.NewCopy();
+        var dashboardId = Guid.NewGuid();
+        try
+        {
+            string json;
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                newDb.Dashboards.Add(new Dashboard(dashboardId, "Line {2}"));
+                newDb.SaveChanges();
+
+                json = db.ExportEntities(Array.Empty<Domain.OldEntities.Dashboard>(), newDb,
+                    newDb.Dashboards.Where(d => d.Id == dashboardId).ToList());
+            }
+
+            Dashboard imported = null;
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.ImportEntities(json, (_, newDb) => imported = newDb.Dashboards.Single(d => d.Id == dashboardId));
+            }
+
+            Assert.Equal("Line {2}", imported.Name);
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
 }
