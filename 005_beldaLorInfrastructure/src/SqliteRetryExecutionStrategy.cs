@@ -116,6 +116,12 @@ namespace beldaLor.Infrastructure
         /// </remarks>
         protected override TimeSpan? GetNextDelay(Exception lastException)
         {
+            // Stop retrying once the base retry limit (MaxRetryCount) has been reached
+            if (base.GetNextDelay(lastException) is null)
+            {
+                return null;
+            }
+
             // Backoff getting bigger after each retry with the maximum set by MaxRetryDelay
             var retryAttempt = ++Attempt;
             // Up to 99 ms of random jitter keeps concurrent retriers from waking in lockstep.
