@@ -282,6 +282,8 @@ namespace com.teldevel.cps.Runtime
                 {
                     FieldInfo current = enumerator.Current;
                     TypeLayout memberLayout = GetLayout(current.FieldType);
+                    // The member keeps the trailing padding from its own alignment.
+                    memberLayout.Size = memberLayout.GetPaddedSize();
                     // Pack caps the alignment of each member, and AddMember then takes the largest
                     // of the capped values. A packed struct's alignment therefore never exceeds
                     // the pack value.
@@ -371,6 +373,18 @@ namespace com.teldevel.cps.Runtime
                 WriteUInt64(ulongValue, address);
                 return;
             }
+            if (value is float)
+            {
+                float floatValue = (float)value;
+                WriteInt32(BitConverter.ToInt32(BitConverter.GetBytes(floatValue), 0), address);
+                return;
+            }
+            if (value is double)
+            {
+                double doubleValue = (double)value;
+                WriteInt64(BitConverter.DoubleToInt64Bits(doubleValue), address);
+                return;
+            }
             SerializeStruct(value, address, layout);
         }
 
@@ -385,9 +399,9 @@ namespace com.teldevel.cps.Runtime
             {
                 if (!(fullName == "System.Int16") && !(fullName == "System.Char") && !(fullName == "System.UInt16"))
                 {
-                    if (!(fullName == "System.Int32") && !(fullName == "System.UInt32"))
+                    if (!(fullName == "System.Int32") && !(fullName == "System.UInt32") && !(fullName == "System.Single"))
                     {
-                        if (fullName == "System.Int64" || fullName == "System.UInt64")
+                        if (fullName == "System.Int64" || fullName == "System.UInt64" || fullName == "System.Double")
                         {
                             return CreateInt64Layout();
                         }
@@ -560,6 +574,16 @@ namespace com.teldevel.cps.Runtime
             if (fullName == "System.UInt64")
             {
                 ReadUInt64Into(ref value, address);
+                return;
+            }
+            if (fullName == "System.Single")
+            {
+                value = BitConverter.ToSingle(BitConverter.GetBytes(Marshal.ReadInt32(address)), 0);
+                return;
+            }
+            if (fullName == "System.Double")
+            {
+                value = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(address));
                 return;
             }
             DeserializeStruct(ref value, address, layout);

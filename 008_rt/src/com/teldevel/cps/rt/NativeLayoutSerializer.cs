@@ -161,6 +161,9 @@ namespace com.teldevel.cps.rt {
 			foreach (System.Reflection.FieldInfo field in type.GetRuntimeFields().Where(x => !x.IsStatic)) {
 				TypeLayout fieldInfo = GetLayout(field.FieldType);
 
+				// The field keeps the trailing padding from its own alignment.
+				fieldInfo.Offset = fieldInfo.GetPaddedSize();
+
 				// Pack is applied to each field's alignment before adding it, so the struct's own
 				// alignment, the maximum over its fields, is also capped at pack.
 				fieldInfo.ClampAlignment(pack);

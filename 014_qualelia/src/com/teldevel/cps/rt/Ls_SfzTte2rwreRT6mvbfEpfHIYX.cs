@@ -245,6 +245,8 @@ namespace com.teldevel.cps.rt
                                                               select field)
             {
                 AlignedSlot fieldSlot = this.GetLayout(fieldInfo.FieldType);
+                // The field keeps the trailing padding from its own alignment.
+                fieldSlot.UpdateMax(fieldSlot.GetAlignedSize());
                 // The struct's Pack value is passed to UpdateMin on every field slot before the
                 // field is merged.
                 fieldSlot.UpdateMin(b);
