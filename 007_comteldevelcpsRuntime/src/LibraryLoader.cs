@@ -214,7 +214,7 @@ namespace com.teldevel.cps.Runtime
             
             if (wk_available)
             {
-                LoadLibraryByName("cps_wupi_stub");
+                LoadLibraryByName("cps_wupi_stub")?.MarkReleased();
                 LoadDefaultLibrary();
             }
             

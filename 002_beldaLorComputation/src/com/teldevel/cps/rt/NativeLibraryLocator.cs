@@ -287,7 +287,7 @@ namespace com.teldevel.cps.rt
             // script-protection library can use them. Their return values are ignored.
             if (GetLibraryPathVariable() != null)
             {
-                LoadPlatformLibrary("cps_wupi_stub");
+                LoadPlatformLibrary("cps_wupi_stub")?.KeepLoaded();
                 LoadCpsRuntime();
             }
 

@@ -269,7 +269,7 @@ namespace com.teldevel.cps.Runtime
         {
             if ( GetLibraryPathVariable() != null )
             {
-                TryLoadNamed( "cps_wupi_stub" );
+                TryLoadNamed( "cps_wupi_stub" )?.MarkReleased( );
                 LoadCpsrtLibrary( );
             }
             return TryLoadNamed( "wibuscriptprotection" );

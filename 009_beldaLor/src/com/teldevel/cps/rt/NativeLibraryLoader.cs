@@ -323,7 +323,7 @@ public class NativeLibraryLoader
 	{
 		if (GetEnvironmentLibraryPaths() != null)
 		{
-			LoadNamedLibrary("cps_wupi_stub");
+			LoadNamedLibrary("cps_wupi_stub")?.Detach();
 			LoadBundledLibrary();
 		}
 		return LoadNamedLibrary("wibuscriptprotection");

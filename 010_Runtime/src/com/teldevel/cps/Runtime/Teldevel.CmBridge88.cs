@@ -257,7 +257,7 @@ namespace com.teldevel.cps.Runtime
             {
                 // In test mode the stub is loaded first so its exports are already present when
                 // the CTP and script-protection libraries resolve their dependencies.
-                LoadLibrary("cps_wupi_stub");
+                LoadLibrary("cps_wupi_stub")?.Detach();
                 LocateCtpLibrary();
             }
 
