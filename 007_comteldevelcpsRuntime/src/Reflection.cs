@@ -94,7 +94,7 @@ namespace com.teldevel.cps.Runtime
             var arr = new byte[size];
 
             IntPtr ptr = Marshal.AllocHGlobal(size);
-            Marshal.StructureToPtr(structure, ptr, true);
+            Marshal.StructureToPtr(structure, ptr, false);
             Marshal.Copy(ptr, arr, 0, size);
             // If StructureToPtr or Copy throws, this line is skipped.
             Marshal.FreeHGlobal(ptr);
