@@ -202,8 +202,8 @@ namespace com.teldevel.cps.rt {
 		/// <param name="type">The structure.</param>
 		/// <returns>The structure layout information (alignment, size, and field offsets and field layout information).</returns>
 		internal TypeLayout GetLayout(System.Type type) {
-			// Matches on the type's full name. Any type not listed, including float, double and
-			// pointers, is treated as a struct and laid out from its fields.
+			// Matches on the type's full name. Other primitives, such as IntPtr, and pointers are
+			// rejected; any other type not listed is laid out from its fields.
 			switch (type.FullName) {
 				case "System.SByte":
 				case "System.Byte":
@@ -215,11 +215,15 @@ namespace com.teldevel.cps.rt {
 					return GetInt16Layout();
 				case "System.Int32":
 				case "System.UInt32":
+				case "System.Single":
 					return GetInt32Layout();
 				case "System.Int64":
 				case "System.UInt64":
+				case "System.Double":
 					return GetInt64Layout();
 				default:
+					if (type.IsPrimitive || type.IsPointer)
+						throw new System.ArgumentException($"Attempting to lay out the unsupported type {type}.");
 					return GetStructLayout(type);
 			}
 		}
@@ -317,6 +321,12 @@ namespace com.teldevel.cps.rt {
 					break;
 				case ulong ulongValue:
 					WriteUInt64(ulongValue, b);
+					break;
+				case float floatValue:
+					WriteInt32(BitConverter.SingleToInt32Bits(floatValue), b);
+					break;
+				case double doubleValue:
+					WriteInt64(BitConverter.DoubleToInt64Bits(doubleValue), b);
 					break;
 				default:
 					SerializeStruct(a, b, c);
@@ -511,6 +521,12 @@ namespace com.teldevel.cps.rt {
 					break;
 				case "System.UInt64":
 					ReadUInt64(ref value, b);
+					break;
+				case "System.Single":
+					value = BitConverter.Int32BitsToSingle(Marshal.ReadInt32(b));
+					break;
+				case "System.Double":
+					value = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(b));
 					break;
 				default:
 					DeserializeStruct(ref value, b, c);
