@@ -17,8 +17,8 @@ public class MemoCache<TKey, TValue>
     {
         get
         {
-            // A miss builds the value with the factory and stores it; eviction only runs on a hit,
-            // so the count can exceed capacity until a later hit for an existing key.
+            // A miss builds the value with the factory and stores it; eviction then runs on any
+            // lookup while the count exceeds capacity.
             var inMemFind = entries.TryGetValue(key, out var entry);
             if (!inMemFind)
             {
@@ -29,10 +29,10 @@ public class MemoCache<TKey, TValue>
                 };
                 entries[key] = entry;
             }
-            else if (entries.Count > capacity)
+            if (entries.Count > capacity)
             {
                 // Removes the single entry with the earliest creation time; with capacity 10 and
-                // 12 entries, one hit removes one entry, leaving 11.
+                // 12 entries, one lookup removes one entry, leaving 11.
                 if (entries.OrderBy(pair => pair.Value.Created).FirstOrDefault().Key is { } oldestKey)
                     _ = entries.TryRemove(oldestKey, out _);
             }
