@@ -21,7 +21,7 @@ public abstract partial class ReadOnlyListBase<T> : IReadOnlyList<T>
         private ReadOnlyListBase<T> list;
         private int index;
 
-        public T Current { get; }
+        public T Current { get; private set; }
         public void Dispose() { }
         object IEnumerator.Current => Current;
         /// <summary>
