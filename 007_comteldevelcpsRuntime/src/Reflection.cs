@@ -130,8 +130,9 @@ namespace com.teldevel.cps.Runtime
             }
             catch
             {
-                // On failure the memory is freed and Pointer() becomes zero.
+                // On failure the memory is freed and the exception is rethrown.
                 Release();
+                throw;
             }
         }
         

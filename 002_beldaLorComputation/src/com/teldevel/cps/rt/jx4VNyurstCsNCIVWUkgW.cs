@@ -101,6 +101,7 @@ namespace com.teldevel.cps.rt
             catch
             {
                 q7KDZdGbx_();
+                throw;
             }
         }
 

@@ -86,6 +86,7 @@ namespace com.teldevel.cps.Runtime
 			catch
 			{
 				FreeMemory();
+				throw;
 			}
 		}
 		private void Allocate( )

@@ -68,7 +68,7 @@ public partial class NativeStructBuffer<T>
 	}
 
 	/// <summary>
-	/// If marshalling fails, the new block is released and the exception is not rethrown.
+	/// If marshalling fails, the new block is released and the exception is rethrown.
 	/// </summary>
 	public NativeStructBuffer(T value)
 	{
@@ -80,6 +80,7 @@ public partial class NativeStructBuffer<T>
 		catch
 		{
 			Release();
+			throw;
 		}
 	}
 

@@ -919,7 +919,7 @@ namespace com.teldevel.cps.Runtime
         }
 
         /// <summary>
-        /// If marshalling fails, the memory is freed and the handle becomes zero.
+        /// If marshalling fails, the memory is freed and the exception is rethrown.
         /// </summary>
         public UnmanagedStruct(T value)
         {
@@ -931,6 +931,7 @@ namespace com.teldevel.cps.Runtime
             catch
             {
                 Free();
+                throw;
             }
         }
 
