@@ -28,7 +28,7 @@ public class ReflectionHelper
 		int num = Marshal.SizeOf(structure);
 		byte[] array = new byte[num];
 		IntPtr intPtr = Marshal.AllocHGlobal(num);
-		Marshal.StructureToPtr(structure, intPtr, fDeleteOld: true);
+		Marshal.StructureToPtr(structure, intPtr, fDeleteOld: false);
 		Marshal.Copy(intPtr, array, 0, num);
 		Marshal.FreeHGlobal(intPtr);
 		return array;
