@@ -263,7 +263,7 @@ public readonly partial struct HistogramChart : IEquatable<HistogramChart>
 	[ExportName("Low")]
 	public Double Low { get => __f_Low; }
 	
-	[ExportName("High")]
+	[ExportName("UpperBound")]
 	public Double UpperBound { get => __f_UpperBound; }
 	
 	/// <summary>
