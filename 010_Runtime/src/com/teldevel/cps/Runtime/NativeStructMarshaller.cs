@@ -124,6 +124,14 @@ internal struct NativeStructMarshaller
 
                 ReadUInt64(ref destination, source);
                 return;
+            case "System.Single":
+
+                destination = BitConverter.Int32BitsToSingle(System.Runtime.InteropServices.Marshal.ReadInt32(source));
+                return;
+            case "System.Double":
+
+                destination = BitConverter.Int64BitsToDouble(System.Runtime.InteropServices.Marshal.ReadInt64(source));
+                return;
             default:
 
                 // Anything not listed here is treated as a struct and read field by field. A
@@ -461,8 +469,8 @@ internal struct NativeStructMarshaller
     /// <returns>The required settings to copy the structure.</returns>
     internal Segment GetLayout(Type dataType)
     {
-        // Matching uses the type's full name. Enums and other primitives (float, double, IntPtr)
-        // are not listed, so they fall to the struct path.
+        // Matching uses the type's full name. Enums and other primitives (such as IntPtr) are not
+        // listed, so they fall to the struct path.
         switch (dataType.FullName)
         {
             case "System.SByte":
@@ -480,11 +488,13 @@ internal struct NativeStructMarshaller
 
             case "System.Int32":
             case "System.UInt32":
+            case "System.Single":
 
                 return GetInt32Layout();
 
             case "System.Int64":
             case "System.UInt64":
+            case "System.Double":
 
                 return GetInt64Layout();
 
@@ -676,6 +686,14 @@ internal struct NativeStructMarshaller
             case ulong ulongValue:
 
                 WriteUInt64(ulongValue, destination);
+                break;
+            case float floatValue:
+
+                WriteInt32(BitConverter.SingleToInt32Bits(floatValue), destination);
+                break;
+            case double doubleValue:
+
+                WriteInt64(BitConverter.DoubleToInt64Bits(doubleValue), destination);
                 break;
             default:
 
