@@ -185,7 +185,14 @@ namespace com.teldevel.cps.Runtime
         {
             preLoadLLVM();
             // The CTP library is searched by its bare name first, and then as <ctp>/pass/<name>.
-            return tryPreload(postName, PreLoadPassedPath);
+            try
+            {
+                return tryPreload(postName, PreLoadPassedPath);
+            }
+            catch (DirectoryNotFoundException)
+            {
+                return null;
+            }
         }
 
         /// <summary>

@@ -287,7 +287,14 @@ namespace com.teldevel.cps.Runtime
         public static NativeLibrary.LibraryHandle LoadCtp()
         {
             PreloadLlvm();
-            return LoadWithFallback(GetCtpFileName, GetPassCtpPath);
+            try
+            {
+                return LoadWithFallback(GetCtpFileName, GetPassCtpPath);
+            }
+            catch (DirectoryNotFoundException)
+            {
+                return null;
+            }
         }
 
         /// <summary>
@@ -863,7 +870,7 @@ namespace com.teldevel.cps.Runtime
             var num = Marshal.SizeOf(structure);
             var array = new byte[num];
             var intPtr = Marshal.AllocHGlobal(num);
-            Marshal.StructureToPtr(structure, intPtr, true);
+            Marshal.StructureToPtr(structure, intPtr, false);
             Marshal.Copy(intPtr, array, 0, num);
             Marshal.FreeHGlobal(intPtr);
             return array;
