@@ -836,9 +836,9 @@ namespace com.teldevel.cps.Runtime
             int num = Marshal.SizeOf(structure);
             byte[] array = new byte[num];
             IntPtr intPtr = Marshal.AllocHGlobal(num);
-            // fDeleteOld is true on freshly allocated, uninitialised memory. The buffer is not
-            // freed if marshalling throws.
-            Marshal.StructureToPtr(structure, intPtr, fDeleteOld: true);
+            // fDeleteOld is false because the memory is freshly allocated and uninitialised. The
+            // buffer is not freed if marshalling throws.
+            Marshal.StructureToPtr(structure, intPtr, fDeleteOld: false);
             Marshal.Copy(intPtr, array, 0, num);
             Marshal.FreeHGlobal(intPtr);
             return array;

@@ -14,7 +14,7 @@ namespace com.teldevel.cps.rt
             int size = System.Runtime.InteropServices.Marshal.SizeOf(structure);
             byte[] bytes = new byte[size];
             nint buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
-            System.Runtime.InteropServices.Marshal.StructureToPtr(structure, buffer, true);
+            System.Runtime.InteropServices.Marshal.StructureToPtr(structure, buffer, false);
             System.Runtime.InteropServices.Marshal.Copy(buffer, bytes, 0, size);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
             return bytes;
