@@ -240,6 +240,16 @@ namespace com.teldevel.cps.Runtime
 				this.WriteUInt64(val10, ptrToMem);
 				return;
 			}
+			if (toSerialize is float)
+			{
+				this.WriteInt32(BitConverter.ToInt32(BitConverter.GetBytes((float)toSerialize), 0), ptrToMem);
+				return;
+			}
+			if (toSerialize is double)
+			{
+				this.WriteInt64(BitConverter.DoubleToInt64Bits((double)toSerialize), ptrToMem);
+				return;
+			}
 			this.WriteStruct(toSerialize, ptrToMem, graph);
 		}
 
@@ -389,6 +399,12 @@ namespace com.teldevel.cps.Runtime
 			case "System.UInt64":
 				this.ReadUInt64(ref target, ptrToMem);
 				return;
+			case "System.Single":
+				target = BitConverter.ToSingle(BitConverter.GetBytes(Marshal.ReadInt32(ptrToMem)), 0);
+				return;
+			case "System.Double":
+				target = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(ptrToMem));
+				return;
 			default:
 				this.ReadStruct(ref target, ptrToMem, graph);
 				return;
@@ -448,9 +464,11 @@ namespace com.teldevel.cps.Runtime
 				return this.CreateInt16Layout();
 			case "System.Int32":
 			case "System.UInt32":
+			case "System.Single":
 				return this.CreateInt32Layout();
 			case "System.Int64":
 			case "System.UInt64":
+			case "System.Double":
 				return this.CreateInt64Layout();
 			default:
 				return this.CreateStructLayout(type);
