@@ -14,7 +14,15 @@ internal partial struct ByteIntValue : IValueHolder<int>, IValueHolder<double>, 
     /// </summary>
     public int Size => Level;
 
-    public bool IsPresent { get; set; }
+    public bool IsPresent
+    {
+        get => (rawByte & 0x80) != 0;
+        set => rawByte = (byte)(value ? (rawByte | 0x80) : (rawByte & 0x7F));
+    }
 
-    public byte Level { get; set; }
+    public byte Level
+    {
+        get => (byte)(rawByte & 0x7F);
+        set => rawByte = (byte)((rawByte & 0x80) | (value & 0x7F));
+    }
 }
