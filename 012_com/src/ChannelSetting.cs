@@ -13,7 +13,7 @@ internal struct ChannelSetting
     /// <summary>
     /// Clears every packed field at once.
     /// </summary>
-    public void Reset() => raw = 0;
+    public void Reset() => this = default(ChannelSetting);
 
     public bool IsEnabled { get; set; }
 
