@@ -10,5 +10,5 @@ internal struct IndexEntry
     public uint Index;
     uint reserved;
 
-    public ProtocolDefinitions.BaseKind Format { get; set; }
+    public ProtocolDefinitions.BaseKind Format { get => (ProtocolDefinitions.BaseKind)reserved; set => reserved = (uint)value; }
 }
