@@ -64,7 +64,7 @@ namespace com.teldevel.cps.rt
             IntPtr ptr = Marshal.AllocHGlobal(size);
 
             // Copy object byte-to-byte to unmanaged memory.
-            Marshal.StructureToPtr(structure, ptr, true);
+            Marshal.StructureToPtr(structure, ptr, false);
 
             // Copy data from unmanaged memory to managed buffer.
             Marshal.Copy(ptr, arr, 0, size);
