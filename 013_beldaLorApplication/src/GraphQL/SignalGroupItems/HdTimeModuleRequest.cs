@@ -3,8 +3,8 @@ namespace beldaLor.Application.GraphQL.SignalGroupItems
     public sealed class HdTimeModuleRequest : SignalGroupRequest
     {
         /// <summary>
-        /// Get-only, so it is set only at construction or by binding.
+        /// Settable, so it can be set at construction or by binding.
         /// </summary>
-        public int ModuleNumber { get; }
+        public int ModuleNumber { get; set; }
     }
 }
