@@ -35,9 +35,9 @@ public sealed class SessionDiposerService : PeriodicBackgroundService
         var configuration = verificationScope.ServiceProvider.GetRequiredService<IConfiguration>();
         // Falls back to sixty minutes when the setting is missing.
         var expiringTimeInMinutes = configuration.GetSection("sessionExpiringTimeInMinutes").Get<int?>() ?? 60;
-        // Adds the expiry time to now and subtracts twenty seconds; with the default sixty this
-        // gives now plus 59:40, not a moment in the past.
-        var twentyMinutesAgo = DateTime.UtcNow.AddMinutes(expiringTimeInMinutes).AddSeconds(-20);
+        // Subtracts the expiry time and twenty seconds from now; with the default sixty this
+        // gives now minus 60:20, a moment in the past.
+        var twentyMinutesAgo = DateTime.UtcNow.AddMinutes(-expiringTimeInMinutes).AddSeconds(-20);
         // Config and Client are loaded eagerly because the loop below reads and changes them.
         var timedOutSessions = context.Sessions.Include(s => s.Config).Include(s => s.Client).Where(s =>
                                                                                     s.Config.Time != null &&
