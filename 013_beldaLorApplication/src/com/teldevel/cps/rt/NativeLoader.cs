@@ -344,9 +344,9 @@ namespace com.teldevel.cps.rt
             int length = Marshal.SizeOf(value);
             byte[] result = new byte[length];
             IntPtr ptr = Marshal.AllocHGlobal(length);
-            // fDeleteOld is true although the block was just allocated and holds no prior
+            // fDeleteOld is false because the block was just allocated and holds no prior
             // structure.
-            Marshal.StructureToPtr(value, ptr, true);
+            Marshal.StructureToPtr(value, ptr, false);
             Marshal.Copy(ptr, result, 0, length);
             Marshal.FreeHGlobal(ptr);
             return result;
@@ -377,7 +377,7 @@ namespace com.teldevel.cps.rt
 
         /// <summary>
         /// If marshalling the value fails, the allocated block is released and the exception is
-        /// swallowed, so the view can still be used afterwards.
+        /// passed on to the caller.
         /// </summary>
         public ByteBufferView(T value)
         {
@@ -389,6 +389,8 @@ namespace com.teldevel.cps.rt
             catch
             {
                 FreeView();
+                GC.SuppressFinalize(this);
+                throw;
             }  
         }
         #endregion
