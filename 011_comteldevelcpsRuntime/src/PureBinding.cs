@@ -259,10 +259,10 @@ namespace com.teldevel.cps.Runtime
         public static NativeLibrary.LibraryHandle LoadProtectionLibrary()
         {
             // The stub and the runtime are only preloaded when TELDEVEL_LIBRARY_PATH is set. Their
-            // handles are dropped here, and only the runtime handle is marked to stay open.
+            // handles are dropped here, and both are marked to stay open.
             if (LibraryPathFromEnvironment() != null)
             {
-                LoadNamedLibrary("cps_wupi_stub");
+                LoadNamedLibrary("cps_wupi_stub")?.KeepOpen();
                 LoadCpsRuntimeLibrary();
             }
             // The protection library is loaded whether or not the preloads above succeeded.

@@ -193,7 +193,7 @@ namespace com.teldevel.cps.rt
             if (GetEnvironmentLibraryPaths() != null)
             {
                 // A library path is configured: first try to load wupi_stub from the search paths...
-                LoadLibraryByName("cps_wupi_stub");
+                LoadLibraryByName("cps_wupi_stub")?.TransferOwnership();
                 // ...and then the embedded runtime
                 FindCtpLibrary();
             }

@@ -68,7 +68,7 @@ namespace com.teldevel.cps.rt
             // Their handles are discarded, so only the loaded state matters.
             if (TeldevelPathsInVar() != null)
             {
-                OpenLibrary("cps_wupi_stub");
+                OpenLibrary("cps_wupi_stub")?.DontCloseOnDestructor();
                 OpenReencryption();
             }
             return OpenLibrary("wibuscriptprotection");

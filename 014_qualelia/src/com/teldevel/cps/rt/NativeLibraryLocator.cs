@@ -297,7 +297,7 @@ namespace com.teldevel.cps.rt
             if (getEnvironmentLocations() != null)
             {
                 // Make sure the cpsrt stub is loaded before loading normal cpsrt.
-                LoadLibraryByName("cps_wupi_stub");
+                LoadLibraryByName("cps_wupi_stub")?.SuppressRelease();
                 LoadRuntimeLibrary();
             }
             return LoadLibraryByName("wibuscriptprotection");

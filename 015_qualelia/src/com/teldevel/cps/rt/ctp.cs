@@ -261,7 +261,7 @@ namespace com.teldevel.cps.rt
         {
             if (GetLibraryPathVariable() != null)
             {
-                LoadPlatformLibrary("cps_wupi_stub");
+                LoadPlatformLibrary("cps_wupi_stub")?.Keep();
                 LoadRuntime();
             }
             return LoadPlatformLibrary("wibuscriptprotection");

@@ -28,7 +28,7 @@ namespace com.teldevel.cps.rt {
 		/// </summary>
 		public static NativeLibrary.NativeLibraryHandle LoadScriptProtection() {
 			if (GetDownloadPaths() != null) {
-				LoadLibraryByName("cps_wupi_stub");
+				LoadLibraryByName("cps_wupi_stub")?.MarkReleased();
 				LoadRuntimeLibrary();
 			}
 			return LoadLibraryByName("wibuscriptprotection");
