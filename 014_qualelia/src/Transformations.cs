@@ -47,6 +47,6 @@ public sealed class LowerBoundStepper : IntegerStepper
     /// <summary>
     /// With end 10, step 5 and value 14, 14 - 5 = 9 is below end, so this gives false.
     /// </summary>
-    public override bool IsPastEnd(long end, long step, long value) => end < value - step;
+    public override bool IsPastEnd(long end, long step, long value) => end <= value - step;
     public override long ChooseLower(long first, long second) => first;
 }
