@@ -887,7 +887,7 @@ namespace com.teldevel.cps.Runtime
         public NativeStruct(T structure)
         {
             // AllocateMemory sets ownsMemory. If marshalling fails, the memory is freed and the
-            // exception is swallowed, leaving Pointer() at zero.
+            // exception is passed on to the caller.
             AllocateMemory();
             try
             {
@@ -896,6 +896,7 @@ namespace com.teldevel.cps.Runtime
             catch
             {
                 ReleaseMemory();
+                throw;
             }
         }
         /// <summary>

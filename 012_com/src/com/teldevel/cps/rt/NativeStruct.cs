@@ -60,13 +60,14 @@ namespace com.teldevel.cps.rt
             Allocate();
             try
             {
-                // If marshalling fails, the memory is released and the exception is swallowed,
-                // leaving the object constructed.
+                // If marshalling fails, the memory is released and the exception is passed on to
+                // the caller.
                 Marshal.StructureToPtr(instance, Pointer(), false);
             }
             catch
             {
                 ReleaseMemory();
+                throw;
             }
         }
 

@@ -86,6 +86,7 @@ namespace com.teldevel.cps.rt
             catch
             {
                 FreeAllocatedPtr();
+                throw;
             }
             
         }

@@ -29,8 +29,7 @@ namespace com.teldevel.cps.rt {
 		}
 
 		/// <summary>
-		/// If marshalling fails, the buffer is freed and Pointer becomes zero. No exception reaches
-		/// the caller.
+		/// If marshalling fails, the buffer is freed and the exception is passed on to the caller.
 		/// </summary>
 		public NativeStructBuffer(T obj) {
 			Alloc();
@@ -41,6 +40,7 @@ namespace com.teldevel.cps.rt {
 			catch
 			{
 				Dispose();
+				throw;
 			}
 		}
 
