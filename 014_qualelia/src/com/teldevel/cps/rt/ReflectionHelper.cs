@@ -17,9 +17,9 @@ namespace com.teldevel.cps.rt
             byte[] bytes = new byte[rawsize];
 
             IntPtr buffer = Marshal.AllocHGlobal(rawsize);
-            // Passing true here runs the cleanup on the fresh unmanaged buffer before it is
-            // written.
-            Marshal.StructureToPtr(anyType, buffer, true);
+            // Passing false here skips the cleanup, since the fresh unmanaged buffer holds no
+            // prior contents.
+            Marshal.StructureToPtr(anyType, buffer, false);
             Marshal.Copy(buffer, bytes, 0, rawsize);
             Marshal.FreeHGlobal(buffer);
 
