@@ -3,8 +3,8 @@ using System;
 namespace qualelia.Computations
 {
     /// <summary>
-    /// Scope exception with two time spans; the constructor does not store its span arguments, so
-    /// both properties stay default.
+    /// Scope exception with two time spans; the constructor stores its span arguments for the
+    /// Scope and Duration properties.
     /// </summary>
     public sealed class TimedScope : ScopedNode
     {
@@ -12,10 +12,12 @@ namespace qualelia.Computations
         readonly TimeSpan duration;
 
         /// <summary>
-        /// Only node and message reach the base; first and second are not assigned to fields.
+        /// Only node and message reach the base; first and second are assigned to scope and duration.
         /// </summary>
         public TimedScope(IScopedNode node, TimeSpan first, TimeSpan second, string message) : base(node, message)
         {
+            scope = first;
+            duration = second;
         }
 
         public TimeSpan Duration
