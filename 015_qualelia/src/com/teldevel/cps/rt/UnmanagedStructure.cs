@@ -27,6 +27,7 @@ namespace com.teldevel.cps.rt
             catch
             {
                 Free();
+                throw;
             }
         }
         /// <summary>
