@@ -32,6 +32,18 @@ public class FlatBufferTableTests
     }
 
     [Fact]
+    public void IdAndHpAddedOneByOneReadBackFromTheirOwnFields()
+    {
+        var builder = new ProtoWriter(64);
+        Equipment.StartEquipment(builder);
+        Equipment.AddId(builder, 7);
+        Equipment.AddHp(builder, 55);
+        Equipment equipment = Equipment.GetRootAs(Finish(builder, Equipment.EndEquipment(builder).Value));
+
+        Assert.Equal((7u, 55u), (equipment.Id(), equipment.Hp()));
+    }
+
+    [Fact]
     public void OnlyAFieldThatWasWrittenCanBeChangedInPlace()
     {
         var source = new EquipmentObject();

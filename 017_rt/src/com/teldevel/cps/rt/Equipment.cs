@@ -60,7 +60,7 @@ public struct Equipment : IWireMessage
     return true;
   }
 
-  public static void AddId(ProtoWriter builder, uint value) => builder.AddUint(3, value, 0U);
+  public static void AddId(ProtoWriter builder, uint value) => builder.AddUint(0, value, 0U);
 
   public static ResultWrapper<Equipment> EndEquipment(
     ProtoWriter builder)
@@ -172,10 +172,10 @@ public struct Equipment : IWireMessage
     uint hp)
   {
     builder.StartTable(4);
-    Equipment.AddId(builder, hp);
+    Equipment.AddId(builder, id);
     Equipment.AddWeapons(builder, weapons);
     Equipment.AddMana(builder, mana);
-    Equipment.AddHp(builder, id);
+    Equipment.AddHp(builder, hp);
     return Equipment.EndEquipment(builder);
   }
 
@@ -221,7 +221,7 @@ public struct Equipment : IWireMessage
     return builder.EndVector();
   }
 
-  public static void AddHp(ProtoWriter builder, uint value) => builder.AddUint(0, value, 0U);
+  public static void AddHp(ProtoWriter builder, uint value) => builder.AddUint(3, value, 0U);
 
   public ByteStore Buffer() => this.table.GetBuffer();
 }
