@@ -166,8 +166,8 @@ namespace com.teldevel.cps.rt
         }
 
         /// <summary>
-        /// Maps types to a size and alignment. Primitives use fixed sizes 1, 2, 4 and 8; every
-        /// other type falls through to struct layout.
+        /// Maps types to a size and alignment. Primitives use fixed sizes 1, 2, 4 and 8; other
+        /// primitives are rejected and every other type falls through to struct layout.
         /// </summary>
         internal AlignedSlot GetLayout(Type a)
         {
@@ -188,6 +188,10 @@ namespace com.teldevel.cps.rt
                 case "System.UInt64":
                     return this.Int64Layout();
                 default:
+                    if (a.IsPrimitive)
+                    {
+                        throw new ArgumentException(string.Format("Cannot lay out the primitive type {0}.", a));
+                    }
                     return this.ComputeStructLayout(a);
             }
         }

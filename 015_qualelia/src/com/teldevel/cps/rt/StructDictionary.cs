@@ -57,7 +57,7 @@ namespace com.teldevel.cps.rt {
 		//   A -- The type for which the description is requested.
 		internal bv GetLayout(Type a) {
 			// The match is on the full type name, so enums and other types not listed fall through
-			// to the structure layout.
+			// to the structure layout; unlisted primitives are rejected.
 			switch (a.FullName) {
 				case "System.SByte":
 				case "System.Byte":
@@ -74,6 +74,9 @@ namespace com.teldevel.cps.rt {
 				case "System.UInt64":
 					return QWordLayout();
 				default:
+					if (a.IsPrimitive) {
+						throw new ArgumentException(string.Format("Cannot lay out the primitive type {0}.", a));
+					}
 					return GetStructLayout(a);
 			}
 		}

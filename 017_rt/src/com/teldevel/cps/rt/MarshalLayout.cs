@@ -20,7 +20,7 @@ namespace com.teldevel.cps.rt
         }
         /// <summary>
         /// Types are matched by full name. Boolean takes one byte and Char takes two. Any type not
-        /// listed is laid out field by field as a struct.
+        /// listed is laid out field by field as a struct, except unlisted primitives, which are rejected.
         /// </summary>
         internal LayoutNode GetTypeLayout(Type type)
         {
@@ -50,6 +50,10 @@ namespace com.teldevel.cps.rt
                     }
                 default:
                     {
+                        if (type.IsPrimitive)
+                        {
+                            throw new ArgumentException(string.Format("Cannot lay out the primitive type {0}.", type));
+                        }
                         return GetStructLayout(type);
                     }
             }
