@@ -60,7 +60,7 @@ namespace com.teldevel.cps.rt {
             byte[] data = new byte[rawsize];
 
             IntPtr buffer = Marshal.AllocHGlobal(rawsize);
-            Marshal.StructureToPtr(strct, buffer, true);
+            Marshal.StructureToPtr(strct, buffer, false);
             Marshal.Copy(buffer, data, 0, rawsize);
             Marshal.FreeHGlobal(buffer);
             return data;
