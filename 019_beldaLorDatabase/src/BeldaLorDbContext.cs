@@ -257,9 +257,8 @@ namespace beldaLor.Database
                 // A nested object counts as an entity only if its $type resolves in the model;
                 // otherwise it is stored as JSON text in a column.
                 var isObjectType = jProperty.Value.Type == JTokenType.Object && jProperty.Value is JObject jObject1 && model.FindEntityType(jObject1) != null;
-                // An empty array passes All, so it is treated as an entity collection and yields
-                // no rows and no column.
-                var isCollectionType = jProperty.Value.Type == JTokenType.Array && jProperty.Value is JArray jArray && jArray.All(i => i is JObject jObject2 && model.FindEntityType(jObject2) != null);
+                // An empty array is not an entity collection, so it is stored as a column value.
+                var isCollectionType = jProperty.Value.Type == JTokenType.Array && jProperty.Value is JArray jArray && jArray.Count > 0 && jArray.All(i => i is JObject jObject2 && model.FindEntityType(jObject2) != null);
 
                 if (isObjectType)
                 {
@@ -303,6 +302,11 @@ namespace beldaLor.Database
                         else
                         {
                             value = jProperty.Value.ToObject<object>();
+
+                            if (value is string stringValue)
+                            {
+                                value = FormatSqlJson(stringValue);       //braces in plain text are escaped the same way for raw SQL
+                            }
                         }
 
                         columns.Add(columnName);
