@@ -133,7 +133,7 @@ namespace beldaLor.Database.Migrations
     }
 
     /// <summary>
-    /// Removes the foreign key, the index, Deletable and ParentId, then clears Colors. Seeded rows
+    /// Removes the foreign key, the index, Deletable, DefaultColor and ParentId, then clears Colors. Seeded rows
     /// do not survive a revert.
     /// </summary>
     protected override void Down(MigrationBuilder migrationBuilder)
@@ -151,6 +151,10 @@ namespace beldaLor.Database.Migrations
 
       migrationBuilder.DropColumn(
         name: "Deletable",
+        table: "Colors");
+
+      migrationBuilder.DropColumn(
+        name: "DefaultColor",
         table: "Colors");
 
       migrationBuilder.DropColumn(
