@@ -154,8 +154,8 @@ namespace beldaLor.Database.Migrations
             // 1 goes back to 0. It has to run after the renames and the FK restore only in the
             // sense that it touches Position and ParentId, which none of those steps change. The
             // order among these steps is free as long as Colors still has those columns. The
-            // statement is an UPDATE without a WHERE clause, so every row of Colors is assigned
-            // the subquery result. Only rows with a ParentId find a match in ShadesPrepared.
+            // statement updates only rows with a ParentId, which are the rows that find a match
+            // in ShadesPrepared.
             migrationBuilder.Sql(
                 @"
                 with ShadesPrepared as (
@@ -165,7 +165,8 @@ namespace beldaLor.Database.Migrations
                      where c.ParentId is not null
 	             )	             
 	             UPDATE Colors
-                    SET Position = (select Position from ShadesPrepared where ShadesPrepared.Id = Colors.Id);
+                    SET Position = (select Position from ShadesPrepared where ShadesPrepared.Id = Colors.Id)
+                  where Colors.ParentId is not null;
             ");
         }
 
