@@ -107,11 +107,10 @@ namespace beldaLor.Database.Migrations
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // This must run before the columns are dropped, because it reads them. The insert has
-            // no column list, so values map by position onto the Axis table's column order. That
-            // order must match HeatmapId, the three scale fields, the three colour fields, Type
-            // and Name. Every heatmap tile gets one new Axis row, including tiles that had none
-            // before Up. Type and Name are fixed literals for every row.
+            // This must run before the columns are dropped, because it reads them. The insert names
+            // the Axis columns it fills: HeatmapId, the three scale fields, the three colour fields,
+            // Type and Name. Every heatmap tile that has no Axis row gets one new Axis row; tiles whose
+            // Axis rows were left in place by Up get none. Type and Name are fixed literals for every row.
             migrationBuilder.Sql(@"
                 with HeatmapAxis as (
                     select ht.Id HeatmapId,
@@ -124,8 +123,13 @@ namespace beldaLor.Database.Migrations
                            'individual' Type,
                            'Vector' Name
                       from HeatmapTiles ht
+                     where not exists(
+                        select 1
+                          from Axis a
+                         where a.HeatmapId = ht.Id
+                     )
                  )
-                 insert into Axis 
+                 insert into Axis (HeatmapId, ScaleAuto, ScaleFrom, ScaleTo, ColorAuto, ColorFrom, ColorTo, Type, Name)
                  select HeatmapId,
                         ScaleAuto,
                         ScaleFrom,
