@@ -46,7 +46,8 @@ namespace beldaLor.Database.Migrations
                        and s.HeatmapId IS NULL
                 )
                 update Series
-                   set Color = (select NewColor from SeriesColors where Id = Series.Id);
+                   set Color = (select NewColor from SeriesColors where Id = Series.Id)
+                 where Id in (select Id from SeriesColors);
             ");
         }
 
@@ -84,14 +85,16 @@ namespace beldaLor.Database.Migrations
                 SeriesColors as (
                     select s.Id,
                            s.Color,
-                           c.NewColor
+                           c.NewColor,
+                           c.OldColor
                       from Color c, Series s
                      where s.Color = c.NewColor 
                        and s.PiechartId IS NULL 
                        and s.HeatmapId IS NULL
                 )
                 update Series
-                   set Color = (select OldColor from SeriesColors where Id = Series.Id);
+                   set Color = (select OldColor from SeriesColors where Id = Series.Id)
+                 where Id in (select Id from SeriesColors);
             ");
         }
     }
