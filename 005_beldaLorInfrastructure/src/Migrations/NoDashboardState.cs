@@ -69,6 +69,10 @@ namespace beldaLor.Infrastructure.Migrations {
                 table: "DashboardStates",
                 column: "DashboardId");
 
+            // The table is recreated empty, so DashboardStateId values left from before Up have
+            // nothing to match; they are cleared first.
+            migrationBuilder.Sql("UPDATE \"Filters\" SET \"DashboardStateId\" = NULL WHERE \"DashboardStateId\" IS NOT NULL;");
+
             // This must come last, after both DashboardStates and its primary key exist. With
             // cascade, deleting a state also deletes every filter whose DashboardStateId points to
             // it. A filter with a null DashboardStateId is not affected.

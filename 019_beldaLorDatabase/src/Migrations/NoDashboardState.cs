@@ -76,7 +76,9 @@ namespace beldaLor.Database.Migrations
 
             // Filters.DashboardStateId values left over from the forward state must match an
             // existing DashboardStates row. The table is recreated empty, so any non-null value
-            // there has nothing to match.
+            // there has nothing to match, so those values are cleared first.
+            migrationBuilder.Sql("UPDATE \"Filters\" SET \"DashboardStateId\" = NULL WHERE \"DashboardStateId\" IS NOT NULL;");
+
             migrationBuilder.AddForeignKey(
                 name: "FK_Filters_DashboardStates_DashboardStateId",
                 table: "Filters",
