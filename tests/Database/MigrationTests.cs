@@ -134,7 +134,7 @@ public class MigrationTests
     }
 
     [Fact]
-    public void AnUpgradeKeepsCommaDecimalsCustomSeriesColoursAndEveryWorkShift()
+    public void AnUpgradeKeepsCommaDecimalsCustomSeriesColoursEveryWorkShiftAndPrefixBackslashes()
     {
         string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
         string connectionString = $"Data Source={path}";
@@ -147,6 +147,8 @@ public class MigrationTests
                 Execute(db, "insert into Dashboards (Name) values ('Line 1'); " +
                             "insert into Filters (IsRelative, Operator, [Values], DashboardId) values (0, 'NumRange', $values, 1)",
                         ("$values", "[\"2,5\",\"7,5\"]"));
+                Execute(db, "insert into Filters (IsRelative, Operator, [Values], DashboardId) values (0, 'StrPrefix', $values, 1)",
+                        ("$values", JsonConvert.SerializeObject(new[] { @"C:\data" })));
                 // A series of a colour outside the palette and a filter of two work shifts (01:00-02:00,
                 // 03:00-04:00), before ChangingSeriesColors and UpdateFiltersAndWorkShifts.
                 DbContextHelper.Migrate(db, "20201013091147_AddEventType");
@@ -166,7 +168,8 @@ public class MigrationTests
                 using var command = connection.CreateCommand();
                 command.CommandText = "select NumStart, NumEnd from Filters where Operator = 'NumRange'; " +
                                       "select ColorCode from Series; " +
-                                      "select WorkShiftStart from Filters where Operator = 'WorkShift'";
+                                      "select WorkShiftStart from Filters where Operator = 'WorkShift'; " +
+                                      "select StrValues from Filters where Operator = 'MultiContains'";
                 using var reader = command.ExecuteReader();
                 Assert.True(reader.Read());
                 Assert.Equal((2.5, 7.5), (reader.GetDouble(0), reader.GetDouble(1)));
@@ -177,6 +180,8 @@ public class MigrationTests
                 long shift = DateTimeOffset.Now.Offset.Ticks, day = TimeSpan.FromDays(1).Ticks;
                 var expected = new[] { 1, 3 }.Select(h => ((TimeSpan.FromHours(h).Ticks - shift) % day + day) % day);
                 Assert.Equal(expected, JsonConvert.DeserializeObject<long[]>(reader.GetString(0)));
+                Assert.True(reader.NextResult() && reader.Read());
+                Assert.Equal(new[] { @"C:\data" }, JsonConvert.DeserializeObject<string[]>(reader.GetString(0)));
             }
         }
         finally

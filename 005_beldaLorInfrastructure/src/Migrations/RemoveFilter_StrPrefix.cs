@@ -25,11 +25,11 @@ namespace beldaLor.Infrastructure.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Rewrites each prefix filter's value as a one-element JSON-style array so it can live
-            // in StrValues. For example, a StrPrefix of AB becomes ["AB"]. The value is spliced in
-            // as-is, so a prefix that contains a double quote or a backslash yields text that is
-            // not a valid array. A row whose StrPrefix is NULL ends up with a NULL StrValues,
-            // because SQLite's || returns NULL when either side is NULL.
-            migrationBuilder.Sql("update Filters set StrValues = '[\"' || StrPrefix || '\"]' where Operator == 'StrPrefix'");
+            // in StrValues. For example, a StrPrefix of AB becomes ["AB"]. Backslashes and double
+            // quotes in the prefix are escaped, so the text stays a valid array. A row whose
+            // StrPrefix is NULL ends up with a NULL StrValues, because SQLite's || returns NULL
+            // when either side is NULL.
+            migrationBuilder.Sql("update Filters set StrValues = '[\"' || replace(replace(StrPrefix, '\\', '\\\\'), '\"', '\\\"') || '\"]' where Operator == 'StrPrefix'");
             // This must run after the copy above. Both statements select rows by Operator =
             // 'StrPrefix', so changing the operator first would leave the copy matching no rows.
             // Filters saved as prefix matches then behave as MultiContains filters holding a

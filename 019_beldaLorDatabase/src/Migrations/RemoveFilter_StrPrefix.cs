@@ -27,7 +27,7 @@ public class RemoveFilter_StrPrefix : Migration
         // NULL operand yields NULL, so a row whose StrPrefix is NULL ends up with a NULL
         // StrValues. This statement must run before the Operator rename below, because it selects
         // rows by the old 'StrPrefix' operator name.
-        migrationBuilder.Sql("update Filters set StrValues = '[\"' || StrPrefix || '\"]' where Operator == 'StrPrefix'");
+        migrationBuilder.Sql("update Filters set StrValues = '[\"' || replace(replace(StrPrefix, '\\', '\\\\'), '\"', '\\\"') || '\"]' where Operator == 'StrPrefix'");
         // Runs only after the copy above has filled StrValues. Once a row's Operator changes,
         // neither statement matches it again, so running the two in the other order would leave
         // StrValues unset.
