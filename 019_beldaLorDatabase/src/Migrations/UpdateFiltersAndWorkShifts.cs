@@ -27,7 +27,7 @@ namespace beldaLor.Database.Migrations
             // parameters.
             migrationBuilder.Sql($@"
                 with recursive FiltersParsed as (
-                     select f.*,
+                     select f.Id,
                             0 Idx,
                             case
                                 when instr(f.Wss, ',') <> 0
@@ -51,7 +51,7 @@ namespace beldaLor.Database.Migrations
                             end WseNext
                        from FiltersPrepared f
                        union all
-                       select f.*,
+                       select f.Id,
                               j.Idx + 1 Idx,
                               case
                                 when instr(j.WssNext, ',') <> 0
@@ -190,7 +190,7 @@ namespace beldaLor.Database.Migrations
             // stay inverses.
             migrationBuilder.Sql($@"
                 with recursive FiltersParsed as (
-                     select f.*,
+                     select f.Id,
                          0 Idx,
                          case
                              when instr(f.Wss, ',') <> 0
@@ -214,7 +214,7 @@ namespace beldaLor.Database.Migrations
                          end WseNext
                      from FiltersPrepared f
                      union all
-                     select f.*,
+                     select f.Id,
                             j.Idx + 1 Idx,
                             case
                                when instr(j.WssNext, ',') <> 0
