@@ -145,7 +145,7 @@ namespace beldaLor.Database
 						if (nav.IsCollection)
 						{
 							//recursive
-							foreach (IKeyedEntity o in (IList)child)
+							foreach (IKeyedEntity o in (IEnumerable)child)
 							{
 								BlockUnwantedNavigations(o);
 							}
@@ -210,7 +210,7 @@ namespace beldaLor.Database
 				if (nav.IsCollection)
 				{
 					var children = (IEnumerable<IKeyedEntity>)nav.Getter(target);
-					IKeyedEntity[] value2 = ((IEnumerable<IKeyedEntity>)nav.Getter(value)).ToArray();
+					IKeyedEntity[] value2 = ((IEnumerable<IKeyedEntity>)nav.Getter(value))?.ToArray() ?? new IKeyedEntity[0];
 
 					if (value2.Length > 0)
 					{
