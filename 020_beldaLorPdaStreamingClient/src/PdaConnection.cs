@@ -50,12 +50,12 @@ namespace beldaLor.PdaStreamingClient
 
                     DateTime begin = new DateTime(args.Time.Begin).ToUniversalTime();
                     // Dates are sent as milliseconds since the Unix epoch in UTC.
-                    long time = (long)(begin.Subtract(_unixEpoch).TotalMilliseconds);
+                    long time = begin.Subtract(_unixEpoch).Ticks;
 
                     List<StreamingData> toSend = new List<StreamingData>();
                     for (int i = 0; i < args.Data[0].Length; i++)
                     {
-                        StreamingData streamingData = new StreamingData {Date = time};
+                        StreamingData streamingData = new StreamingData {Date = time / TimeSpan.TicksPerMillisecond};
 
                         foreach (int signalIndex in signalIndices)
                         {
@@ -63,9 +63,9 @@ namespace beldaLor.PdaStreamingClient
                         }
 
                         toSend.Add(streamingData);
-                        // The step is truncated to whole milliseconds, so sub-millisecond periods
-                        // add 0 and every sample gets the same date.
-                        time += (long)period.TotalMilliseconds;
+                        // The step is kept in ticks; only each sent date is truncated to whole
+                        // milliseconds.
+                        time += period.Ticks;
                     }
 
                     userRegistration.Value.Send(toSend);
@@ -77,12 +77,15 @@ namespace beldaLor.PdaStreamingClient
         {
             // Calling again with the same connection id replaces that client's subscription rather
             // than adding to it.
-            UserRegistration user =  GetOrCreateUserRegistration(connectionId, caller);
+            lock (_signalLock)
+            {
+                UserRegistration user =  GetOrCreateUserRegistration(connectionId, caller);
 
-            var parsedSignals = ParseSignals(signals);
-            user.SubscribedSignals = parsedSignals;
+                var parsedSignals = ParseSignals(signals);
+                user.SubscribedSignals = parsedSignals;
 
-            UpdateSubscribedSignals();
+                UpdateSubscribedSignals();
+            }
         }
 
         /// <summary>
@@ -127,15 +130,18 @@ namespace beldaLor.PdaStreamingClient
 
         public UserRegistration GetOrCreateUserRegistration(string connectionId, IStreamingClient caller)
         {
-            if (_userRegistrations.TryGetValue(connectionId, out var userRegistration))
+            lock (_signalLock)
             {
+                if (_userRegistrations.TryGetValue(connectionId, out var userRegistration))
+                {
+                    return userRegistration;
+                }
+
+                userRegistration = new UserRegistration(caller);
+                _userRegistrations.Add(connectionId, userRegistration);
+
                 return userRegistration;
             }
-
-            userRegistration = new UserRegistration(caller);
-            _userRegistrations.Add(connectionId, userRegistration);
-
-            return userRegistration;
         }
 
         public bool IsUserRegistered(string connectionId)
@@ -145,15 +151,18 @@ namespace beldaLor.PdaStreamingClient
 
         public void RemoveUserRegistration(string connectionId)
         {
-            if (!_userRegistrations.ContainsKey(connectionId))
+            lock (_signalLock)
             {
-                return;
-            }
+                if (!_userRegistrations.ContainsKey(connectionId))
+                {
+                    return;
+                }
 
-            _userRegistrations.Remove(connectionId);
-            // Removing a client shrinks the request set so the server stops sending signals nobody
-            // wants.
-            UpdateSubscribedSignals();
+                _userRegistrations.Remove(connectionId);
+                // Removing a client shrinks the request set so the server stops sending signals nobody
+                // wants.
+                UpdateSubscribedSignals();
+            }
         }
 
         private List<qualelia.SignalId> ParseSignals(IEnumerable<string> signals)

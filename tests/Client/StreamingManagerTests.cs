@@ -79,4 +79,21 @@ public class StreamingManagerTests
         manager.OnClientDisconnect("b");
         Assert.True(fake.Disconnected);
     }
+
+    [Fact]
+    public void StepsTheDatesOfABlockByItsFractionalSamplePeriod()
+    {
+        var fake = FakePdaServer.Start(null, FakePdaServer.Signal("[1:1]", "speed"));
+        var manager = new StreamingManager();
+        var client = new Client();
+        manager.Subscribe("a", client, Source(1, ""), new List<string> { "[1:1]" });
+
+        // Three samples over 4.5 ms are 1.5 ms apart.
+        var begin = new DateTime(2024, 5, 1, 12, 0, 0, DateTimeKind.Local);
+        fake.Send(fake.RequestId, begin, TimeSpan.FromTicks(45000), FakePdaServer.Pack(new RealData(3, 2.5f)));
+
+        long ms = new DateTimeOffset(begin).ToUnixTimeMilliseconds();
+        Assert.Equal(new[] { ms, ms + 1, ms + 3 }, client.Received.Select(d => d.Date));
+        manager.OnClientDisconnect("a");
+    }
 }
