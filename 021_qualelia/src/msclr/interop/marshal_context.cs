@@ -73,6 +73,7 @@ namespace msclr.interop
             // Frees the buffer on both the Dispose and the finalizer path, because the memory is
             // native and not managed.
             NativeMethods.DeleteBuffer((void*)_ptr);
+            _ptr = null;
         }
 
         public void Dispose()
@@ -106,6 +107,7 @@ namespace msclr.interop
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(_ip);
+                _ip = IntPtr.Zero;
             }
         }
 
