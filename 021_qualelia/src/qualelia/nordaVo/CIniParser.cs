@@ -60,6 +60,8 @@ namespace qualelia.nordaVo
 						val = nextLine.Substring(pos + 1);
 						// A later duplicate key overwrites the earlier one; any spaces before '='
 						// stay in the key.
+						if (!Sections.ContainsKey(section))
+							Sections[section] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 						Sections[section][key] = val;
 					}
 
