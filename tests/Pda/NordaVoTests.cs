@@ -11,7 +11,8 @@ public class NordaVoTests
         ChannelID bracketed = ChannelID.Parse("[3.12]");
 
         Assert.Equal((3, 12, 5, true, true, false), (sub.ModuleNumber, sub.NumberInModule, sub.SubChannelNumber, sub.IsSubChannel, sub.DigitalSort, sub.Digital));
-        Assert.Equal((3, 12, true), (bracketed.ModuleNumber, bracketed.NumberInModule, bracketed.DigitalSort));
+        Assert.Equal((3, 12, true, false), (bracketed.ModuleNumber, bracketed.NumberInModule, bracketed.Digital, bracketed.IsSubChannel));
+        Assert.Equal(new ChannelID(3, 12, true), bracketed);
         Assert.Equal(new ChannelID(3, 12, true, 5, false), sub);
         Assert.Throws<ArgumentNullException>(() => ChannelID.Parse(null));
         foreach (string text in new[] { "3:", "3:12:5:1", "3:x", "[3:12" })

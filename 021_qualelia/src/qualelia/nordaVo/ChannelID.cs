@@ -60,8 +60,9 @@ namespace qualelia.nordaVo
         }
 
         /// <summary>
-        /// Parses "module{:|.}number" or "module{:|.}number{:|.}sub". The first separator sets
-        /// DigitalSort and the second sets Digital. Empty input, a trailing separator or any
+        /// Parses "module{:|.}number" or "module{:|.}number{:|.}sub". With three numbers the first
+        /// separator sets DigitalSort and the second sets Digital; with two numbers the single
+        /// separator sets Digital. Empty input, a trailing separator or any
         /// non-digit yields false. A caught exception also yields false, and result may then
         /// already hold a fresh partial object.
         /// </summary>
@@ -97,9 +98,8 @@ namespace qualelia.nordaVo
                             {
                                 result.m_moduleNr = subNr;
                                 // Setting DigitalSort through the property also sets
-                                // m_isSubChannel to true. A plain "module:number" id therefore
-                                // comes out with IsSubChannel true, and its sub-channel number
-                                // stays 0.
+                                // m_isSubChannel to true. A plain "module:number" id is turned
+                                // back into a non-sub id after the loop.
                                 result.DigitalSort = false;
                                 state = ParseState.FirstSignalNr;
                             }
@@ -149,7 +149,12 @@ namespace qualelia.nordaVo
                 // Only a string that ends inside the second or third number is complete. The last
                 // number is stored here because no separator follows it to trigger the store.
                 if (state == ParseState.NextSignalNr)
+                {
                     result.m_nrInModule = subNr;
+                    result.m_isSubChannel = false;
+                    result.m_digital = result.m_digitalSort;
+                    result.m_digitalSort = false;
+                }
                 else if (state == ParseState.NextSubSignalNr)
                     result.m_subChannelNr = subNr;
                 else
@@ -296,13 +301,14 @@ namespace qualelia.nordaVo
 
         public override int GetHashCode()
         {
+            if (m_isExpression) return m_expressionNr ^ 8;
             int digital = m_digital ? 1 : 0;
-            int digSort = m_digitalSort ? 2 : 0;
+            int digSort = (m_isSubChannel && m_digitalSort) ? 2 : 0;
             int channel = m_isSubChannel ? 4 : 0;
-            int expr = m_isExpression ? 8 : 0;
-            // Because ^ binds looser than +, the four flag bits are summed first and then XORed in
-            // as one value. Tag is hashed, but Equals ignores it.
-            return m_tag.GetHashCode() ^ m_expressionNr ^ m_subChannelNr ^ m_nrInModule ^ m_moduleNr ^ expr + channel + digSort + digital;
+            int sub = m_isSubChannel ? m_subChannelNr : 0;
+            // Because ^ binds looser than +, the three flag bits are summed first and then XORed in
+            // as one value. Only the fields that Equals compares are hashed.
+            return sub ^ m_nrInModule ^ m_moduleNr ^ channel + digSort + digital;
         }
 
         public static ChannelID Parse(String s)
