@@ -982,16 +982,18 @@ namespace qualelia.nordaVo
                 // revisited.
                 if (AvgIt.XStart < lastX)
                     AvgIt.GotoX(lastX);
+                long nextX = lastX;
                 while (!AvgIt.IsEob())
                 {
                     long x = AvgIt.X;
                     // Only entries within [lastX, m_stopTime] are kept, and iteration stops at the
-                    // first entry after the stop time. lastX is not advanced here, so it stays at
-                    // the start time.
+                    // first entry after the stop time. lastX is advanced past the last stored entry
+                    // once the batch has been read.
                     if (x >= lastX)
                     {
                         if (x > m_stopTime)
                             break;
+                        nextX = x + 1;
                         Data.Add(AvgIt.Y.StringValue);
                         // Raw ticks are converted to seconds from the window start. For example,
                         // an entry 25,000,000 ticks after the start gives 2.5 s.
@@ -999,6 +1001,7 @@ namespace qualelia.nordaVo
                     }
                     AvgIt.Next();
                 }
+                lastX = nextX;
                 // Only the final batch releases the waiting constructor. Intermediate batches just
                 // append.
                 if (requestId == ~storedID)
