@@ -203,9 +203,10 @@ namespace qualelia.nordaVo
         {
             if (disposing)
             {
-                // Disposing twice would free the iterator twice, because the pointer is not
-                // cleared here as it is in Reset.
+                // The pointer is cleared here as it is in Reset, so a second Dispose frees
+                // nothing.
                 if (pIt != null) NativeMethods.delete((void*)pIt);
+                pIt = null;
             }
         }
         public void Dispose()
@@ -264,6 +265,7 @@ namespace qualelia.nordaVo
             if (disposing)
             {
                 if (pIt != null) NativeMethods.delete((void*)pIt);
+                pIt = null;
             }
         }
         public void Dispose()
@@ -337,6 +339,7 @@ namespace qualelia.nordaVo
             if (disposing)
             {
                 if (pIt != null) NativeMethods.delete((void*)pIt);
+                pIt = null;
             }
         }
         public void Dispose()
