@@ -1219,14 +1219,17 @@ namespace qualelia.nordaVo
         {
             // Channel references are removed only while buffered iterators exist, so a second call
             // does not remove them again. m_bAtEnd is set in every case.
-            if (m_bufferedIterators != null)
+            lock (myLock)
             {
-                m_bufferedIterators.Clear();
-                m_bufferedIterators = null;
-                m_channel.m_qualeliaHDReader.m_hdReader.ChannelManager.RemoveReferences(new string[] { m_channel.HDString() });
-            }
+                if (m_bufferedIterators != null)
+                {
+                    m_bufferedIterators.Clear();
+                    m_bufferedIterators = null;
+                    m_channel.m_qualeliaHDReader.m_hdReader.ChannelManager.RemoveReferences(new string[] { m_channel.HDString() });
+                }
 
-            m_bAtEnd = true;
+                m_bAtEnd = true;
+            }
         }
         /// <summary>
         /// Skips data during an incremental read.
@@ -1235,6 +1238,7 @@ namespace qualelia.nordaVo
         public void SkipIncrementalRead(ref int samples)
         {
             // A request of zero samples changes nothing, not even the at-end state.
+            lock (myLock)
             if (samples != 0)  // don't spend time if nothing to fetch
             {
                 // Once the end is reached, every skip reports 0 samples instead of throwing.
@@ -1260,7 +1264,7 @@ namespace qualelia.nordaVo
                     this.StopIncrementalRead();
                     // Samples is a ref parameter. It is reduced so that the caller learns how many
                     // of the requested samples were actually skipped before the stop time.
-                    samples -= (int)(((xBase - m_stopTime + nextX) / xBase));
+                    samples -= (int)((nextX - m_stopTime) / xBase);
                     return;
                 }
 
