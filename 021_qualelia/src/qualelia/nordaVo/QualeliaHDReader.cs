@@ -344,6 +344,7 @@ namespace qualelia.nordaVo
             // When no store matches the case-sensitive name, m_hdStore stays null and Load yields
             // an empty channel set.
             m_hdStore = null;
+            m_bDirty = true;
             foreach (HdReaderStore s in m_hdReader.Stores)
             {
                 if (s.Id.StoreName == m_storeName)
@@ -417,6 +418,7 @@ namespace qualelia.nordaVo
             }
             // Takes the store object directly, without a lookup by name.
             m_hdStore = timeStore.m_hdStore;
+            m_bDirty = true;
             m_storeName = timeStore.StoreName;
             m_startTime = start.ToUniversalTime().Ticks;
             m_stopTime = stop.ToUniversalTime().Ticks;
