@@ -124,6 +124,8 @@ namespace qualelia.Client
             
             lock (requestLock)
             {
+                if (msg.requestId != requestId)
+                    return;
                 // msg.data holds only the valid requests, in order, so dataId advances only on
                 // valid entries. For example, requests valid,invalid,valid map to data[0] and
                 // data[1] and give Data = {d0, null, d1}.
