@@ -493,8 +493,8 @@ namespace qualelia.Server.Archiver
                 XmlNode infoFieldsNode = fileNode["InfoFields"];
                 if (infoFieldsNode != null)
                 {
-                    // Loaded info fields are appended without clearing the list first, so loading
-                    // into an object that already has fields keeps the old ones.
+                    // Loaded info fields replace the ones already in the list.
+                    InfoFields.Clear();
                     foreach (XmlNode infoNode in infoFieldsNode.ChildNodes)
                     {
                         InfoFields.Add(infoNode.InnerText);
