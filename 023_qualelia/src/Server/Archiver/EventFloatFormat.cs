@@ -101,7 +101,7 @@ namespace qualelia.Server.Archiver
             string str3 = "";
             switch (plusSign)
             {
-                case EventFloatFormatPlusSign.DoNotShow:
+                case EventFloatFormatPlusSign.ShowSpace:
                     str3 = " ";
                     break;
                 case EventFloatFormatPlusSign.ShowPlus:
