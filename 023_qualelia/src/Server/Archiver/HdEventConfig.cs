@@ -53,6 +53,8 @@ namespace qualelia.Server.Archiver
             if (outerTag)
             {
                 node = node["EventConfig"];
+                if (node == null)
+                    return new HdEventConfig();
             }
             HdEventConfig conf = new HdEventConfig();
             // Only direct Signal children are read, in document order, which IsSame depends on.
