@@ -72,6 +72,7 @@ namespace qualelia.Server.Archiver
             // external trigger list, which is otherwise cleared below.
             if (mainNode == null) return;
             LevelTrigger = XmlHelper.LoadElementBool(mainNode, "LevelTrigger", LevelTrigger);
+            Signals.Clear();
             var node = mainNode["Signals"];
 			if (node != null)
 			{
@@ -86,8 +87,7 @@ namespace qualelia.Server.Archiver
                 }
 			}
             // Sorting keeps the index-by-index comparison in IsSame independent of the order in
-            // the file. Signals is not cleared first, so loaded ids are appended to any already
-            // present.
+            // the file. Signals is cleared first, so only the loaded ids remain.
             Signals.Sort();
             ExternalTriggers.Clear();
             {
