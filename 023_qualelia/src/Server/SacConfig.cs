@@ -69,13 +69,19 @@ namespace qualelia.Server
                 if (ip.Length == from.Length && ip.Length == to.Length)
                 {
                     bool isInRange = true;
+                    bool aboveFrom = false;
+                    bool belowTo = false;
                     for (int i = 0; i < ip.Length; i++)
                     {
-                        if (ip[i] < from[i] || ip[i] > to[i])
+                        if ((!aboveFrom && ip[i] < from[i]) || (!belowTo && ip[i] > to[i]))
                         {
                             isInRange = false;
                             break;
                         }
+                        if (ip[i] > from[i])
+                            aboveFrom = true;
+                        if (ip[i] < to[i])
+                            belowTo = true;
                     }
                     if (isInRange)
                         return true;
