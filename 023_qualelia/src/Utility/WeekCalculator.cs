@@ -29,7 +29,7 @@ namespace qualelia.Utility
 			dt = dt.Date;
 			DateTime firstDayWeekOne;
 			int Year = dt.Year;
-			DateTime lastDayOfYear = new DateTime(Year, 12, 29);
+			DateTime lastDayOfYear = new DateTime(Year, 12, 26);
 			if (dt >= lastDayOfYear) // could be in next year !!
 			{
 				firstDayWeekOne = GetFirstDayOfWeekOne(Year+1);
