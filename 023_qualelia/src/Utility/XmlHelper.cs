@@ -294,7 +294,7 @@ namespace qualelia.Utility
 			if (node != null)
 				baseString = node.InnerText;
 			
-			if (baseString != null)
+			if (!string.IsNullOrEmpty(baseString))
 			{
 				string[] s = baseString.Split(';');
 				
