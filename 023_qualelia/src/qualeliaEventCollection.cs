@@ -148,9 +148,10 @@ namespace qualelia
 
 		public virtual object Clone()
 		{
-			qualeliaEventCollection newColl = new qualeliaEventCollection(m_count);
-			Array.Copy(m_array, 0, newColl.m_array, 0, m_count);
-			newColl.m_count = m_count;
+			int count = Count;
+			qualeliaEventCollection newColl = new qualeliaEventCollection(count);
+			CopyTo(newColl.m_array, 0);
+			newColl.m_count = count;
 			// The clone gets a right-sized array and the same version, but later changes to either
 			// list do not affect the other.
 			newColl.m_version = m_version;
@@ -270,7 +271,7 @@ namespace qualelia
 			// its Count, so only Count items are copied.
 			if (m_count + x.Count >= m_array.Length)
 				EnsureCapacity(m_count + x.Count);
-			Array.Copy(x.m_array, 0, m_array, m_count, x.Count);
+			x.CopyTo(m_array, m_count);
 			m_count += x.Count;
 			m_version++;
 			return m_count;
