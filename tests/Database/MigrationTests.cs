@@ -1,6 +1,7 @@
 using beldaLor.Domain;
 using Newtonsoft.Json;
 using beldaLor.Domain.Entities;
+using beldaLor.Domain.Entities.SignalGroupItems;
 using beldaLor.Infrastructure;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
@@ -191,45 +192,6 @@ public class MigrationTests
     }
 
     [Fact]
-    public void AnUpgradeKeepsTheSignalOfATileEventFilterAndTheShiftsOfADashboardWorkShiftFilter()
-    {
-        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
-        string connectionString = $"Data Source={path}";
-        try
-        {
-            // A bar tile filtered by the events of a column that has no signal yet, and a dashboard
-            // filter on two work shifts.
-            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
-            {
-                db.GetService<IMigrator>().Migrate("20211130231203_HeatmapDynamicScaling");
-                Execute(db, "insert into DatasourceConnections (Id, IntegratedSecurity, Method, Port, Type) values (1, 0, 'Manual', 0, 'Sqlite'); " +
-                            "insert into Datasources (Id, ConnectionId, DatPathReplace, PdfPathReplace, SegmentDataAvailable, Type, Guid) values (1, 1, 0, 0, 0, 'Default', $datasource); " +
-                            "insert into Dashboards (Id, IsSharedClone, Name, OriginalId, Guid) values (1, 0, 'Line 1', 0, $dashboard); " +
-                            "insert into Tiles (Id, DashboardId, DatasourceId, Name, Level, H, W, X, Y, Guid) values (1, 1, 1, 'Bar', 0, 1, 1, 0, 0, $bar); " +
-                            "insert into BarchartTiles (Id, TileId, AutoRefresh, DisplayMode, LegendInTiledMode, PercentageMode, ShowOthers, SortMode) values (1, 1, 0, 0, 0, 0, 0, 0); " +
-                            "insert into Filters (IsRelative, Operator, TileId, DatasourceId, Key, Name) values (0, $event, 1, 1, 'Speed', 'Speed'); " +
-                            "insert into Filters (IsRelative, Operator, DashboardId, DatasourceId, Key, Name, WorkShiftStart, WorkShiftEnd, ActiveMarks) " +
-                            "values (0, $workShift, 1, 1, 'Shift', 'Shift', '[1,2]', '[3,4]', '[true,true]')",
-                        ("$datasource", Guid.NewGuid().ToString()), ("$dashboard", Guid.NewGuid().ToString()), ("$bar", Guid.NewGuid().ToString()),
-                        ("$event", "EventSelector"), ("$workShift", "WorkShift"));
-            }
-            SqliteConnection.ClearAllPools();
-
-            Assert.True(Task.Run(() => DbContextHelper.MigrateDatabase(connectionString)).Wait(TimeSpan.FromSeconds(60)));
-
-            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
-            {
-                Assert.Equal("Speed", newDb.EventFilters.Select(f => f.SignalGroupItem!.Name).Single());
-                Assert.Equal(2, newDb.OrFilters.Include(f => f.Filters).Single().Filters.Count);
-            }
-        }
-        finally
-        {
-            MigratedDatabase.Delete(connectionString);
-        }
-    }
-
-    [Fact]
     public void AnUpgradeKeepsEveryOneOfThreeSelectedTimePeriodsVisibleWithItsAlias()
     {
         // An HD server whose datasource selected the time period stores a, b and c.
@@ -246,6 +208,51 @@ public class MigrationTests
             using var newDb = DbContextHelper.NewDbContext(connectionString, true);
             Assert.Equal(new[] { "a|0|A", "b|0|B", "c|0|C" },
                          Rows(newDb, "select Name, Hidden, Alias from NewSignalGroupItems where SignalGroupItemDiscriminator = 29 order by Name"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
+    public void AnUpgradeLeavesATextCategoryOfAPieChartColorZoneAsItIs()
+    {
+        // A pie chart over a signal with one decimal place, whose zone category is a text.
+        string tile = Guid.NewGuid().ToString(), signal = Guid.NewGuid().ToString(), axis = Guid.NewGuid().ToString();
+        string connectionString = OlderDatabase("20251203135244_RGBToHEXConversion",
+            "insert into NewTiles (Id, CursorLimit, FillGaps, H, Name, ShowInSequentialOrder, ShowLegendOnDashboard, TileDiscriminator, ViewMode, W, X, Y) " +
+            "values ($tile, 0, 0, 1, 'Pie', 0, 0, 6, 0, 1, 0, 0); " +
+            "insert into NewSignalGroupItems (Id, Hidden, Name, SignalGroupItemDiscriminator, Storable, SyncKey, DataType, DecimalPlaces) values ($signal, 0, 'Speed', 7, 1, '', 2, 1); " +
+            "insert into NewTileSignalGroupItems (Id, Deprecated, Position, SignalGroupItemId, TileId, TileSignalGroupItemDiscriminator) values ($item, 0, 0, $signal, $tile, 2); " +
+            "insert into NewAxes (Id, AutoScale, AxisDiscriminator, DataType, Name, [Order], Position, Relative, TileId, XType) values ($axis, 1, 1, 0, 'Y', 0, 0, 0, $tile, 0); " +
+            "insert into NewColorZones (Id, AxisId, Category, ColorId, ColorZoneDiscriminator, Editable, Position, Value) values ($zone, $axis, 'high', $color, 0, 1, 0, 0)",
+            ("$tile", tile), ("$signal", signal), ("$axis", axis), ("$item", Guid.NewGuid().ToString()), ("$zone", Guid.NewGuid().ToString()), ("$color", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { "high" }, Rows(newDb, "select Category from NewColorZones"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
+    public void AnUpgradeKeepsTheReferenceCursorOfATileWhoseParentDatasourceHasNoReference()
+    {
+        string parent = Guid.NewGuid().ToString(), datasource = Guid.NewGuid().ToString();
+        string connectionString = OlderDatabase("20241121134358_MigrateStoredTileDatasources",
+            "insert into NewSignalGroupItems (Id, Hidden, Name, SignalGroupItemDiscriminator, Storable, SyncKey, ParentId) " +
+            "values ($parent, 0, 'Server', 19, 1, '', null), ($datasource, 0, 'Store', 20, 1, '', $parent); " +
+            "insert into NewTiles (Id, CursorLimit, FillGaps, H, Name, ShowInSequentialOrder, ShowLegendOnDashboard, TileDiscriminator, ViewMode, W, X, Y, DatasourceId, ReferenceCursor) " +
+            "values ($tile, 0, 0, 1, 'Line', 0, 0, 5, 0, 1, 0, 0, $datasource, 'C9')",
+            ("$parent", parent), ("$datasource", datasource), ("$tile", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { "C9" }, Rows(newDb, "select ReferenceCursor from NewTiles"));
         }
         finally
         {
@@ -291,6 +298,88 @@ public class MigrationTests
         }
 
         return rows;
+    }
+
+    [Fact]
+    public void AnUpgradeGivesDynamicallyScaledAxesWhoseKeyMatchesNoSignalTheirConstantBounds()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A database of the last old version with a bar chart and a scatter chart, each with a
+            // dynamically scaled axis whose scale key names no signal of the datasource.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.GetService<IMigrator>().Migrate("20211130231203_HeatmapDynamicScaling");
+                Execute(db, "insert into DatasourceConnections (Id, IntegratedSecurity, Method, Port, Type) values (1, 0, 'Manual', 0, 'Sqlite'); " +
+                            "insert into Datasources (Id, ConnectionId, DatPathReplace, PdfPathReplace, SegmentDataAvailable, Type, Guid) values (1, 1, 0, 0, 0, 'Default', $datasource); " +
+                            "insert into Dashboards (Id, IsSharedClone, Name, OriginalId, Guid) values (1, 0, 'Line 1', 0, $dashboard); " +
+                            "insert into Tiles (Id, DashboardId, DatasourceId, Name, Level, H, W, X, Y, Guid) values (1, 1, 1, 'Bar', 0, 1, 1, 0, 0, $bar), (2, 1, 1, 'Scatter', 0, 1, 1, 0, 0, $scatter); " +
+                            "insert into BarchartTiles (Id, TileId, AutoRefresh, DisplayMode, LegendInTiledMode, PercentageMode, ShowOthers, SortMode) values (1, 1, 0, 0, 0, 0, 0, 0); " +
+                            "insert into ScatterchartTiles (Id, TileId, AbsoluteTime, AutoRefresh, LegendInTiledMode, OrderTrendMode) values (1, 2, 0, 0, 0, 0); " +
+                            "insert into Axis (BarchartId, ScatterchartId, ScalingMode, ScaleKeyMin, ScaleKeyMax, ScaleFrom, ScaleTo, Guid, MinGuid, MaxGuid) " +
+                            "values (1, null, $mode, $key, $key, 1, 2, $barAxis, $barMin, $barMax), (null, 1, $mode, $key, $key, 1, 2, $scatterAxis, $scatterMin, $scatterMax)",
+                        ("$datasource", Guid.NewGuid().ToString()), ("$dashboard", Guid.NewGuid().ToString()),
+                        ("$bar", Guid.NewGuid().ToString()), ("$scatter", Guid.NewGuid().ToString()),
+                        ("$mode", "Dynamic"), ("$key", "Speed"),
+                        ("$barAxis", Guid.NewGuid().ToString()), ("$barMin", Guid.NewGuid().ToString()), ("$barMax", Guid.NewGuid().ToString()),
+                        ("$scatterAxis", Guid.NewGuid().ToString()), ("$scatterMin", Guid.NewGuid().ToString()), ("$scatterMax", Guid.NewGuid().ToString()));
+            }
+            SqliteConnection.ClearAllPools();
+
+            Assert.True(Task.Run(() => DbContextHelper.MigrateDatabase(connectionString)).Wait(TimeSpan.FromSeconds(60)));
+
+            // Each axis falls back to a constant for its minimum and its maximum.
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                var bounds = newDb.AxisSignalGroupItems.Select(a => ((DoubleConstant)a.SignalGroupItem!).DoubleValue).ToList();
+                Assert.Equal(new[] { 1.0, 1.0, 2.0, 2.0 }, bounds.OrderBy(b => b));
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
+    public void AnUpgradeKeepsTheSignalOfATileEventFilterAndTheShiftsOfADashboardWorkShiftFilter()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A bar tile filtered by the events of a column that has no signal yet, and a dashboard
+            // filter on two work shifts.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.GetService<IMigrator>().Migrate("20211130231203_HeatmapDynamicScaling");
+                Execute(db, "insert into DatasourceConnections (Id, IntegratedSecurity, Method, Port, Type) values (1, 0, 'Manual', 0, 'Sqlite'); " +
+                            "insert into Datasources (Id, ConnectionId, DatPathReplace, PdfPathReplace, SegmentDataAvailable, Type, Guid) values (1, 1, 0, 0, 0, 'Default', $datasource); " +
+                            "insert into Dashboards (Id, IsSharedClone, Name, OriginalId, Guid) values (1, 0, 'Line 1', 0, $dashboard); " +
+                            "insert into Tiles (Id, DashboardId, DatasourceId, Name, Level, H, W, X, Y, Guid) values (1, 1, 1, 'Bar', 0, 1, 1, 0, 0, $bar); " +
+                            "insert into BarchartTiles (Id, TileId, AutoRefresh, DisplayMode, LegendInTiledMode, PercentageMode, ShowOthers, SortMode) values (1, 1, 0, 0, 0, 0, 0, 0); " +
+                            "insert into Filters (IsRelative, Operator, TileId, DatasourceId, Key, Name) values (0, $event, 1, 1, 'Speed', 'Speed'); " +
+                            "insert into Filters (IsRelative, Operator, DashboardId, DatasourceId, Key, Name, WorkShiftStart, WorkShiftEnd, ActiveMarks) " +
+                            "values (0, $workShift, 1, 1, 'Shift', 'Shift', '[1,2]', '[3,4]', '[true,true]')",
+                        ("$datasource", Guid.NewGuid().ToString()), ("$dashboard", Guid.NewGuid().ToString()), ("$bar", Guid.NewGuid().ToString()),
+                        ("$event", "EventSelector"), ("$workShift", "WorkShift"));
+            }
+            SqliteConnection.ClearAllPools();
+
+            Assert.True(Task.Run(() => DbContextHelper.MigrateDatabase(connectionString)).Wait(TimeSpan.FromSeconds(60)));
+
+            using (var newDb = DbContextHelper.NewDbContext(connectionString, true))
+            {
+                Assert.Equal("Speed", newDb.EventFilters.Select(f => f.SignalGroupItem!.Name).Single());
+                Assert.Equal(2, newDb.OrFilters.Include(f => f.Filters).Single().Filters.Count);
+            }
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
     }
 
     private static void Execute(DbContext db, string sql, params (string Name, object Value)[] parameters)
