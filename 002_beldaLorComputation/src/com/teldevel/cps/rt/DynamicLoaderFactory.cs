@@ -9,7 +9,7 @@ namespace com.teldevel.cps.rt
         /// On Linux, LinuxDynamicLoader is tried first; if creating it throws, the loader built
         /// against libdl.so.2 is used instead.
         /// </summary>
-        public static ILlvh99ZC2Vs9YLnn0 Create()
+        public static IDynamicLoader Create()
         {
             if (PlatformDetection.IsWindows())
             {
@@ -52,7 +52,7 @@ namespace com.teldevel.cps.rt
         {
             private readonly IntPtr _handle;
 
-            private ILlvh99ZC2Vs9YLnn0 _loader;
+            private IDynamicLoader _loader;
 
             private bool _keepLoaded;
 

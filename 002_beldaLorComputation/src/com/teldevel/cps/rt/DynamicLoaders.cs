@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace com.teldevel.cps.rt
 {
-    public class WindowsDynamicLoader : ILlvh99ZC2Vs9YLnn0
+    public class WindowsDynamicLoader : IDynamicLoader
     {
         [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "LoadLibrary")]
         internal static extern IntPtr LoadLibrary(string fileName);
@@ -38,7 +38,7 @@ namespace com.teldevel.cps.rt
         }
     }
 
-    public class MacDynamicLoader : ILlvh99ZC2Vs9YLnn0
+    public class MacDynamicLoader : IDynamicLoader
     {
         private const int RtldLazy = 1;
 
@@ -79,7 +79,7 @@ namespace com.teldevel.cps.rt
         }
     }
 
-    public class LinuxDynamicLoader : ILlvh99ZC2Vs9YLnn0
+    public class LinuxDynamicLoader : IDynamicLoader
     {
         private const int RtldLazy = 1;
 
@@ -130,7 +130,7 @@ namespace com.teldevel.cps.rt
         }
     }
 
-    public class LinuxFallbackDynamicLoader : ILlvh99ZC2Vs9YLnn0
+    public class LinuxFallbackDynamicLoader : IDynamicLoader
     {
         private const int RtldLazy = 1;
 
