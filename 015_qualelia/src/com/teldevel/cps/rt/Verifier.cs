@@ -375,12 +375,12 @@ namespace com.teldevel.cps.rt
 
         /// <summary>
         /// The mask needs a power-of-two alignment; for example, position 6 with alignment 4 gives
-        /// 6 &amp; 3 = 2, so it is not aligned. When GetAllowUnaligned() is false, any position
+        /// 6 &amp; 3 = 2, so it is not aligned. When GetAlignmentCheck() is false, any position
         /// passes.
         /// </summary>
         private bool IsAligned(uint position, ulong alignment)
         {
-            return (position & alignment - 1uL) == 0uL || !this.GetOptions().GetAllowUnaligned();
+            return (position & alignment - 1uL) == 0uL || !this.GetOptions().GetAlignmentCheck();
         }
 
         private short ReadInt16(ByteBuffer source, int position)
@@ -567,9 +567,9 @@ namespace com.teldevel.cps.rt
             return this;
         }
 
-        public Verifier WithAllowUnaligned(bool value)
+        public Verifier WithAlignmentCheck(bool value)
         {
-            this.options.SetAllowUnaligned(value);
+            this.options.SetAlignmentCheck(value);
             return this;
         }
 

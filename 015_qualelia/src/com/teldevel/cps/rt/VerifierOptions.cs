@@ -12,24 +12,24 @@ namespace com.teldevel.cps.rt
             int maxEntries,
             int maxSize,
             bool checkIntegrity,
-            bool allowUnaligned)
+            bool alignmentCheck)
         {
             this.maxEntries = maxEntries;
             this.maxSize = maxSize;
             this.checkIntegrity = checkIntegrity;
-            this.allowUnaligned = allowUnaligned;
+            this.alignmentCheck = alignmentCheck;
         }
 
         /// <summary>
         /// Defaults match the constants below: depth limit 64, table limit 1000000, integrity
-        /// checks on, allowUnaligned true. See IsWithinLimits for which limit bounds what.
+        /// checks on, alignmentCheck true. See IsWithinLimits for which limit bounds what.
         /// </summary>
         public VerifierOptions()
         {
             this.maxEntries = 64;
             this.maxSize = 1000000;
             this.checkIntegrity = true;
-            this.allowUnaligned = true;
+            this.alignmentCheck = true;
         }
 
         public const int DefaultMaxEntries = 64;
@@ -42,7 +42,7 @@ namespace com.teldevel.cps.rt
 
         private bool checkIntegrity;
 
-        private bool allowUnaligned;
+        private bool alignmentCheck;
 
         [SpecialName]
         public int GetMaxSize()
@@ -51,9 +51,9 @@ namespace com.teldevel.cps.rt
         }
 
         [SpecialName]
-        public bool GetAllowUnaligned()
+        public bool GetAlignmentCheck()
         {
-            return this.allowUnaligned;
+            return this.alignmentCheck;
         }
 
         [SpecialName]
@@ -75,9 +75,9 @@ namespace com.teldevel.cps.rt
         }
 
         [SpecialName]
-        public void SetAllowUnaligned(bool value)
+        public void SetAlignmentCheck(bool value)
         {
-            this.allowUnaligned = value;
+            this.alignmentCheck = value;
         }
 
         [SpecialName]
