@@ -3,8 +3,9 @@ namespace com.teldevel.cps.Runtime
     using global::System;
 
     /// <summary>
-    /// Accepts a table whose fields at slots 4 and 6 are each four bytes wide and four-byte
-    /// aligned, checked in order; any failing check stops the chain and returns false.
+    /// Accepts a table whose field at slot 4 is four bytes wide and four-byte aligned and whose
+    /// field at slot 6 is two bytes wide and two-byte aligned, checked in order; any failing check
+    /// stops the chain and returns false.
     /// </summary>
     public static class HeaderValidatorA
     {

@@ -29,15 +29,15 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                 table: "NewTileSignalGroupItems");
 
             // Category items now store their x-axis reference in the shared "XAxisId" column (see
-            // the target model). This per-type column is dropped without copying its values
-            // across, so existing references are lost.
+            // the target model). MergePolymorphicColumns has already copied this per-type
+            // column's values there, so it is dropped.
             migrationBuilder.DropColumn(
                 name: "CategoryTileSignalGroupItem_XAxisId",
                 table: "NewTileSignalGroupItems");
 
             // The "BarTile_"-prefixed columns were per-type copies. In the target model every tile
             // type with the same property maps to one shared column, such as "AggregationType".
-            // Values in the prefixed columns are discarded, not merged.
+            // MergePolymorphicColumns has already merged the prefixed columns' values into them.
             migrationBuilder.DropColumn(
                 name: "BarTile_AggregationType",
                 table: "NewTiles");
