@@ -10,7 +10,7 @@ public abstract class IntegerStepper : IRangeMath
     public abstract long Align(long start, long step, long value);
     public abstract long Offset(long value, long step);
     public abstract bool Precedes(long first, long second);
-    public abstract bool IsPastEnd(long end, long step, long value);
+    public abstract bool NextStepFits(long end, long step, long value);
 }
 
 public sealed class UpperBoundStepper : IntegerStepper
@@ -27,7 +27,7 @@ public sealed class UpperBoundStepper : IntegerStepper
     /// True while one more step still fits at or below end: with end 20, step 5 and value 15, 15 +
     /// 5 &lt;= 20.
     /// </summary>
-    public override bool IsPastEnd(long end, long step, long value) => value + step <= end;
+    public override bool NextStepFits(long end, long step, long value) => value + step <= end;
     public override long Offset(long value, long step) => value + step;
     public override bool Precedes(long first, long second) => second < first;
     public override long ChooseLower(long first, long second) => second;
@@ -47,6 +47,6 @@ public sealed class LowerBoundStepper : IntegerStepper
     /// <summary>
     /// With end 10, step 5 and value 14, 14 - 5 = 9 is below end, so this gives false.
     /// </summary>
-    public override bool IsPastEnd(long end, long step, long value) => end <= value - step;
+    public override bool NextStepFits(long end, long step, long value) => end <= value - step;
     public override long ChooseLower(long first, long second) => first;
 }

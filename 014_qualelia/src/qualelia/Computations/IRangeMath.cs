@@ -7,7 +7,7 @@ namespace qualelia.Computations
     public interface IRangeMath
     {
         bool Precedes(long first, long second);
-        bool IsPastEnd(long position, long start, long end);
+        bool NextStepFits(long position, long start, long end);
         long Align(long value, long origin, long step);
         long ChooseUpper(long first, long second);
         long Offset(long value, long delta);
