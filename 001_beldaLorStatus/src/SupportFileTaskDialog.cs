@@ -17,30 +17,6 @@ namespace beldaLor.Status
 
         public SupportFileTaskDialog(Task task, string path)
         {
-            // Show error message if task throws an exception
-            task.ContinueWith(t =>
-            {
-                _taskDialogPage.Icon = TaskDialogIcon.Get(TaskDialogStandardIcon.Error);
-                _taskDialogPage.ProgressBar.State = TaskDialogProgressBarState.Error;
-                _taskDialogPage.Instruction = "Saving Support File - Error";
-                // Task.Exception is an AggregateException, and its inner exception holds the
-                // message that was thrown.
-                _taskDialogPage.Expander.Text = task.Exception?.InnerException?.Message;
-                _taskDialogPage.StandardButtons.First().Enabled = true;
-            }, TaskContinuationOptions.OnlyOnFaulted);
-
-            // Show finished message if task finished successfully
-            task.ContinueWith(t =>
-            {
-                // NotOnFaulted also runs on cancellation, so a cancelled task is shown as
-                // finished.
-                _taskDialogPage.ProgressBar.Value = 0;
-                _taskDialogPage.ProgressBar.State = TaskDialogProgressBarState.Paused;
-                _taskDialogPage.StandardButtons.First().Enabled = true;
-                _taskDialogPage.Expander.Text = "Finished";
-                _taskDialogPage.Instruction = "Saving Support File - Finished";
-            }, TaskContinuationOptions.NotOnFaulted);
-
             // This is the only button in the collection, so StandardButtons.First() in the
             // continuations refers to it.
             var okButton = new TaskDialogStandardButton(TaskDialogResult.Close)
@@ -78,6 +54,30 @@ namespace beldaLor.Status
                 StandardButtons = new TaskDialogStandardButtonCollection { okButton },
                 Expander = new TaskDialogExpander("In progress..")
             };
+
+            // Show error message if task throws an exception
+            task.ContinueWith(t =>
+            {
+                _taskDialogPage.Icon = TaskDialogIcon.Get(TaskDialogStandardIcon.Error);
+                _taskDialogPage.ProgressBar.State = TaskDialogProgressBarState.Error;
+                _taskDialogPage.Instruction = "Saving Support File - Error";
+                // Task.Exception is an AggregateException, and its inner exception holds the
+                // message that was thrown.
+                _taskDialogPage.Expander.Text = task.Exception?.InnerException?.Message;
+                _taskDialogPage.StandardButtons.First().Enabled = true;
+            }, TaskContinuationOptions.OnlyOnFaulted);
+
+            // Show finished message if task finished successfully
+            task.ContinueWith(t =>
+            {
+                // NotOnFaulted also runs on cancellation, so a cancelled task is shown as
+                // finished.
+                _taskDialogPage.ProgressBar.Value = 0;
+                _taskDialogPage.ProgressBar.State = TaskDialogProgressBarState.Paused;
+                _taskDialogPage.StandardButtons.First().Enabled = true;
+                _taskDialogPage.Expander.Text = "Finished";
+                _taskDialogPage.Instruction = "Saving Support File - Finished";
+            }, TaskContinuationOptions.NotOnFaulted);
 
             _taskDialog = new TaskDialog(_taskDialogPage);
         }
