@@ -69,8 +69,7 @@ public sealed class AxisConfiguration : IEntityTypeConfiguration<Axis>
             .Property(y => y.XType)
             .HasColumnName(nameof(Axis.XType));
 
-        // Left is the database default for every axis kind except YAxis, which overrides it to
-        // Right.
+        // Left is the database default for every axis kind, YAxis included.
         builder
             .Property(y => y.AxisPosition)
             .HasColumnName(nameof(Axis.AxisPosition))
