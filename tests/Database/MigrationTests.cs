@@ -135,6 +135,34 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AnUpgradeKeepsTheUmlautOfAStringListFilterValue()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A string list filter of the version before MigrateFilterValuesProperty, on the value Müller.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                db.GetService<IMigrator>().Migrate("20190715132250_AddXBaseTypesForQdrSeries");
+                Execute(db, "insert into Dashboards (Name) values ('Line 1'); " +
+                            "insert into Filters (IsRelative, Operator, [Values], DashboardId) values (0, 'StrInlist', $values, last_insert_rowid())",
+                        ("$values", "[\"Müller\"]"));
+            }
+            SqliteConnection.ClearAllPools();
+
+            DbContextHelper.MigrateDatabase(connectionString);
+
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { "Müller" }, Rows(newDb, "select StringValue from NewFilters where FilterDiscriminator = 4"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeKeepsCommaDecimalsCustomSeriesColoursEveryWorkShiftAndPrefixBackslashes()
     {
         string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");

@@ -1489,8 +1489,12 @@ namespace beldaLor.Infrastructure.Migrations
             protected override void OnModelCreating(ModelBuilder builder)
             {
                 // Registers Filter with Id as the key from the [Key] attribute; the operator is
-                // read by name, as the old model stores it.
+                // read by name and the arrays as JSON text, as the old model stores them.
                 builder.Entity<Filter>().Property(f => f.Operator).HasConversion<string>();
+                builder.Entity<Filter>().Property(f => f.Values).HasJsonConversion();
+                builder.Entity<Filter>().Property(f => f.NumMultiStart).HasJsonConversion();
+                builder.Entity<Filter>().Property(f => f.NumMultiEnd).HasJsonConversion();
+                builder.Entity<Filter>().Property(f => f.StrValues).HasJsonConversion();
             }
         }
     }
