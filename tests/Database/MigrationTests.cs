@@ -244,6 +244,28 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AnUpgradeKeepsTheSideOfAYAxisDrawnOnTheOppositeSide()
+    {
+        // A line tile with one Y axis on the usual side and one on the opposite side.
+        string connectionString = OlderDatabase("20250114133556_MakeColorZonePolymorphic",
+            "insert into NewTiles (Id, CursorLimit, FillGaps, H, Name, ShowInSequentialOrder, ShowLegendOnDashboard, TileDiscriminator, ViewMode, W, X, Y) " +
+            "values ($tile, 0, 0, 1, 'Line', 0, 0, 5, 0, 1, 0, 0); " +
+            "insert into NewAxes (Id, AutoScale, AxisDiscriminator, DataType, Name, [Order], Position, Relative, TileId, XType, Opposite) " +
+            "values ($left, 1, 1, 0, 'Usual', 0, 0, 0, $tile, 0, 0), ($right, 1, 1, 0, 'Opposite', 0, 1, 0, $tile, 0, 1)",
+            ("$tile", Guid.NewGuid().ToString()), ("$left", Guid.NewGuid().ToString()), ("$right", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { $"Opposite|{(int)AxisPosition.Right}", $"Usual|{(int)AxisPosition.Left}" },
+                         Rows(newDb, "select Name, AxisPosition from NewAxes order by Name"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeLeavesATextCategoryOfAPieChartColorZoneAsItIs()
     {
         // A pie chart over a signal with one decimal place, whose zone category is a text.

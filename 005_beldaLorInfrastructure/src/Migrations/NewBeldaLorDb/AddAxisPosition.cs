@@ -20,15 +20,6 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Up drops the old column before adding the new one, and no step copies anything
-            // between them. Every existing axis therefore loses its Opposite value and gets
-            // AxisPosition 0, whatever side it was drawn on before. To carry the old flag over, a
-            // data step would have to read Opposite before this drop runs. A later step would be
-            // too late, because the values are gone once the drop commits.
-            migrationBuilder.DropColumn(
-                name: "Opposite",
-                table: "NewAxes");
-
             // The column is NOT NULL, so SQLite needs a default to fill the rows that already
             // exist in NewAxes. Without defaultValue: 0, adding the column to a non-empty table
             // would fail. Zero is also the value the model snapshot declares as the database
@@ -39,11 +30,19 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                 type: "INTEGER",
                 nullable: false,
                 defaultValue: 0);
+
+            // Opposite is the flag of a Y axis drawn on the opposite side, the right one
+            // (AxisPosition.Right, 1); every other axis keeps the default 0. The flag is read
+            // here, so it is dropped only after this step.
+            migrationBuilder.Sql("update NewAxes set `AxisPosition` = 1 where `Opposite` = 1");
+
+            migrationBuilder.DropColumn(
+                name: "Opposite",
+                table: "NewAxes");
         }
 
         /// <summary>
-        /// This is the downgrade. It must undo Up in reverse order, removing AxisPosition first and
-        /// then re-adding Opposite.
+        /// This is the downgrade. It removes AxisPosition first and then re-adds Opposite.
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
