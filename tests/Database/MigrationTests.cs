@@ -266,6 +266,26 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AnUpgradeKeepsTheCheckboxSideOfATableTile()
+    {
+        // Two table tiles of the new structure, one with its checkboxes on the left, one on the right.
+        string connectionString = OlderDatabase("20230209201333_AddMeasuringLocationNumber",
+            "insert into NewTiles (Id, CursorLimit, H, Name, ShowInSequentialOrder, ShowLegendOnDashboard, TileDiscriminator, W, X, XType, Y, CheckboxPosition) " +
+            "values ($left, 0, 1, 'Left', 0, 0, 9, 1, 0, 0, 0, 'left'), ($right, 0, 1, 'Right', 0, 0, 9, 1, 0, 0, 0, 'right')",
+            ("$left", Guid.NewGuid().ToString()), ("$right", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { $"Left|{(int)CheckboxPosition.Left}", $"Right|{(int)CheckboxPosition.Right}" },
+                         Rows(newDb, "select Name, CheckboxPosition from NewTiles order by Name"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeLeavesATextCategoryOfAPieChartColorZoneAsItIs()
     {
         // A pie chart over a signal with one decimal place, whose zone category is a text.

@@ -10,11 +10,11 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Dropping the column discards every stored text value; nothing is converted to the
-            // new integer form.
-            migrationBuilder.DropColumn(
+            // The text column is kept under another name until its values are converted below.
+            migrationBuilder.RenameColumn(
                 name: "CheckboxPosition",
-                table: "NewTiles");
+                table: "NewTiles",
+                newName: "CheckboxPositionText");
 
             // Nullable so existing tiles get null instead of needing a default value.
             migrationBuilder.AddColumn<int>(
@@ -22,6 +22,14 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                 table: "NewTiles",
                 type: "INTEGER",
                 nullable: true);
+
+            // As AddCheckboxPositionEnumValue maps the old tables: 'left' becomes 0 (Left) and any
+            // other text 1 (Right); tiles without a text stay null.
+            migrationBuilder.Sql("update NewTiles set `CheckboxPosition` = case when `CheckboxPositionText` = 'left' then 0 else 1 end where `CheckboxPositionText` is not null");
+
+            migrationBuilder.DropColumn(
+                name: "CheckboxPositionText",
+                table: "NewTiles");
         }
 
         /// <inheritdoc />
