@@ -310,6 +310,30 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AnUpgradeKeepsADatasourceThatAPdcConfigurationAndASignalReferTo()
+    {
+        // A table datasource of the version before OptimizeSignalGroupItems, with a PDC
+        // configuration and a signal of it.
+        string datasource = Guid.NewGuid().ToString(), pdc = Guid.NewGuid().ToString();
+        string connectionString = OlderDatabase("20221221131246_AddNewSetting",
+            "insert into NewDatasources (Id, DatasourceDiscriminator, Name) values ($datasource, 0, 'Line 1'); " +
+            "insert into NewPdcConfigurations (Id, Name, PdoPath) values ($pdc, 'Pdc', 'a.pdo'); " +
+            "insert into NewDatasourcePdcConfigurations (Id, DatasourceId, PdcConfigurationId) values ($link, $datasource, $pdc); " +
+            "insert into NewSignalGroupItems (Id, Hidden, Name, SignalGroupItemDiscriminator, System, DatasourceId) values ($signal, 0, 'Speed', 7, 0, $datasource)",
+            ("$datasource", datasource), ("$pdc", pdc), ("$link", Guid.NewGuid().ToString()), ("$signal", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { "Line 1|6" }, Rows(newDb, "select i.Name, i.SignalGroupItemDiscriminator from NewSignalGroupItems i join NewDatasourcePdcConfigurations c on c.DatasourceId = i.Id"));
+            Assert.Equal(new[] { "Speed|Line 1" }, Rows(newDb, "select s.Name, d.Name from NewSignalGroupItems s join NewSignalGroupItems d on d.Id = s.DatasourceId"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeKeepsTheReferenceCursorOfATileWhoseParentDatasourceHasNoReference()
     {
         string parent = Guid.NewGuid().ToString(), datasource = Guid.NewGuid().ToString();

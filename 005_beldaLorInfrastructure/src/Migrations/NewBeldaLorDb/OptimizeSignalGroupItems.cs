@@ -41,11 +41,36 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
             migrationBuilder.DropTable(
                 name: "NewTileDatasources");
 
-            // Datasources are now stored as rows of NewSignalGroupItems, so this table goes and
-            // its rows are not copied. Existing DatasourceId values must match an item Id before
-            // the foreign keys added at the end of this method apply.
+            // Datasources are now stored as rows of NewSignalGroupItems, so their rows are copied
+            // there under the same Id (Table 0 -> 6, DatFileSet 1 -> 8, SegmentFileSet 2 -> 15,
+            // HdTimeStore 3 -> 20, HdEventStore 4 -> 23) and this table goes. The DatasourceId
+            // values of items and PDC configurations then match an item Id for the foreign keys
+            // added at the end of this method.
+            migrationBuilder.Sql(@"
+                insert into NewSignalGroupItems (`Id`, `Name`, `System`, `Hidden`, `ParentId`, `SignalGroupItemDiscriminator`)
+                select d.`Id`,
+                       d.`Name`,
+                       false,
+                       false,
+                       d.`ParentId`,
+                       case d.`DatasourceDiscriminator`
+                           when 0 then 6
+                           when 1 then 8
+                           when 2 then 15
+                           when 3 then 20
+                           when 4 then 23
+                       end
+                  from NewDatasources d;
+            ");
+
+            // The foreign keys from items and PDC configurations to this table are only removed
+            // by the table rebuilds at the end of this migration, so dropping it with them
+            // enforced would delete those rows too. Enforcement is off for the drop: SQLite
+            // ignores the pragma inside a transaction, hence outside of it.
+            migrationBuilder.Sql("PRAGMA foreign_keys = 0;", suppressTransaction: true);
             migrationBuilder.DropTable(
                 name: "NewDatasources");
+            migrationBuilder.Sql("PRAGMA foreign_keys = 1;", suppressTransaction: true);
 
             // Each index is removed before its column, because a column cannot be dropped while an
             // index still covers it.
