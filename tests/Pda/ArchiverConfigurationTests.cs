@@ -103,4 +103,12 @@ public class ArchiverConfigurationTests
 
         Assert.Equal(expected, fileConfig.CleanupMode);
     }
+
+    [Fact]
+    public void AnMlLevelWhoseEnableSignalIsARealSignalCanBeDisabled()
+    {
+        MLConfiguration level = new MLConfiguration(0) { Enable = SignalId.Parse("[0:65535.16383]"), TempDisabled = true };
+
+        Assert.True(level.IsDisabled);
+    }
 }

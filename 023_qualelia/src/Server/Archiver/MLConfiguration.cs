@@ -15,7 +15,7 @@ namespace qualelia.Server.Archiver
         /// Sentinel ids for the enable signal: the first always enables the level, the second never
         /// does.
         /// </summary>
-        public static readonly SignalId AlwaysEnable = new SignalId(uint.MaxValue);
+        public static readonly SignalId AlwaysEnable = new SignalId(0x000fffffffffffffUL);
         public static readonly SignalId NeverEnable = new SignalId(0x000ffffffffffffeUL);
 
         protected SignalId l_in;
