@@ -18,14 +18,14 @@ namespace beldaLor.Domain.Entities.Filters
         { }
 
         /// <summary>
-        /// Maps to StrInlist with one value. StringValue is passed through even when null, and
+        /// Maps to MultiContains with one value. StringValue is passed through even when null, and
         /// ActiveMarks is left unset.
         /// </summary>
         public override OldEntities.Filter GetOldFilter()
         {
             OldEntities.Filter old = new OldEntities.Filter();
 
-            old.Operator = FilterOperator.StrInlist;
+            old.Operator = FilterOperator.MultiContains;
             old.Key = SignalGroupItem?.Key;
             old.StrValues = new string[] { StringValue! };
 
