@@ -354,6 +354,27 @@ public class MigrationTests
         }
     }
 
+    [Fact]
+    public void DropKeysOfSignalStructureEntitiesDropsTheFourAxisToTileKeysAndTheirIndexes()
+    {
+        string connectionString = $"Data Source={Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db")}";
+        try
+        {
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                DbContextHelper.Migrate(db);
+            }
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            DbContextHelper.Migrate(newDb, "20240215162050_DropKeysOfSignalStructureEntities");
+            Assert.Empty(Rows(newDb, "select \"from\" from pragma_foreign_key_list('NewAxes')"));
+            Assert.Equal(new[] { "sqlite_autoindex_NewAxes_1" }, Rows(newDb, "select name from pragma_index_list('NewAxes')"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
     /// <summary>
     /// A database of an older version: the old chain whole and the new one up to lastMigrationId,
     /// holding the rows that sql adds then; upgraded as at start.

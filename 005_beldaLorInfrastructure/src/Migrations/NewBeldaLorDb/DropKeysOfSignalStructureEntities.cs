@@ -262,17 +262,9 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     b.Property<string>("ZTileId")
                         .HasColumnType("TEXT");
 
-                    // The Axis relationships further down are recorded with indexes and cascading
-                    // foreign keys on the four tile columns.
+                    // The four tile columns keep their values, but no index or foreign key covers
+                    // them after this step.
                     b.HasKey("Id");
-
-                    b.HasIndex("ColorTileId");
-
-                    b.HasIndex("XTileId");
-
-                    b.HasIndex("YTileId");
-
-                    b.HasIndex("ZTileId");
 
                     // The null second argument is the schema, so the table sits in the default
                     // schema. In SQLite there is only one schema.
@@ -1624,39 +1616,6 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     b.HasDiscriminator().HasValue(6);
                 });
 
-            // These cascading links match the ones that reverting this step recreates. Deleting a
-            // tile removes every axis tied to it in any role.
-            modelBuilder.Entity("beldaLor.Domain.Entities.Axis", b =>
-                {
-                    b.HasOne("beldaLor.Domain.Entities.Tiles.Tile", "ColorTile")
-                        .WithMany("ColorAxes")
-                        .HasForeignKey("ColorTileId")
-                        .OnDelete(DeleteBehavior.Cascade);
-
-                    b.HasOne("beldaLor.Domain.Entities.Tiles.Tile", "XTile")
-                        .WithMany("XAxes")
-                        .HasForeignKey("XTileId")
-                        .OnDelete(DeleteBehavior.Cascade);
-
-                    b.HasOne("beldaLor.Domain.Entities.Tiles.Tile", "YTile")
-                        .WithMany("YAxes")
-                        .HasForeignKey("YTileId")
-                        .OnDelete(DeleteBehavior.Cascade);
-
-                    b.HasOne("beldaLor.Domain.Entities.Tiles.Tile", "ZTile")
-                        .WithMany("ZAxes")
-                        .HasForeignKey("ZTileId")
-                        .OnDelete(DeleteBehavior.Cascade);
-
-                    b.Navigation("ColorTile");
-
-                    b.Navigation("XTile");
-
-                    b.Navigation("YTile");
-
-                    b.Navigation("ZTile");
-                });
-
             modelBuilder.Entity("beldaLor.Domain.Entities.AxisSignal", b =>
                 {
                     // Deleting an axis removes every axis signal that uses it as a maximum or a
@@ -2047,13 +2006,10 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     b.Navigation("TileSignalGroupItems");
                 });
 
-            // These are the tile's back-collections. ColorAxes, XAxes, YAxes and ZAxes are the
-            // other side of the four axis links.
+            // These are the tile's back-collections.
             modelBuilder.Entity("beldaLor.Domain.Entities.Tiles.Tile", b =>
                 {
                     b.Navigation("CategoryTileSignals");
-
-                    b.Navigation("ColorAxes");
 
                     b.Navigation("Filters");
 
@@ -2068,12 +2024,6 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     b.Navigation("TileSignalGroupItems");
 
                     b.Navigation("TileSignalGroups");
-
-                    b.Navigation("XAxes");
-
-                    b.Navigation("YAxes");
-
-                    b.Navigation("ZAxes");
                 });
 
             modelBuilder.Entity("beldaLor.Domain.Entities.Filters.CompositeFilter", b =>
