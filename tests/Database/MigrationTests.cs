@@ -310,6 +310,29 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AnUpgradeGivesAColorZoneWithoutColorIdTheColorOfItsCode()
+    {
+        // A Y axis with a zone of a version before its color was set through ColorId.
+        string tile = Guid.NewGuid().ToString(), axis = Guid.NewGuid().ToString();
+        string connectionString = OlderDatabase("20250623090902_MapCustomColorPalette",
+            "insert into NewTiles (Id, CursorLimit, FillGaps, H, Name, ShowInSequentialOrder, ShowLegendOnDashboard, TileDiscriminator, ViewMode, W, X, Y) " +
+            "values ($tile, 0, 0, 1, 'Line', 0, 0, 5, 0, 1, 0, 0); " +
+            "insert into NewAxes (Id, AutoScale, AxisDiscriminator, DataType, Name, [Order], Position, Relative, TileId, XType) values ($axis, 1, 1, 0, 'Y', 0, 0, 0, $tile, 0); " +
+            "insert into NewColorZones (Id, AxisId, Category, ColorCode, ColorId, ColorZoneDiscriminator, Editable, Position, Value) values ($zone, $axis, '', '#ff0000', null, 0, 1, 0, 0)",
+            ("$tile", tile), ("$axis", axis), ("$zone", Guid.NewGuid().ToString()));
+        try
+        {
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            Assert.Equal(new[] { "#ff0000" }, Rows(newDb, "select c.Code from NewColorZones z join NewColors c on c.Id = z.ColorId"));
+            Assert.Empty(Rows(newDb, "pragma foreign_key_check"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeKeepsADatasourceThatAPdcConfigurationAndASignalReferTo()
     {
         // A table datasource of the version before OptimizeSignalGroupItems, with a PDC

@@ -11,6 +11,22 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // A zone still without ColorId gets the custom (Palette 19) color of its ColorCode,
+            // '#c8c8c8' for an empty code, as MigrateOldColorScheme gave every zone; a color that
+            // does not exist yet is added. This reads ColorCode, so it runs before the drop.
+            migrationBuilder.Sql(@"
+                insert into NewColors (Id, Code, Palette, Position, CmR, CmG, CmB)
+                select lower(hex(randomblob(4)) || '-' || hex(randomblob(2)) || '-4' || substr(hex(randomblob(2)), 2) || '-' ||
+                             substr('89ab', abs(random()) % 4 + 1, 1) || substr(hex(randomblob(2)), 2) || '-' || hex(randomblob(6))),
+                       z.Code, 19, 0, 0, 0, 0
+                  from (select distinct coalesce(nullif(lower(ColorCode), ''), '#c8c8c8') as Code from NewColorZones where ColorId is null) z
+                 where not exists (select 1 from NewColors c where c.Code = z.Code and c.Palette = 19);
+
+                update NewColorZones
+                   set ColorId = (select c.Id from NewColors c
+                                   where c.Code = coalesce(nullif(lower(NewColorZones.ColorCode), ''), '#c8c8c8') and c.Palette = 19)
+                 where ColorId is null;");
+
             // The stored ColorCode values are dropped, not copied into ColorId, so running this on
             // a populated database loses every item's color.
             migrationBuilder.DropColumn(
@@ -39,9 +55,7 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                 name: "CmR",
                 table: "NewColors");
 
-            // Existing ColorZone rows with a null ColorId become the empty string, which matches
-            // no NewColors.Id; the foreign key added below can then fail for them unless they are
-            // given a real color first.
+            // Every zone has a color by now (first step), so the empty default fills no row.
             migrationBuilder.AlterColumn<string>(
                 name: "ColorId",
                 table: "NewColorZones",
