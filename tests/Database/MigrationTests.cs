@@ -520,6 +520,33 @@ public class MigrationTests
         }
     }
 
+    [Fact]
+    public void ARollbackPastAxisScalingModeGivesAHeatmapItsColourAxisBack()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A heatmap of the version before ChangedHeatmapColorAxis, its colour scale in an Axis row.
+            using var db = DbContextHelper.NewOldDbContext(connectionString, true);
+            db.GetService<IMigrator>().Migrate("20210518124657_AddedStrValuesActiveMarks");
+            Execute(db, "insert into Dashboards (Id, Name) values (1, 'Line 1'); " +
+                        "insert into Tiles (Id, DashboardId, Level, H, W, X, Y, Name) values (1, 1, 0, 1, 1, 0, 0, 'Heat'); " +
+                        "insert into HeatmapTiles (Id, AutoRefresh, LegendInTiledMode, PartLayout, ReverseColoring, TileId, UseEvents) values (1, 0, 0, 0, 0, 1, 0); " +
+                        "insert into Axis (HeatmapId, ColorAuto, ColorFrom, ColorTo, ScaleAuto, ScaleFrom, ScaleTo) values (1, 0, $from, $to, 0, 1.5, 9.5)",
+                    ("$from", "#000000"), ("$to", "#ffffff"));
+
+            db.GetService<IMigrator>().Migrate("20210524093337_AxisScalingMode");
+            db.GetService<IMigrator>().Migrate("20210518124657_AddedStrValuesActiveMarks");
+
+            Assert.Equal(new[] { "1|#000000|#ffffff|1.5|9.5" }, Rows(db, "select HeatmapId, ColorFrom, ColorTo, ScaleFrom, ScaleTo from Axis"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
     private static void Execute(DbContext db, string sql, params (string Name, object Value)[] parameters)
     {
         var connection = (SqliteConnection)db.Database.GetDbConnection();

@@ -182,7 +182,8 @@ namespace beldaLor.Infrastructure.Migrations
         /// <summary>
         /// This is the model as it stands after Up. Entity Framework compares it with the next
         /// model change when it generates a later migration. It should agree with what Up produces:
-        /// the colour fields are on HeatmapTile, and Axis has no heatmap link.
+        /// the colour fields are on HeatmapTile, and Axis keeps its heatmap link and colour fields
+        /// until RemovedDeprecatedAxisSettings drops them.
         /// </summary>
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
@@ -271,14 +272,22 @@ namespace beldaLor.Infrastructure.Migrations
                     b.ToTable("AspNetUserTokens");
                 });
 
-            // In this model Axis belongs only to bar, line and scatter charts. All three foreign
-            // keys are nullable, so each row can be linked through any of them.
+            // Axis belongs to bar, heatmap, line and scatter charts. All four foreign keys are
+            // nullable, so each row can be linked through any of them.
             modelBuilder.Entity("beldaLor.Domain.OldEntities.Axis", b =>
                 {
                     b.Property<int>("Id")
                         .ValueGeneratedOnAdd();
 
                     b.Property<int?>("BarchartId");
+
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
 
                     b.Property<string>("Key");
 
@@ -301,6 +310,8 @@ namespace beldaLor.Infrastructure.Migrations
                     b.HasKey("Id");
 
                     b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
 
                     b.HasIndex("LinechartId");
 
@@ -1446,6 +1457,11 @@ namespace beldaLor.Infrastructure.Migrations
                     b.HasOne("beldaLor.Domain.OldEntities.BarchartTile", "Barchart")
                         .WithMany("Axes")
                         .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Domain.OldEntities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
                         .OnDelete(DeleteBehavior.Cascade);
 
                     b.HasOne("beldaLor.Domain.OldEntities.LinechartTile", "Linechart")

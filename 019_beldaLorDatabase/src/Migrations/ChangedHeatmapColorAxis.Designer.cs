@@ -96,6 +96,14 @@ namespace beldaLor.Database.Migrations
 
                     b.Property<int?>("BarchartId");
 
+                    b.Property<bool>("ColorAuto");
+
+                    b.Property<string>("ColorFrom");
+
+                    b.Property<string>("ColorTo");
+
+                    b.Property<int?>("HeatmapId");
+
                     b.Property<string>("Key");
 
                     b.Property<int?>("LinechartId");
@@ -117,6 +125,8 @@ namespace beldaLor.Database.Migrations
                     b.HasKey("Id");
 
                     b.HasIndex("BarchartId");
+
+                    b.HasIndex("HeatmapId");
 
                     b.HasIndex("LinechartId");
 
@@ -1236,6 +1246,11 @@ namespace beldaLor.Database.Migrations
                     b.HasOne("beldaLor.Database.Entities.BarchartTile", "Barchart")
                         .WithMany("Axes")
                         .HasForeignKey("BarchartId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("beldaLor.Database.Entities.HeatmapTile", "Heatmap")
+                        .WithMany("Axes")
+                        .HasForeignKey("HeatmapId")
                         .OnDelete(DeleteBehavior.Cascade);
 
                     b.HasOne("beldaLor.Database.Entities.LinechartTile", "Linechart")
