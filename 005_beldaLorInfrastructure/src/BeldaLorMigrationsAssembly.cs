@@ -11,9 +11,9 @@ namespace beldaLor.Infrastructure
     {
         private readonly IServiceProvider _serviceProvider;
         /// <summary>
-        /// Migrations that take an IServiceProvider rewrite data in their Up, through a context of
-        /// their own. One instance is kept per migration, so the rewrite runs once even when the
-        /// migration is created again (see DbContextHelper.Migrate).
+        /// Migrations that take an IServiceProvider read or rewrite data in their Up, through a context
+        /// of their own. One instance is kept per migration, so Up runs once even when the migration
+        /// is created again (see DbContextHelper.Migrate).
         /// </summary>
         private readonly Dictionary<TypeInfo, Migration> _serviceProviderMigrations = new();
 

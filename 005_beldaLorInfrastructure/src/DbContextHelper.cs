@@ -64,9 +64,10 @@ namespace beldaLor.Infrastructure
         /// <summary>
         /// Applies the pending migrations of the context up to targetMigrationId (all when null).
         /// The migrator runs all of them in one transaction, while a migration that takes an
-        /// IServiceProvider rewrites data in its Up through a connection of its own, which SQLite
-        /// would block. So the schema is first brought up to just before such a migration and its
-        /// Up is run then, outside the migrator's transaction; the migrator then records it.
+        /// IServiceProvider reads or rewrites data in its Up through a connection of its own,
+        /// which SQLite would block. So the schema is first brought up to just before such a
+        /// migration and its Up is run then, outside the migrator's transaction; the migrator then
+        /// runs its operations and records it.
         /// </summary>
         public static void Migrate(DbContext dbContext, string? targetMigrationId = null)
         {

@@ -89,6 +89,31 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AScriptOfTheMicrosecondTimestampUpgradeLeavesTheDatabaseAsItIs()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
+        string connectionString = $"Data Source={path}";
+        try
+        {
+            // A time range filter of the version before MicrosecondTimestamp, whose upgrade is only scripted.
+            using var db = DbContextHelper.NewOldDbContext(connectionString, true);
+            db.GetService<IMigrator>().Migrate("20190715132250_AddXBaseTypesForQdrSeries");
+            Execute(db, "insert into Dashboards (Name) values ('Line 1'); " +
+                        "insert into Filters (IsRelative, Operator, [Values], DashboardId) values (0, 'TimeRange', $values, last_insert_rowid())",
+                    ("$values", "[\"2019-07-15 13:00:00\",\"2019-07-15 14:00:00\"]"));
+
+            string script = db.GetService<IMigrator>().GenerateScript("20190715132250_AddXBaseTypesForQdrSeries", "20190715132255_MicrosecondTimestamp");
+
+            Assert.Equal(new[] { "[\"2019-07-15 13:00:00\",\"2019-07-15 14:00:00\"]" }, Rows(db, "select [Values] from Filters"));
+            Assert.Contains(DateTime.SpecifyKind(new DateTime(2019, 7, 15, 13, 0, 0), DateTimeKind.Local).ToQualeliaTimestamp().ToString(), script);
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeGivesTheNumMultiRangeFiltersTheirInclusiveFlags()
     {
         string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");

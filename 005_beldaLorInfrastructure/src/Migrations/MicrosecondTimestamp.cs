@@ -21,7 +21,7 @@ namespace beldaLor.Infrastructure.Migrations
     {
         /// <summary>
         /// These are the options for the private MigrationDbContext. They are built from the
-        /// registered options of the main context so that the data rewrite runs against the same
+        /// registered options of the main context so that the filters are read from the same
         /// database as the schema migration.
         /// </summary>
         private readonly DbContextOptions<MigrationDbContext> _dbContextOptions;
@@ -62,17 +62,19 @@ namespace beldaLor.Infrastructure.Migrations
             // depends only on the Id, Values and Operator columns and not on the full entity
             // model.
             using var context = new MigrationDbContext(_dbContextOptions);
-            // All rewritten filters are committed together. Either every readable filter is
-            // converted or, after a failure outside the per-filter handling, none are.
+            // The filters are read in one transaction. Their UPDATEs are operations of this
+            // migration and run together in the migrator's transaction when it is applied, so
+            // either every readable filter is converted or, after a failure, none are.
             using var transaction = context.Database.BeginTransaction();
 
             try
             {
-                // The filters are materialised with ToList before any of them is changed, so the
-                // query is not enumerated while the context is tracking and modifying the same
-                // rows. The Operator comparison relies on the enum being stored by name, as the
-                // model's string column for Operator suggests.
-                foreach (var f in context.Filters.Where(y => y.Operator == FilterOperator.TimeRange).ToList())
+                // The filters are materialised with ToList and read without tracking, so their
+                // values changed in place are never saved by this context; building the
+                // operations (as a script does) leaves the data as it is. The Operator comparison
+                // relies on the enum being stored by name, as the model's string column for
+                // Operator suggests.
+                foreach (var f in context.Filters.AsNoTracking().Where(y => y.Operator == FilterOperator.TimeRange).ToList())
                 {
                     // A failure to read one filter's values skips only that filter. Its stored
                     // values stay exactly as they were and the remaining filters still convert.
@@ -103,28 +105,27 @@ namespace beldaLor.Infrastructure.Migrations
                     }
                     catch (Exception)
                     {
-                        // Skipping here leaves the entity tracked but not explicitly updated, so
-                        // whether its partly changed Values are still written depends on change
-                        // tracking of the array property.
+                        // Skipping here adds no UPDATE, so the filter's stored values stay as
+                        // they were, even if one bound was already converted in memory.
                         continue;
                     }
 
-                    // The entity is marked as modified explicitly because a string array changed
-                    // in place may not be detected as a change by the property comparer.
-                    context.Update(f);
+                    // The converted values are written as JSON text, as the old model stores
+                    // them, by an UPDATE of this migration.
+                    migrationBuilder.UpdateData("Filters", "Id", f.Id, "Values", JsonConvert.SerializeObject(f.Values));
                 }
 
-                // One SaveChanges call writes every converted filter, inside the transaction
-                // opened above.
+                // Nothing is tracked, so this writes nothing; the filters change only through the
+                // UPDATEs above.
                 context.SaveChanges();
 
                 transaction.Commit();
             }
             catch (Exception)
             {
-                // A failure in loading, saving or committing rolls back the whole data rewrite.
-                // The exception is then rethrown so the migration runner records the step as
-                // failed and does not mark it as applied.
+                // A failure in loading ends the read transaction. The exception is then rethrown
+                // so the migration runner records the step as failed and does not mark it as
+                // applied.
                 transaction.Rollback();
                 throw;
             }
@@ -142,7 +143,7 @@ namespace beldaLor.Infrastructure.Migrations
 
             try
             {
-                foreach (var f in context.Filters.Where(y => y.Operator == FilterOperator.TimeRange).ToList())
+                foreach (var f in context.Filters.AsNoTracking().Where(y => y.Operator == FilterOperator.TimeRange).ToList())
                 {
                     try
                     {
@@ -170,18 +171,18 @@ namespace beldaLor.Infrastructure.Migrations
                         continue;
                     }
 
-                    context.Update(f);
+                    migrationBuilder.UpdateData("Filters", "Id", f.Id, "Values", JsonConvert.SerializeObject(f.Values));
                 }
 
-                // As in Up, all reverted filters are saved in a single call under the transaction.
+                // As in Up, the filters are reverted only by the UPDATEs of this migration; this
+                // writes nothing.
                 context.SaveChanges();
 
                 transaction.Commit();
             }
             catch (Exception)
             {
-                // A failure discards every reverted filter, and the error is rethrown to stop the
-                // migration runner.
+                // A failure ends the read, and the error is rethrown to stop the migration runner.
                 transaction.Rollback();
                 throw;
             }
