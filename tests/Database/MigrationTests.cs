@@ -114,6 +114,34 @@ public class MigrationTests
     }
 
     [Fact]
+    public void AScriptOfTheMapCustomColorPaletteUpgradeLeavesTheDatabaseAsItIs()
+    {
+        string connectionString = $"Data Source={Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db")}";
+        try
+        {
+            // A custom colour of the version before MapCustomColorPalette, whose upgrade is only scripted.
+            using (var db = DbContextHelper.NewOldDbContext(connectionString, true))
+            {
+                DbContextHelper.Migrate(db);
+            }
+            using var newDb = DbContextHelper.NewDbContext(connectionString, true);
+            DbContextHelper.Migrate(newDb, "20250606113517_MigrateOldColorScheme");
+            string color = Guid.NewGuid().ToString();
+            Execute(newDb, "insert into NewColors (Id, Code, Palette, Position, CmR, CmG, CmB) values ($color, '#ffc107', 19, 0, 0, 0, 0)", ("$color", color));
+            string parent = Rows(newDb, "select Id from NewColors where Palette <> 19 and Code = '#ffc107'").Single();
+
+            string script = newDb.GetService<IMigrator>().GenerateScript("20250606113517_MigrateOldColorScheme", "20250623090902_MapCustomColorPalette");
+
+            Assert.Empty(Rows(newDb, "select Id from NewColors where Palette = 19 and ParentId is not null"));
+            Assert.Contains($"UPDATE \"NewColors\" SET \"ParentId\" = '{parent}'\nWHERE \"Id\" = '{color}'", script.ReplaceLineEndings("\n"));
+        }
+        finally
+        {
+            MigratedDatabase.Delete(connectionString);
+        }
+    }
+
+    [Fact]
     public void AnUpgradeGivesTheNumMultiRangeFiltersTheirInclusiveFlags()
     {
         string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");

@@ -86,8 +86,8 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         private DbContextOptions<MigrationDbContext> DbContextOptions { get; }
 
         // EF Core internally specifies not only the used relational provider, but also relational options e.g. timeout of command.
-        // So our migration code, which needs its own DbContext, also needs these relational options to be able to change the
-        // database schema + data with raw sql updates. 
+        // So our migration code, which needs its own DbContext, also needs these relational options to be able to read the
+        // colours of the same database.
         // We cannot use the same DbContext of our app, the app DbContext would try to do further migrations.
         public MapCustomColorPalette(IServiceProvider serviceProvider)
         {
@@ -113,9 +113,9 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
         }
 
         /// <summary>
-        /// The migration works through its own context and transaction rather than through
-        /// migrationBuilder, so no schema operations are recorded. The row data changes directly
-        /// when this method runs.
+        /// The colours are read through the migration's own context and transaction; each parent
+        /// link is written by an UPDATE of this migration, so the row data changes only when the
+        /// migration is applied, in the migrator's transaction, and a script carries the UPDATEs.
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
@@ -126,12 +126,13 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
             {
                 // Every row whose Palette is not 19 is a candidate parent, and every row with
                 // Palette 19 is a child to be linked. Both sets are loaded fully into memory
-                // because each child is compared against every candidate.
-                var parentColors = dbContext.NewColors
+                // because each child is compared against every candidate. They are read without
+                // tracking, so building the operations (as a script does) leaves the data as it is.
+                var parentColors = dbContext.NewColors.AsNoTracking()
                     .Where(nc => nc.Palette != 19)
                     .ToArray();
 
-                var childColors = dbContext.NewColors
+                var childColors = dbContext.NewColors.AsNoTracking()
                     .Where(nc => nc.Palette == 19)
                     .ToArray();
                 
@@ -187,21 +188,21 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
                     if (closestMatch != null)
                     {
                         childColor.ParentId = closestMatch.Id;
-                        // The entity was loaded by this context and is already tracked, so Update
-                        // only marks it as modified. No row is written until SaveChanges.
-                        dbContext.Update(childColor);
+                        // The Ids are written as the converter stores them, as lowercase Guid
+                        // text, by an UPDATE of this migration.
+                        migrationBuilder.UpdateData("NewColors", "Id", childColor.Id.ToString(), "ParentId", closestMatch.Id.ToString());
                     }
                 }
                 
-                // All parent links are written in one SaveChanges inside the explicit transaction,
-                // so either every child gets its parent or none does.
+                // Nothing is tracked, so this writes nothing. The UPDATEs above run together in the
+                // migrator's transaction, so either every child gets its parent or none does.
                 dbContext.SaveChanges();
                 transaction.Commit();
             }
             catch (Exception)
             {
-                // Any failure, including a parse error on a single code, undoes every change
-                // before the exception is rethrown to the migration runner.
+                // Any failure, including a parse error on a single code, ends the read and is
+                // rethrown to the migration runner, so none of the UPDATEs is run.
                 transaction.Rollback();
                 throw;
             }
@@ -218,18 +219,18 @@ namespace beldaLor.Infrastructure.Migrations.NewBeldaLorDb
 
             try
             {
-                var childColors = dbContext.NewColors
+                var childColors = dbContext.NewColors.AsNoTracking()
                     .Where(nc => nc.Palette == 19)
                     .ToArray();
 
                 foreach (var child in childColors)
                 {
                     child.ParentId = null;
-                    dbContext.Update(child);
+                    migrationBuilder.UpdateData("NewColors", "Id", child.Id.ToString(), "ParentId", null);
                 }
                 
-                // As in Up, all rows are reset in one save inside the transaction, and any failure
-                // rolls them all back.
+                // As in Up, the rows are reset only by the UPDATEs of this migration; this writes
+                // nothing.
                 dbContext.SaveChanges();
                 transaction.Commit();
             }
