@@ -89,7 +89,7 @@ public class MigrationTests
     }
 
     [Fact]
-    public void AScriptOfTheMicrosecondTimestampUpgradeLeavesTheDatabaseAsItIs()
+    public void AScriptOfTheDataMigrationsOfTheOldChainLeavesTheDatabaseAsItIs()
     {
         string path = Path.Combine(Directory.CreateTempSubdirectory("beldaLorDb").FullName, "older.db");
         string connectionString = $"Data Source={path}";
@@ -106,6 +106,17 @@ public class MigrationTests
 
             Assert.Equal(new[] { "[\"2019-07-15 13:00:00\",\"2019-07-15 14:00:00\"]" }, Rows(db, "select [Values] from Filters"));
             Assert.Contains(DateTime.SpecifyKind(new DateTime(2019, 7, 15, 13, 0, 0), DateTimeKind.Local).ToQualeliaTimestamp().ToString(), script);
+
+            // Each data migration reads the database as it stands, so each is scripted from its own version.
+            // The filter before MigrateFilterValuesProperty, whose upgrade and rollback are only scripted.
+            DbContextHelper.Migrate(db, "20190722121845_SeparateFilterValuesProperty");
+            var filters = Rows(db, "select * from Filters");
+            script = db.GetService<IMigrator>().GenerateScript("20190722121845_SeparateFilterValuesProperty", "20190722122015_MigrateFilterValuesProperty")
+                     + db.GetService<IMigrator>().GenerateScript("20190722122015_MigrateFilterValuesProperty", "20190722121845_SeparateFilterValuesProperty");
+
+            Assert.Equal(filters, Rows(db, "select * from Filters"));
+            Assert.Contains("\"TimestampStart\" = " + DateTime.SpecifyKind(new DateTime(2019, 7, 15, 13, 0, 0), DateTimeKind.Local).ToQualeliaTimestamp(), script);
+            Assert.Contains("\"Values\" = '[\"\",\"\"]'", script);
         }
         finally
         {

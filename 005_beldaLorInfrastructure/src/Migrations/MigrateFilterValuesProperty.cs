@@ -44,12 +44,13 @@ namespace beldaLor.Infrastructure.Migrations
 
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // This work runs at once against the database through its own context. It is not
-            // queued as operations on migrationBuilder, so it executes when Up is called, outside
-            // the SQL the builder emits.
+            // The filters are read at once from the database through its own context; the
+            // converted ones are written by UPDATE operations queued on migrationBuilder, so they
+            // run in the migrator's transaction with the SQL the builder emits, or only go into a
+            // script.
             using var dbContext = new MigrationDbContext(_dbContextOptions);
-            // All filter updates share this one transaction. A failure in SaveChanges rolls back
-            // every row, while a failure on a single filter only skips that filter.
+            // The filters are read in this one transaction. A failure on a single filter only
+            // skips that filter.
             using var transaction = dbContext.Database.BeginTransaction();
 
             try
@@ -69,10 +70,10 @@ namespace beldaLor.Infrastructure.Migrations
                 var enNumberFormat = new NumberFormatInfo {NumberDecimalSeparator = ".", NumberGroupSeparator = ""};
                 var deNumberFormat = new NumberFormatInfo {NumberDecimalSeparator = ","};
 
-                // The rows are loaded with ToList before the loop, so changing and updating them
-                // does not disturb an open query. Only the five range and text operators are
-                // converted, and all other rows are left as they are.
-                foreach (var filter in dbContext.Filters.Where(y => operators.Contains(y.Operator)).ToList())
+                // The rows are loaded with ToList before the loop and read without tracking, so
+                // changing them in place is never saved by this context. Only the five range and
+                // text operators are converted, and all other rows are left as they are.
+                foreach (var filter in dbContext.Filters.AsNoTracking().Where(y => operators.Contains(y.Operator)).ToList())
                 {
                     // Any exception while converting one filter skips that filter, and the rest of
                     // the batch still proceeds.
@@ -158,7 +159,7 @@ namespace beldaLor.Infrastructure.Migrations
                                 break;
                             default:
                                 // Inside a switch within a loop, continue skips to the next filter
-                                // without calling Update.
+                                // without an UPDATE.
                                 continue;
                         }
                     }
@@ -167,19 +168,26 @@ namespace beldaLor.Infrastructure.Migrations
                         continue;
                     }
 
-                    // The filter is marked as modified only after its conversion has succeeded.
-                    dbContext.Update(filter);
+                    // The UPDATE is added only after the filter's conversion has succeeded. It
+                    // writes the typed columns as the old model stores them: the arrays as JSON
+                    // text, a null array as NULL.
+                    migrationBuilder.UpdateData("Filters", "Id", filter.Id,
+                        new[] { "TimestampStart", "TimestampEnd", "NumStart", "NumEnd", "NumMultiStart", "NumMultiEnd", "StrPrefix", "StrValues" },
+                        new object[] { filter.TimestampStart, filter.TimestampEnd, filter.NumStart, filter.NumEnd,
+                            filter.NumMultiStart == null ? null : JsonConvert.SerializeObject(filter.NumMultiStart),
+                            filter.NumMultiEnd == null ? null : JsonConvert.SerializeObject(filter.NumMultiEnd),
+                            filter.StrPrefix, filter.StrValues == null ? null : JsonConvert.SerializeObject(filter.StrValues) });
                 }
 
-                // All changes are written in one SaveChanges call. Commit runs only after that
-                // call succeeds.
+                // Nothing is tracked, so this writes nothing; the filters change only through the
+                // UPDATEs above.
                 dbContext.SaveChanges();
                 transaction.Commit();
             }
             catch (Exception)
             {
-                // Rollback comes before rethrowing, so the migration fails and no partial
-                // conversion is committed.
+                // Rollback ends the read before rethrowing, so the migration fails and none of its
+                // UPDATEs run.
                 transaction.Rollback();
                 throw;
             }
@@ -208,7 +216,7 @@ namespace beldaLor.Infrastructure.Migrations
                 // stored as "2,5" returns as "2.5".
                 var enNumberFormat = new NumberFormatInfo {NumberDecimalSeparator = "."};
 
-                foreach (var filter in dbContext.Filters.Where(y => operators.Contains(y.Operator)).ToList())
+                foreach (var filter in dbContext.Filters.AsNoTracking().Where(y => operators.Contains(y.Operator)).ToList())
                 {
                     try
                     {
@@ -257,7 +265,7 @@ namespace beldaLor.Infrastructure.Migrations
                         continue;
                     }
 
-                    dbContext.Update(filter);
+                    migrationBuilder.UpdateData("Filters", "Id", filter.Id, "Values", JsonConvert.SerializeObject(filter.Values));
                 }
 
                 dbContext.SaveChanges();
