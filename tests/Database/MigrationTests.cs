@@ -117,6 +117,16 @@ public class MigrationTests
             Assert.Equal(filters, Rows(db, "select * from Filters"));
             Assert.Contains("\"TimestampStart\" = " + DateTime.SpecifyKind(new DateTime(2019, 7, 15, 13, 0, 0), DateTimeKind.Local).ToQualeliaTimestamp(), script);
             Assert.Contains("\"Values\" = '[\"\",\"\"]'", script);
+
+            // A number multi range filter before FilterLeftRightInclusiveData, whose upgrade is only scripted.
+            DbContextHelper.Migrate(db, "20210727141535_FilterLeftRightInclusive");
+            Execute(db, "insert into Filters (IsRelative, Operator, NumMultiStart, NumMultiEnd, NumMultiRangeEnd, LeftInclusive, RightInclusive, DashboardId) " +
+                        "values (0, 'NumMultiRange', '[0,10]', '[10,20]', 20.0, '', '', 1)");
+            filters = Rows(db, "select * from Filters");
+            script = db.GetService<IMigrator>().GenerateScript("20210727141535_FilterLeftRightInclusive", "20210727152459_FilterLeftRightInclusiveData");
+
+            Assert.Equal(filters, Rows(db, "select * from Filters"));
+            Assert.Contains("\"RightInclusive\" = '[false,true]'", script);
         }
         finally
         {

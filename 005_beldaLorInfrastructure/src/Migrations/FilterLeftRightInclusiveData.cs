@@ -11,7 +11,7 @@ namespace beldaLor.Infrastructure.Migrations
 {
     /// <summary>
     /// The attribute binds this migration to OldBeldaLorDbContext, so it runs in that context's
-    /// migration chain. The data itself is rewritten through the private MigrationDbContext below.
+    /// migration chain. The data itself is read through the private MigrationDbContext below.
     /// </summary>
     [DbContext(typeof(OldBeldaLorDbContext))]
     [Migration("20210727152459_FilterLeftRightInclusiveData")]
@@ -52,9 +52,9 @@ namespace beldaLor.Infrastructure.Migrations
         }
 
         /// <summary>
-        /// This rewrites the inclusive flags of every NumMultiRange filter. It works through a
-        /// separate context and its own transaction, so either all filters are converted or none
-        /// are.
+        /// This rewrites the inclusive flags of every NumMultiRange filter. It reads them through a
+        /// separate context and writes them by UPDATEs of this migration, run together in the
+        /// migrator's transaction, so either all filters are converted or none are.
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
@@ -63,21 +63,21 @@ namespace beldaLor.Infrastructure.Migrations
             using IDbContextTransaction transaction = dbContext.Database.BeginTransaction();
 
             // Any exception, including one from a filter whose data does not fit the rules below,
-            // rolls back every change already saved. The exception is then rethrown so the
-            // migration is reported as failed.
+            // ends the read. The exception is then rethrown so the migration is reported as
+            // failed and none of its UPDATEs run.
             try
             {
-                // ToList loads all matching filters before the loop starts. No query reader stays
-                // open while SaveChanges runs for each filter.
-                foreach (Filter filter in dbContext.Filters
+                // ToList loads all matching filters before the loop starts. They are read without
+                // tracking, so flags set in place are never saved by this context.
+                foreach (Filter filter in dbContext.Filters.AsNoTracking()
                     .Where(f => f.Operator == FilterOperator.NumMultiRange)
                     .ToList())
                 {
                     #region Keep data for the old right end inclusive value
 
                     // Each filter of this operator is assumed to have its NumMultiEnd array set,
-                    // because of the null-forgiving operator. A null array throws here and rolls
-                    // back the whole run. The length of this array sets the length of both flag
+                    // because of the null-forgiving operator. A null array throws here and fails
+                    // the whole run. The length of this array sets the length of both flag
                     // arrays.
                     int count = filter.NumMultiEnd!.Length;
 
@@ -103,29 +103,28 @@ namespace beldaLor.Infrastructure.Migrations
                             // RightInclusive becomes [false, false, true]. If it is 25, nothing
                             // changes. The comparison of two double? values is exact, and a null
                             // last end never matches. This index needs at least one range, so an
-                            // empty NumMultiEnd with a set NumMultiRangeEnd throws and rolls back.
+                            // empty NumMultiEnd with a set NumMultiRangeEnd throws and fails.
                             filter.RightInclusive![count - 1] = true;
                         }
                     }
 
-                    // The filter is marked as modified as a whole, so all of its mapped columns
-                    // are written, not just the two flag arrays.
-                    dbContext.Update(filter);
-                    // Each save runs inside the open transaction. Nothing becomes permanent until
-                    // the Commit below.
+                    // Only the two flag arrays are written, as JSON text as the old model stores
+                    // them, by an UPDATE of this migration.
+                    migrationBuilder.UpdateData("Filters", "Id", filter.Id, new[] { "LeftInclusive", "RightInclusive" },
+                        new object[] { Newtonsoft.Json.JsonConvert.SerializeObject(filter.LeftInclusive), Newtonsoft.Json.JsonConvert.SerializeObject(filter.RightInclusive) });
+                    // Nothing is tracked, so this writes nothing.
                     dbContext.SaveChanges();
 
                     #endregion
                 }
 
-                // This is reached only after every filter has been saved. It makes the whole
-                // conversion permanent at once.
+                // This is reached only after every filter has its UPDATE. It ends the read.
                 transaction.Commit();
             }
             catch (Exception)
             {
-                // This undoes every filter saved so far, so the database is never left partly
-                // converted.
+                // This ends the read; no UPDATE of this migration runs, so the database is never
+                // left partly converted.
                 transaction.Rollback();
                 // The original exception is rethrown, so the migration runner stops and does not
                 // record this migration as applied.
@@ -1960,7 +1959,7 @@ namespace beldaLor.Infrastructure.Migrations
             { }
 
             /// <summary>
-            /// The Filter view reads and writes its columns as the old model stores them: the
+            /// The Filter view reads its columns as the old model stores them: the
             /// operator by name, the arrays as JSON text.
             /// </summary>
             protected override void OnModelCreating(ModelBuilder builder)
